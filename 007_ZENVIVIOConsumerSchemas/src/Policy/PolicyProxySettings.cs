@@ -1,0 +1,126 @@
+namespace ZENVIVIO.Consumer.Schemas.Policy {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.2.0.31")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public class PolicyProxySettings {
+        
+        private bool _enabled;
+        
+        private bool _useAuth;
+        
+        private string _authType;
+        
+        private string _address;
+        
+        private string _port;
+        
+        private bool _useScript;
+        
+        private string _userName;
+        
+        private string _password;
+        
+        private string _domain;
+        
+        public PolicyProxySettings() {
+            this._enabled = false;
+            this._useAuth = false;
+            this._useScript = false;
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool Enabled {
+            get {
+                return this._enabled;
+            }
+            set {
+                this._enabled = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool UseAuth {
+            get {
+                return this._useAuth;
+            }
+            set {
+                this._useAuth = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AuthType {
+            get {
+                return this._authType;
+            }
+            set {
+                this._authType = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Address {
+            get {
+                return this._address;
+            }
+            set {
+                this._address = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Port {
+            get {
+                return this._port;
+            }
+            set {
+                this._port = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool UseScript {
+            get {
+                return this._useScript;
+            }
+            set {
+                this._useScript = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string UserName {
+            get {
+                return this._userName;
+            }
+            set {
+                this._userName = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Password {
+            get {
+                return this._password;
+            }
+            set {
+                this._password = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Domain {
+            get {
+                return this._domain;
+            }
+            set {
+                this._domain = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace DataModel.Controllers.EmailAV
+{
+    public enum TextType
+    {
+        Plain,
+        Rtf,
+        Html,
+        Other
+    }
+}

@@ -1,0 +1,11 @@
+namespace DataModel.Controllers.Firewall
+{
+    /// <summary>
+    /// Kind of firewall filter rule.
+    /// </summary>
+    public enum FilterRuleEnum
+    {
+        Port,
+        Advanced
+    }
+}

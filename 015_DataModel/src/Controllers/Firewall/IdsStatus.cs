@@ -1,0 +1,12 @@
+namespace DataModel.Controllers.Firewall
+{
+    /// <summary>
+    /// Intrusion detection run state.
+    /// </summary>
+    public enum IdsStatus
+    {
+        Running,
+        Stoped,
+        Error
+    }   
+}

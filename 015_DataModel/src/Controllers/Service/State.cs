@@ -1,0 +1,16 @@
+namespace DataModel.Controllers.Service
+{
+    /// <summary>
+    /// Service lifecycle notifications.
+    /// </summary>
+    public enum State
+    {
+        Stopping,
+        Suspended,
+        Resumed,
+        LogLevelChanged,
+        Restart,
+        Wake,
+        Sleep
+    }
+}

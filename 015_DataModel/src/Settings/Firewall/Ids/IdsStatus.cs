@@ -1,0 +1,9 @@
+namespace DataModel.Settings.Firewall.Ids
+{
+    public enum IdsStatus
+    {
+        Running = 0,
+        Stoped = 1,
+        Error = 2,
+    }
+}

@@ -1,0 +1,51 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using Infrastructure.UserInterface.Utils;
+
+#if NET4
+using System.Windows.Controls.Primitives;
+#endif
+
+namespace TrayNotifications.Views
+{
+    /// <summary>
+    /// Represents the base class for any notification control window
+    /// </summary>
+    public class NotificationPage : UserControl
+    {
+        #region Properties
+
+        public bool IsClosing
+        {
+            get
+            {
+                return false;
+            }
+            set
+            {
+                // do nothing for notifications
+            }
+        }
+
+        public MinHeightGrid LayoutRoot
+        {
+            get
+            {
+                Visual root = Infrastructure.UserInterface.Utils.Utils.FindDescendantOfType<MinHeightGrid>(this, true);
+                MinHeightGrid layoutRoot = (MinHeightGrid) root;
+                return layoutRoot;
+            }
+        }
+        public MinHeightGrid ContentPanel
+        {
+            get
+            {
+                return LayoutRoot.Children[0] as MinHeightGrid;
+            }
+
+        }
+
+        #endregion
+    }
+}

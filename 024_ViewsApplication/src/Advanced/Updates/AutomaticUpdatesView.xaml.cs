@@ -1,0 +1,23 @@
+using System.Windows;
+using System.Windows.Controls;
+using Zenvivio.Commanding;
+using Zenvivio.IPlatform;
+using Zenvivio.ObjectModel.DataModel;
+using Zenvivio.ViewModels;
+using Zenvivio.ViewModels.Interfaces;
+
+namespace Views.Application.Advanced.Updates
+{
+    /// <summary>
+    /// Interaction logic for AutomaticUpdatesView.xaml
+    /// </summary>
+    public sealed partial class AutomaticUpdatesView : UserControl
+    {
+        public AutomaticUpdatesView()
+        {
+            // Loads the markup from AutomaticUpdatesView.xaml; code touching named controls must
+            // run after this call.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Windows;
+using System.Windows.Controls;
+using Zenvivio.Commanding;
+using Zenvivio.ObjectModel.DataModel;
+using Zenvivio.ViewModels;
+using Zenvivio.ViewModels.Interfaces;
+
+namespace Views.Application.Advanced.Updates
+{
+    /// <summary>
+    /// Interaction logic for ThreatNetUpdatesView.xaml
+    /// </summary>
+    public sealed partial class ThreatNetUpdatesView : UserControl
+    {
+        public ThreatNetUpdatesView()
+        {
+            // Creates the elements declared in ThreatNetUpdatesView.xaml; named fields are unset
+            // before this runs.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Windows.Data;
+using DataModel.Controllers.Quarantine;
+using Views.Properties;
+
+namespace Views.Application.Overview.ScanResults.Converters
+{
+    public sealed class DefaultActionConverter : IValueConverter
+    {
+        /// <summary>
+        /// clean and quarantine share one label, so the user sees both as quarantine.
+        /// </summary>
+        private static readonly Dictionary<RecommendedAction, string> mapByAction = new Dictionary
+            <RecommendedAction, string>
+            {
+                {RecommendedAction.allow, Resources.ActionTypeAllow},
+                {RecommendedAction.allowalways, Resources.ActionTypeAllowAlways},
+                {RecommendedAction.quarantine, Resources.ActionTypeQuarantine},
+                {RecommendedAction.clean, Resources.ActionTypeQuarantine},
+                {RecommendedAction.delete, Resources.ActionTypeDelete}
+            };
+
+        /// <summary>
+        /// The quarantine label maps back to clean, so quarantine turns into clean when the value
+        /// is written back. If two resource strings were equal, building this dictionary would
+        /// throw during type initialization.
+        /// </summary>
+        private static readonly Dictionary<string, RecommendedAction> mapByStringValue = new Dictionary
+            <string, RecommendedAction>
+            {
+                {Resources.ActionTypeAllow, RecommendedAction.allow},
+                {Resources.ActionTypeAllowAlways, RecommendedAction.allowalways},
+                {
+                    Resources.ActionTypeQuarantine,
+                    RecommendedAction.clean
+                },
+                {Resources.ActionTypeDelete, RecommendedAction.delete}
+              };
+
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            // The value goes through ToInt32 first, so both a boxed int and an enum are accepted.
+            // An action not in the map throws KeyNotFoundException.
+            return mapByAction[(RecommendedAction) System.Convert.ToInt32(value)];
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            // Returns the int form of the action, not the enum, to match the int accepted by
+            // Convert.
+            return (int) mapByStringValue[value.ToString()];
+        }
+    }
+}
