@@ -185,23 +185,23 @@ namespace CommandHandlers.Infrastructure
         [Obfuscation(Exclude = false)]
         private void InitializeCommands()
         {
-            (Zenvivio.CommandHandlers.Common.ControllerCommands.ScanCommands.Clean).CanExecuteHandler += CanExecuteCleanCommand;
-            (Zenvivio.CommandHandlers.Common.ControllerCommands.ScanCommands.Clean).ExecuteHandler += CleanCommandExecuted;
+            (ControllerCommands.ScanCommands.Clean).CanExecuteHandler += CanExecuteCleanCommand;
+            (ControllerCommands.ScanCommands.Clean).ExecuteHandler += CleanCommandExecuted;
 
-            (Zenvivio.CommandHandlers.Common.ControllerCommands.ScanCommands.Pause).CanExecuteHandler += CanExecutePauseScanCommand;
-            (Zenvivio.CommandHandlers.Common.ControllerCommands.ScanCommands.Pause).ExecuteHandler += PauseScanCommandExecuted;
+            (ControllerCommands.ScanCommands.Pause).CanExecuteHandler += CanExecutePauseScanCommand;
+            (ControllerCommands.ScanCommands.Pause).ExecuteHandler += PauseScanCommandExecuted;
 
-            (Zenvivio.CommandHandlers.Common.ControllerCommands.ScanCommands.Resume).CanExecuteHandler += CanExecuteResumeScanCommand;
-            (Zenvivio.CommandHandlers.Common.ControllerCommands.ScanCommands.Resume).ExecuteHandler += ResumeScanCommandExecuted;
+            (ControllerCommands.ScanCommands.Resume).CanExecuteHandler += CanExecuteResumeScanCommand;
+            (ControllerCommands.ScanCommands.Resume).ExecuteHandler += ResumeScanCommandExecuted;
 
-            (Zenvivio.CommandHandlers.Common.ControllerCommands.ScanCommands.Start).CanExecuteHandler += CanExecuteStartScanCommand;
-            (Zenvivio.CommandHandlers.Common.ControllerCommands.ScanCommands.Start).ExecuteHandler += StartScanCommandExecuted;
+            (ControllerCommands.ScanCommands.Start).CanExecuteHandler += CanExecuteStartScanCommand;
+            (ControllerCommands.ScanCommands.Start).ExecuteHandler += StartScanCommandExecuted;
 
-            (Zenvivio.CommandHandlers.Common.ControllerCommands.ScanCommands.StartScheduled).CanExecuteHandler += CanExecuteStartScanCommand;
-            (Zenvivio.CommandHandlers.Common.ControllerCommands.ScanCommands.StartScheduled).ExecuteHandler += StartScheduledScanCommandExecuted;
+            (ControllerCommands.ScanCommands.StartScheduled).CanExecuteHandler += CanExecuteStartScanCommand;
+            (ControllerCommands.ScanCommands.StartScheduled).ExecuteHandler += StartScheduledScanCommandExecuted;
 
-            (Zenvivio.CommandHandlers.Common.ControllerCommands.ScanCommands.Stop).CanExecuteHandler += CanExecuteStopScanCommand;
-            (Zenvivio.CommandHandlers.Common.ControllerCommands.ScanCommands.Stop).ExecuteHandler += StopScanCommandExecuted;
+            (ControllerCommands.ScanCommands.Stop).CanExecuteHandler += CanExecuteStopScanCommand;
+            (ControllerCommands.ScanCommands.Stop).ExecuteHandler += StopScanCommandExecuted;
         }
 
         [Obfuscation(Exclude = false)]

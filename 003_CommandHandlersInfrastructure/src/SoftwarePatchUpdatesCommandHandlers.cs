@@ -5,7 +5,6 @@ using Interfaces.PatchManagement;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
 using System;
-using Zenvivio.CommandHandlers.Common;
 #endregion
 
 namespace CommandHandlers.Infrastructure

@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using log4net;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
 
 namespace Infrastructure

@@ -117,6 +117,15 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin {
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void CancelUpdate_WithResult(out sbyte Result);
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBThreatDefinitionsEvents_ThreatDefMergeCBEventHandler ThreatDefMergeCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBThreatDefinitionsEvents_ThreatDefinitionsConfigChangeCBEventHandler ThreatDefinitionsConfigChangeCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBThreatDefinitionsEvents_ThreatDefinitionsPreUpdateCBEventHandler ThreatDefinitionsPreUpdateCB;
     }
 
     /// <summary>
@@ -170,6 +179,9 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin {
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetConfig_WithResult([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ConfigXml, out sbyte Result);
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBWSCEvents_ConfigChangeCBEventHandler ConfigChangeCB;
     }
 
     /// <summary>
@@ -226,6 +238,21 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void WFResetToDefaults_WithResult([System.Runtime.InteropServices.In()] SBFirewall_DefaultStateEnum fwMode, [System.Runtime.InteropServices.In()] sbyte DeleteUserDefinedRules, out sbyte Result);
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBWebFilterEvents_ConfigChangeCBEventHandler ConfigChangeCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBWebFilterEvents_WebFilterStateChangeCBEventHandler WebFilterStateChangeCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBWebFilterEvents_WebFilterStatsCBEventHandler WebFilterStatsCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBWebFilterEvents_WebFilterPublishingCBEventHandler WebFilterPublishingCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBWebFilterEvents_WebFilterReportingCBEventHandler WebFilterReportingCB;
     }
 }
 #pragma warning restore 1591

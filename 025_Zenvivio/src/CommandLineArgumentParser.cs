@@ -47,6 +47,14 @@ namespace Zenvivio
         internal bool ShowSystemUpdateApply { get; private set; }
 
         /// <summary>
+        /// "/m" and "/beta" are flags, matched without regard to case; "/beta=x" gives the vendor.
+        /// </summary>
+        public CommandLineArgumentParser()
+            : base(new[] { RunMinimizedSwitch, BetaVendorParameter }, null, true)
+        {
+        }
+
+        /// <summary>
         /// Usage requests and parse errors are dropped without any output.
         /// </summary>
         public sealed override void OnUsage(string errorInfo)

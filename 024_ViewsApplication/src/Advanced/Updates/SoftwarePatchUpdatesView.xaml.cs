@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using Zenvivio.Commanding;
+using Commanding;
 using Zenvivio.IPlatform;
 using Zenvivio.ObjectModel.DataModel;
 using Zenvivio.ViewModels;

@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using Zenvivio.Commanding;
+using Commanding;
 using Zenvivio.ViewModels;
 
 namespace Views.Application.Advanced.Updates

@@ -32,7 +32,7 @@ namespace Views.CommandHandlers
         void InitializeCommandHandlers()
         {
             // Only Execute is wired here, and CanExecute is left to the command's own default.
-            Commanding.ControllerCommands.ApplicationCommands.ManagePendingPatches.ExecuteHandler += ManagePatches;
+            ControllerCommands.ApplicationCommands.ManagePendingPatches.ExecuteHandler += ManagePatches;
         }
     }
 }

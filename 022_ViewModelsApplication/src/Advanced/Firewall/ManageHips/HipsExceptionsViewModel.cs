@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Linq;
 using Microsoft.Practices.Unity;
 using Microsoft.Win32;
-using Zenvivio.Commanding;
+using Commanding;
 using Zenvivio.Models.Interfaces;
 using Zenvivio.Models.Interfaces.Controllers;
 using ZENVIVIO.Consumer.Schemas.HipsConfig;

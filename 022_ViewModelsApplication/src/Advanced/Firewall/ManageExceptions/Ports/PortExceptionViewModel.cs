@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Input;
-using Zenvivio.Commanding;
+using Commanding;
 using ViewModels.Properties;
 using ViewModels.Application.Advanced.Firewall.ManageHips;
 using Zenvivio.Models.Interfaces.Controllers;

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using Microsoft.Practices.Unity;
-using Zenvivio.Commanding;
+using Commanding;
 using Zenvivio.Models.Interfaces;
 using Zenvivio.Models.Interfaces.Controllers;
 using ZENVIVIO.Consumer.Schemas.FirewallConfig;
