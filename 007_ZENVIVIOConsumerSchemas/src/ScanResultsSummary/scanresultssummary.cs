@@ -1,4 +1,4 @@
-namespace ZENVIVIO.Consumer.Schemas.ScanResultsSummary {
+namespace ZENVIVIO.Consumer.Schemas.ScanResults {
     using System.Xml.Serialization;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.0.0.285")]

@@ -1,5 +1,6 @@
 namespace ZENVIVIO.Consumer.Schemas.ThreatNetTransfer {
     using System.Xml.Serialization;
+    using GARDAZOThreatEngineResults = ZENVIVIO.Consumer.Schemas.ScanResults.GARDAZOThreatEngineResults;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.0.0.285")]

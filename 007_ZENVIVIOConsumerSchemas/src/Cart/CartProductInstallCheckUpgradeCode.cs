@@ -1,0 +1,70 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace ZENVIVIO.Consumer.Schemas.Cart
+{
+    /// <summary>
+    /// An install check by MSI upgrade code. Success and Error are omitted while they equal false and 0.
+    /// </summary>
+    [Serializable, XmlType(AnonymousType = true), DesignerCategory("code"), DebuggerStepThrough, GeneratedCode("Xsd2Code", "4.2.0.31")]
+    public class CartProductInstallCheckUpgradeCode
+    {
+        private string _vendorName;
+        private string _productName;
+        private string _productVersion;
+        private string _upgradeCode;
+        private bool _success;
+        private uint _error;
+
+        public CartProductInstallCheckUpgradeCode()
+        {
+            _success = false;
+            _error = 0u;
+        }
+
+        [XmlAttribute]
+        public string VendorName
+        {
+            get { return _vendorName; }
+            set { _vendorName = value; }
+        }
+
+        [XmlAttribute]
+        public string ProductName
+        {
+            get { return _productName; }
+            set { _productName = value; }
+        }
+
+        [XmlAttribute]
+        public string ProductVersion
+        {
+            get { return _productVersion; }
+            set { _productVersion = value; }
+        }
+
+        [XmlAttribute]
+        public string UpgradeCode
+        {
+            get { return _upgradeCode; }
+            set { _upgradeCode = value; }
+        }
+
+        [XmlAttribute, DefaultValue(false)]
+        public bool Success
+        {
+            get { return _success; }
+            set { _success = value; }
+        }
+
+        [XmlAttribute, DefaultValue(typeof(uint), "0")]
+        public uint Error
+        {
+            get { return _error; }
+            set { _error = value; }
+        }
+    }
+}
