@@ -75,9 +75,8 @@ namespace CommandHandlers.Infrastructure
         [Dependency]
         public IScanControl ScanControl
         {
-            // The getter is the only accessor, so no value is ever assigned to scanControl in this
-            // class.
             get { return scanControl; }
+            set { scanControl = value; }
         }
 
         public static ScanCommandHandler GetInstance()

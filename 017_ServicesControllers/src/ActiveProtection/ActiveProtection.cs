@@ -87,7 +87,7 @@ namespace Services.Controllers.ActiveProtection
         /// </summary>
         public static void RegisterApplicationWithAP()
         {
-            Singleton<ActiveProtection>.Instance.AddPid((uint)System.Diagnostics.Process.GetCurrentProcess().Id);
+            Infrastructure.Singleton<ActiveProtection>.Instance.AddPid((uint)System.Diagnostics.Process.GetCurrentProcess().Id);
         }
 
         /// <summary>
@@ -398,7 +398,7 @@ namespace Services.Controllers.ActiveProtection
             Interop.SBActiveProtection_ActionResultEnum action;
             sbyte sendEvent;
 
-            this.ControllerInstance.APPromptAnswer_WithResult(msgId, answer, userName, out action, out sendEvent);
+            this.ControllerInstance.APPromptAnswer_WithResult(msgId, (Interop.SBActiveProtection_PromptAnswerEnum)answer, userName, out action, out sendEvent);
             // Direct numeric cast: it relies on ActionResult sharing values with the interop enum.
             return (DataModel.Controllers.ActiveProtection.ActionResult)action;
         }

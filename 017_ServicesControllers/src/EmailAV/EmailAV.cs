@@ -364,7 +364,7 @@ namespace Services.Controllers.EmailAV
             // The buffer goes by reference as the first byte of a block of bufferSize bytes; the
             // caller must keep that many bytes valid for the call. The action code is discarded.
             this.ControllerInstance.QuarantineMessage_WithResult(subject, extension, ref buffer, bufferSize, out localFilename, out cleaner, out action);
-            return new QuarantineMessageResult(localFilename, cleaner);
+            return new QuarantineMessageResult(localFilename, (DataModel.Controllers.Quarantine.CleanerResult)cleaner);
         }
 
         /// <summary>
@@ -380,7 +380,7 @@ namespace Services.Controllers.EmailAV
             // The attachment buffer may be rewritten in place. bufferSize returns the resulting
             // length, which can differ from originalBufferSize. The proxy flag is discarded.
             this.ControllerInstance.ScanAttachmentBuffer_WithResult(ref messageAttachment, originalBufferSize, attachmentName, dateTime, subject, out bufferSize, out action, out logDesc, out bPresentProxy);
-            return new ScanAttachmentResult(bufferSize, action, logDesc);
+            return new ScanAttachmentResult(bufferSize, (DataModel.Controllers.EmailAV.Action)action, logDesc);
         }
 
         /// <summary>
@@ -393,8 +393,8 @@ namespace Services.Controllers.EmailAV
             sbyte bPresentProxy;
 
             // Only the action and log description are returned; the proxy flag is dropped.
-            this.ControllerInstance.ScanBodyBuffer_WithResult(bodyType, originalBody, dateTime, subject, out action, out logDesc, out bPresentProxy);
-            return new ScanBodyResult(action, logDesc);
+            this.ControllerInstance.ScanBodyBuffer_WithResult((Interop.SBEmailAV_TextEnum)bodyType, originalBody, dateTime, subject, out action, out logDesc, out bPresentProxy);
+            return new ScanBodyResult((DataModel.Controllers.EmailAV.Action)action, logDesc);
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace Services.Controllers.EmailAV
         {
             string logDesc;
             sbyte bPresentProxy;
-            this.ControllerInstance.ScanTextForBadUrls_WithResult(type, content, out logDesc, out bPresentProxy);
+            this.ControllerInstance.ScanTextForBadUrls_WithResult((Interop.SBEmailAV_TextEnum)type, content, out logDesc, out bPresentProxy);
             // The log description is the only result returned to the caller.
             return logDesc;
         }

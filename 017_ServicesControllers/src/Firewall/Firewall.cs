@@ -5,9 +5,9 @@ namespace Services.Controllers.Firewall
     using System;
     using System.Linq;
     using System.Runtime.InteropServices;
-    using Zenvivio.ObjectModel.Interop.NorveLin;
-    using SBFirewall = Zenvivio.ObjectModel.Interop.NorveLin.SBFirewall;
-    using SBFirewallClass = Zenvivio.ObjectModel.Interop.NorveLin.SBFirewallClass;
+    using global::Zenvivio.ObjectModel.Interop.NorveLin;
+    using SBFirewall = global::Zenvivio.ObjectModel.Interop.NorveLin.SBFirewall;
+    using SBFirewallClass = global::Zenvivio.ObjectModel.Interop.NorveLin.SBFirewallClass;
 
     /// <summary>
     /// Firewall controller.
@@ -297,7 +297,7 @@ namespace Services.Controllers.Firewall
                 SBFirewall_StatusEnum result;
                 sbyte engineCode;
                 this.ControllerInstance.GetFWStatus_WithResult(out result, out engineCode);
-                return result;
+                return (Status)result;
             }
         }
 
@@ -343,7 +343,7 @@ namespace Services.Controllers.Firewall
                 SBFirewall_IDSStatusEnum result;
                 sbyte engineCode;
                 this.ControllerInstance.GetFWIDSStatus_WithResult(out result, out engineCode);
-                return result;
+                return (IdsStatus)result;
             }
         }
 
@@ -475,7 +475,7 @@ namespace Services.Controllers.Firewall
             sbyte engineCode;
             // The engine returns the rewritten configuration XML. This method does not touch the
             // cached Configuration; that is refreshed only when a change notification arrives.
-            this.ControllerInstance.FWResetRules_WithResult(configXml, state, out newConfigXml, out engineCode);
+            this.ControllerInstance.FWResetRules_WithResult(configXml, (SBFirewall_DefaultStateEnum)state, out newConfigXml, out engineCode);
             return newConfigXml;
         }
 
@@ -497,7 +497,7 @@ namespace Services.Controllers.Firewall
         {
             sbyte engineCode;
             // The flag goes to the engine as a signed byte, 1 for true and 0 for false.
-            this.ControllerInstance.FWResetToDefaults_WithResult(state, Convert.ToSByte(deleteUserDefinedRules), out engineCode);
+            this.ControllerInstance.FWResetToDefaults_WithResult((SBFirewall_DefaultStateEnum)state, Convert.ToSByte(deleteUserDefinedRules), out engineCode);
         }
 
         /// <summary>

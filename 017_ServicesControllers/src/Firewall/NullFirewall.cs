@@ -30,7 +30,7 @@ namespace Services.Controllers.Firewall
 
         public void EnableAll() {}
 
-        public void EventRequest(string eventXml, Zenvivio.ObjectModel.Interop.NorveLin.SBFirewall_EventRequestEnum request) {}
+        public void EventRequest(string eventXml, global::Zenvivio.ObjectModel.Interop.NorveLin.SBFirewall_EventRequestEnum request) {}
 
         public void LoadIdsRules() {}
 

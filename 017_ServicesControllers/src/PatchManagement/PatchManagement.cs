@@ -16,7 +16,7 @@ namespace Services.Controllers.PatchManagement
     /// Wraps the service's patch management object; caches scan state, update counts and the last
     /// results path until the service reports a state change.
     /// </summary>
-    public sealed class PatchManagement : ControllerWrapper<PatchManagement, SBPatchManagementClass, SBPatchManagement>, IPatchManagement, IConfigurable<string>
+    public sealed partial class PatchManagement : ControllerWrapper<PatchManagement, SBPatchManagementClass, SBPatchManagement>, IPatchManagement, IConfigurable<string>
     {
         private string configuration;
         private EventHandler configurationChanged;
@@ -60,7 +60,7 @@ namespace Services.Controllers.PatchManagement
         }
         public SBPatchManagement_StateEnum ControllerState
         {
-            get { return State.State; }
+            get { return (SBPatchManagement_StateEnum)State.State; }
         }
         public ScanState State
         {
@@ -74,7 +74,7 @@ namespace Services.Controllers.PatchManagement
                     sbyte _;
                     sbyte rebootRequired;
                     ControllerInstance.GetScanState_WithResult(out state, out rebootRequired, out _);
-                    _scanState = new ScanState(state, rebootRequired);
+                    _scanState = new ScanState((StateEnum)state, rebootRequired);
                 }
                 return _scanState;
             }
@@ -108,17 +108,17 @@ namespace Services.Controllers.PatchManagement
         {
             // Replaces the cached state so the State getter sees the new value without another
             // service call.
-            _scanState = new ScanState(scannerState, rebootRequired);
+            _scanState = new ScanState((StateEnum)scannerState, rebootRequired);
             // In every listed state, cached counts and the results path are dropped and fetched
             // again on the next read.
-            if (scannerState == SBPatchManagement_StateEnum.SBPATCHMANAGEMENT_STATEENUM_IDLE
-                || scannerState == SBPatchManagement_StateEnum.SBPATCHMANAGEMENT_STATEENUM_OPERATIONSRESULTREADY
-                || scannerState == SBPatchManagement_StateEnum.SBPATCHMANAGEMENT_STATEENUM_REMEDIATESCANRESULTS
-                || scannerState == SBPatchManagement_StateEnum.SBPATCHMANAGEMENT_STATEENUM_SCANNING
-                || scannerState == SBPatchManagement_StateEnum.SBPATCHMANAGEMENT_STATEENUM_SCANRESULTSREADY
-                || scannerState == SBPatchManagement_StateEnum.SBPATCHMANAGEMENT_STATEENUM_STATUSRESULTREADY
-                || scannerState == SBPatchManagement_StateEnum.SBPATCHMANAGEMENT_STATEENUM_STOPPING
-                || scannerState == SBPatchManagement_StateEnum.SBPATCHMANAGEMENT_STATEENUM_UNINITIALIZED)
+            if (scannerState == SBPatchManagement_StateEnum.SBPatchManagement_StateIdle
+                || scannerState == SBPatchManagement_StateEnum.SBPatchManagement_StateRemediationComplete
+                || scannerState == SBPatchManagement_StateEnum.SBPatchManagement_StateRemediationStarted
+                || scannerState == SBPatchManagement_StateEnum.SBPatchManagement_StateScanStarted
+                || scannerState == SBPatchManagement_StateEnum.SBPatchManagement_StateScanComplete
+                || scannerState == SBPatchManagement_StateEnum.SBPatchManagement_StateScanPostRemediationComplete
+                || scannerState == SBPatchManagement_StateEnum.SBPatchManagement_StateScanCancelled
+                || scannerState == SBPatchManagement_StateEnum.SBPatchManagement_StateIdle)
             {
                 _updateCounts = null;
                 _lastScanResultsPath = null;
@@ -225,8 +225,8 @@ namespace Services.Controllers.PatchManagement
                 sbyte _;
                 ControllerInstance.GetWindowsUpdateSettings_WithResult(out isWindowsUpdateEnabled, out notificationLevel,
                     out areRecommendedUpdatesEnabled, out isAutomaticUpdateAllowed, out day, out hour, out _);
-                return new WindowsUpdateSettings(isWindowsUpdateEnabled, notificationLevel,
-                    areRecommendedUpdatesEnabled, isAutomaticUpdateAllowed, day, hour);
+                return new WindowsUpdateSettings(isWindowsUpdateEnabled, (int)notificationLevel,
+                    areRecommendedUpdatesEnabled, isAutomaticUpdateAllowed, (int)day, hour);
             }
         }
 
@@ -234,8 +234,8 @@ namespace Services.Controllers.PatchManagement
         {
             sbyte _;
             // Turns updates on with a scheduled install every day at hour 3.
-            ControllerInstance.SetWindowsUpdateSettings_WithResult(1, AutomaticUpdatesNotificationLevel.SBPATCHMAN_NOTIFICATIONLEVEL_SCHEDULEDINSTALLATION,
-                AutomaticUpdatesScheduledInstallationDay.SBPATCHMAN_DAY_EVERYDAY, 3, out _);
+            ControllerInstance.SetWindowsUpdateSettings_WithResult(1, AutomaticUpdatesNotificationLevel.aunlScheduledInstallation,
+                AutomaticUpdatesScheduledInstallationDay.ausidEveryDay, 3, out _);
         }
         public void LaunchScan()
         {

@@ -70,9 +70,9 @@ namespace Services.Controllers.Quarantine
             string quarantineId;
             SBQuarantine_CleanerEnum result;
             sbyte _;
-            ControllerInstance.QuarantineBuffer_WithResult(sourceId, threatId, fileName,
+            ControllerInstance.QuarantineBuffer_WithResult((SBQuarantine_SourceEnum)sourceId, threatId, fileName,
                 ref buffer, bufferSize, out quarantineId, out result, out _);
-            return new QuarantineResult(quarantineId, result);
+            return new QuarantineResult(quarantineId, (CleanerResult)result);
         }
         public QuarantineResult QuarantineFile(uint threatId, string filePath)
         {
@@ -81,16 +81,16 @@ namespace Services.Controllers.Quarantine
             sbyte _;
             ControllerInstance.QuarantineFile_WithResult(threatId, filePath,
                 out quarantineId, out result, out _);
-            return new QuarantineResult(quarantineId, result);
+            return new QuarantineResult(quarantineId, (CleanerResult)result);
         }
         public QuarantineResult QuarantineFile2(Source sourceId, uint threatId, string filePath)
         {
             string quarantineId;
             SBQuarantine_CleanerEnum result;
             sbyte _;
-            ControllerInstance.QuarantineFile2_WithResult(sourceId, threatId, filePath,
+            ControllerInstance.QuarantineFile2_WithResult((SBQuarantine_SourceEnum)sourceId, threatId, filePath,
                 out quarantineId, out result, out _);
-            return new QuarantineResult(quarantineId, result);
+            return new QuarantineResult(quarantineId, (CleanerResult)result);
         }
         public void UnquarantineThreat(string quarantineId, string folder, bool moveToAlwaysAllowed)
         {

@@ -15,7 +15,7 @@ namespace Services.Controllers.Registration
     /// Wraps the service's registration object; caches configuration and registration status
     /// between service notifications.
     /// </summary>
-    public sealed class Registration : ControllerWrapper<Registration, SBRegistrationClass, SBRegistration>, IRegistration, IConfigurable<string>
+    public sealed partial class Registration : ControllerWrapper<Registration, SBRegistrationClass, SBRegistration>, IRegistration, IConfigurable<string>
     {
         private string configuration;
         private EventHandler configurationChanged;
@@ -80,7 +80,7 @@ namespace Services.Controllers.Registration
                     sbyte _;
                     ControllerInstance.GetRegistrationCodeStatus_WithResult(out _registrationStatus, out _);
                 }
-                return _registrationStatus;
+                return (Status)_registrationStatus;
             }
         }
 
@@ -117,7 +117,7 @@ namespace Services.Controllers.Registration
         public void IsActionAllowed(Action action)
         {
             sbyte _;
-            ControllerInstance.IsActionAllowed_WithResult(action, out _);
+            ControllerInstance.IsActionAllowed_WithResult((SBRegistration_ActionEnum)action, out _);
         }
         public void RegisterProduct(string registrationCode)
         {

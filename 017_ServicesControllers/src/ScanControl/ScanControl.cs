@@ -245,7 +245,7 @@ namespace Services.Controllers.ScanControl
                     ? DateTime.MaxValue
                     : DateTime.Parse(nextScanTime);
 
-                return new NextScheduledScan(type, nextScanDateTime);
+                return new NextScheduledScan((ScanType)type, nextScanDateTime);
             }
         }
 
@@ -516,7 +516,7 @@ namespace Services.Controllers.ScanControl
         public void Scan(ScanType type)
         {
             sbyte result;
-            ControllerInstance.Scan_WithResult(type, out result);
+            ControllerInstance.Scan_WithResult((SBScanControl_ScanTypeEnum)type, out result);
         }
 
         public uint ScanFile(string path)
@@ -541,7 +541,7 @@ namespace Services.Controllers.ScanControl
             sbyte result;
             // The id of the hosting process is passed so the service can attribute the scan to
             // this process.
-            ControllerInstance.ScanImpersonate_WithResult(type, (uint)processId, out result);
+            ControllerInstance.ScanImpersonate_WithResult((SBScanControl_ScanTypeEnum)type, (uint)processId, out result);
         }
 
         /// <summary>
@@ -682,7 +682,7 @@ namespace Services.Controllers.ScanControl
             // callback updates the state and is forwarded. Reading State here may trigger the
             // first COM fetch.
             if (State != scannerState ||
-                State != global::Zenvivio.ObjectModel.Interop.NorveLin.SBScanControl_StateEnum.SBSCANCONTROL_FILESCANNER_REMEDIATION_BILLBOARD)
+                State != (global::Zenvivio.ObjectModel.Interop.NorveLin.SBScanControl_StateEnum)110)
             {
                 // The state is stored before raising, so the State passed to the event args below
                 // is the new state.
@@ -755,7 +755,7 @@ namespace Services.Controllers.ScanControl
             sbyte isOnDemand, result;
             ControllerInstance.GetCurrentScanType_WithResult(out scanType, out isOnDemand, out result);
             // Any nonzero value counts as an on-demand scan.
-            currentScanType = new CurrentScanType(scanType, 0 == isOnDemand ? false : true);
+            currentScanType = new CurrentScanType((ScanType)scanType, 0 == isOnDemand ? false : true);
         }
 
         /// <summary>

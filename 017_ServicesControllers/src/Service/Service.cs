@@ -234,7 +234,7 @@ namespace Services.Controllers.Service
                 sbyte result;
                 // Not cached; each read asks the service, so repeated reads can differ.
                 ControllerInstance.GetServiceState_WithResult(out state, out result);
-                return state;
+                return (State)state;
             }
         }
 
@@ -419,8 +419,8 @@ namespace Services.Controllers.Service
             // DataModel enums must keep the same numeric values as the interop enums.
             ControllerInstance.ClientLogSystemEvent_WithResult(
                 (SBService_SubsystemEnum)subsystem,
-                (SBService_SystemEventTypesEnum)type,
-                (SBService_SystemEventDescriptionsEnum)description,
+                (SBSystemEventTypeEnum)type,
+                (SBSystemEventDescriptionEnum)description,
                 errorCode,
                 errorMessage,
                 out result);

@@ -221,7 +221,7 @@ namespace Services.Controllers.SoftwareUpdate
             {
                 // Converted before Status is read, because reading Status may first call the
                 // service to build the cached object.
-                Status status_ = status;
+                Status status_ = (Status)status;
                 // Completion is judged by byte counts alone. For example, 4096 of 4096 bytes marks
                 // the update downloaded, and 0 of 0 also counts as downloaded.
                 Status.IsDownloaded = fileSizeBytes == downloadedBytes;

@@ -170,7 +170,7 @@ namespace Services.Controllers.ThreatDefinition
             global::Zenvivio.ObjectModel.Interop.NorveLin.SBThreatDefinitions_KnownTypeEnum knownType;
             sbyte swErrCode;
             ControllerInstance.QueryFilePath_WithResult(filePath, out knownType, out swErrCode);
-            return knownType;
+            return (KnownType)knownType;
         }
         /// <summary>
         /// Every ref argument needs a definite value before the interop call, hence the defaults.
@@ -195,14 +195,14 @@ namespace Services.Controllers.ThreatDefinition
             // categoryName is passed by ref, so the service may replace it. ThreatData carries
             // whatever value comes back, not necessarily the caller's argument. detectOnly is read
             // but not passed on.
-            ControllerInstance.QueryThreatData_WithResult(threatId, ref swErrCode, ref threatName, ref threatFamily, ref categoryName, ref category, ref threatHandle, ref severity, ref targetSystem, ref description, ref variant, ref suspected, ref variantIndex, ref subIndex, ref reserved, ref detectOnly);
+            ControllerInstance.QueryThreatData_WithResult(threatId, out swErrCode, out threatName, out threatFamily, ref categoryName, out category, out threatHandle, out severity, out targetSystem, out description, out variant, out suspected, out variantIndex, out subIndex, out reserved, out detectOnly);
             return new ThreatData(threatName, threatFamily, categoryName, category, threatHandle, severity, targetSystem, description, variant, suspected, variantIndex, subIndex, reserved);
         }
 
         public void ReportClientUpdateStatus(Status status)
         {
             sbyte swErrCode;
-            ControllerInstance.ReportClientUpdateStatus_WithResult(status, out swErrCode);
+            ControllerInstance.ReportClientUpdateStatus_WithResult((global::Zenvivio.ObjectModel.Interop.NorveLin.SBThreatDefinitions_StatusEnum)status, out swErrCode);
         }
         #endregion
 
@@ -236,7 +236,7 @@ namespace Services.Controllers.ThreatDefinition
         {
             if (merge != null)
             {
-                merge(this, new MergeEventArgs(status, fileSizeBytes, downloadedBytes));
+                merge(this, new MergeEventArgs((Status)status, fileSizeBytes, downloadedBytes));
             }
         }
         /// <summary>

@@ -4,9 +4,9 @@ namespace Services.Controllers.Firewall.Hips
     using Interfaces.Firewall.Hips;
     using System;
     using System.Linq;
-    using Zenvivio.ObjectModel.Interop.NorveLin;
-    using SBHIPS = Zenvivio.ObjectModel.Interop.NorveLin.SBHIPS;
-    using SBHIPSClass = Zenvivio.ObjectModel.Interop.NorveLin.SBHIPSClass;
+    using global::Zenvivio.ObjectModel.Interop.NorveLin;
+    using SBHIPS = global::Zenvivio.ObjectModel.Interop.NorveLin.SBHIPS;
+    using SBHIPSClass = global::Zenvivio.ObjectModel.Interop.NorveLin.SBHIPSClass;
     using State = DataModel.Controllers.Firewall.Hips.State;
 
     /// <summary>
@@ -224,7 +224,7 @@ namespace Services.Controllers.Firewall.Hips
                 // The engine enum is returned as the data model State, so the conversion between
                 // the two decides what callers get.
                 this.ControllerInstance.GetHIPSState_WithResult(out result, out engineCode);
-                return result;
+                return (State)result;
             }
         }
         #endregion Properties
@@ -258,7 +258,7 @@ namespace Services.Controllers.Firewall.Hips
         {
             sbyte engineCode;
             // The flag is passed as a signed byte, 1 for true and 0 for false.
-            this.ControllerInstance.HIPSResetToDefaults_WithResult(state, Convert.ToSByte(deleteUserDefinedRules), out engineCode);
+            this.ControllerInstance.HIPSResetToDefaults_WithResult((SBFirewall_DefaultStateEnum)state, Convert.ToSByte(deleteUserDefinedRules), out engineCode);
         }
 
         /// <summary>

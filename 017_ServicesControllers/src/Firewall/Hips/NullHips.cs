@@ -3,7 +3,7 @@ namespace Services.Controllers.Firewall.Hips
     using DataModel.Controllers.Firewall;
     using Infrastructure;
     using Interfaces.Firewall.Hips;
-    using Zenvivio.ObjectModel.Interop.NorveLin;
+    using global::Zenvivio.ObjectModel.Interop.NorveLin;
     using State = DataModel.Controllers.Firewall.Hips.State;
 
     public class NullHips : Singleton<NullHips>, IHips, Interfaces.IConfigurable<string>

@@ -84,7 +84,7 @@ namespace Services.Controllers.Firewall.WebFilter
                 sbam.SBWF_StatusEnum status;
                 sbyte swErrCode;
                 ControllerInstance.GetWebFilterStatus_WithResult(out status, out swErrCode);
-                return status;
+                return (fw.Status)status;
             }
         }
         #endregion
@@ -178,7 +178,7 @@ namespace Services.Controllers.Firewall.WebFilter
         {
             sbyte swErrCode;
             // The service takes the flag as an sbyte: 1 deletes user-defined rules, 0 keeps them.
-            ControllerInstance.WFResetToDefaults_WithResult(state, (sbyte)(deleteUserDefinedRules ? 1 : 0), out swErrCode);
+            ControllerInstance.WFResetToDefaults_WithResult((SBFirewall_DefaultStateEnum)state, (sbyte)(deleteUserDefinedRules ? 1 : 0), out swErrCode);
         }
         #endregion
 
