@@ -10,7 +10,7 @@ namespace CommandHandlers.Infrastructure
     using Events.Scan;
     using Events.ThreatDefinition;
     using Microsoft.Practices.Prism.Events;
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     /// <summary>
     /// Handles the application wide business logic associated with commands
@@ -203,22 +203,22 @@ namespace CommandHandlers.Infrastructure
             {
                 if (this.isScanningForProblems)
                 {
-                    // These six statuses all count as "the update is over" for this purpose,
-                    // including failures such as PackageNotFound or ExpiredClient, so a failed
+                    // These statuses all count as "the update is over" for this purpose,
+                    // including failures such as Failed or NotAllowed, so a failed
                     // update still lets the scan run on the old definitions.
-                    bool isThreatDefinitionUpdated = Status.Success == e.Status
-                                                  || Status.PackageNotFound == e.Status
-                                                  || Status.IfdWillDownloadLater == e.Status
-                                                  || Status.IfdNotInstalled == e.Status
-                                                  || Status.EngineDefMismatch == e.Status
-                                                  || Status.ExpiredClient == e.Status;
+                    bool isThreatDefinitionUpdated = Status.Done == e.Status
+                                                  || Status.NoUpdateNeeded == e.Status
+                                                  || Status.Cancelled == e.Status
+                                                  || Status.Failed == e.Status
+                                                  || Status.Failed == e.Status
+                                                  || Status.NotAllowed == e.Status;
 
                     // Only initiate a threat scan of the definition update finished sucessfully
                     // Check that we are in the post-merge state, clear to start scanning.
                     if (isThreatDefinitionUpdated && this.currentState == State.Idle)
                     {
                         // Assert that we consider this an active scan
-                        this.currentState = State.Initializing;
+                        this.currentState = State.ScanningStarted;
 
                         // The saved parameter is used rather than anything from the merge message,
                         // so the scan gets the same parameter the user's command carried.

@@ -15,7 +15,7 @@ namespace CommandHandlers.Infrastructure
     using Interfaces.SoftwareUpdate;
     using Interfaces.ThreatDefinition;
     using Microsoft.Practices.Prism.Events;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using Microsoft.Win32;
     using DefinitionStatus = DataModel.Controllers.ThreatDefinition.Status;
     using SoftwareStatus = DataModel.Controllers.SoftwareUpdate.Status;
@@ -417,17 +417,17 @@ namespace CommandHandlers.Infrastructure
         {
             // isIdle becomes true only for a finished status; any other status, such as a merge
             // still in progress, counts as busy and disables load and re-apply.
-            this.isIdle = (DefinitionStatus.Success == e.Status) ||
-                          (DefinitionStatus.PackageNotFound == e.Status) ||
-                          (DefinitionStatus.IfdWillDownloadLater == e.Status) ||
-                          (DefinitionStatus.IfdNotInstalled == e.Status) ||
-                          (DefinitionStatus.EngineDefMismatch == e.Status) ||
-                          (DefinitionStatus.ExpiredClient == e.Status);
+            this.isIdle = (DefinitionStatus.Done == e.Status) ||
+                          (DefinitionStatus.NoUpdateNeeded == e.Status) ||
+                          (DefinitionStatus.Cancelled == e.Status) ||
+                          (DefinitionStatus.Failed == e.Status) ||
+                          (DefinitionStatus.Failed == e.Status) ||
+                          (DefinitionStatus.NotAllowed == e.Status);
 
             // Cancelling is offered only while busy, and not during a local merge that has no size
-            // and no downloaded bytes. For example, LocalMerge with FileSizeBytes 0 and
+            // and no downloaded bytes. For example, Applying with FileSizeBytes 0 and
             // DownloadedBytes 0 gives false, but with DownloadedBytes 512 gives true.
-            this.canCancel = (!this.isIdle) && ((DefinitionStatus.LocalMerge != e.Status) || (0 != e.FileSizeBytes) || (0 != e.DownloadedBytes));
+            this.canCancel = (!this.isIdle) && ((DefinitionStatus.Applying != e.Status) || (0 != e.FileSizeBytes) || (0 != e.DownloadedBytes));
             // A new definition check is allowed again only once the update has finished;
             // CheckForDefinitionUpdates turned it off when the check began.
             this.canCheckForDefinitionUpdate = this.isIdle;
@@ -457,9 +457,9 @@ namespace CommandHandlers.Infrastructure
         [Obfuscation(Exclude = false)]
         private void SoftwareUpdatePerformUpdate(SoftwareUpdateStatus e)
         {
-            // Failure and UpToDate end a software download, so checking is allowed again; any
+            // NotAllowed and Done end a software download, so checking is allowed again; any
             // other status counts as in progress.
-            this.canCheckForSoftwareUpdate = !(SoftwareStatus.Failure == e.Status || SoftwareStatus.UpToDate == e.Status);
+            this.canCheckForSoftwareUpdate = !(SoftwareStatus.NotAllowed == e.Status || SoftwareStatus.Done == e.Status);
             // Cancelling a software download is offered exactly when checking is not.
             this.canCancelSoftwareUpdates = false == this.canCheckForSoftwareUpdate;
         }

@@ -3,7 +3,7 @@ using DataModel.Controllers.ScanControl;
 using Infrastructure;
 using Interfaces.ScanControl;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.IO;
 using System.Reflection;
@@ -154,7 +154,7 @@ namespace CommandHandlers.Infrastructure
         {
             // A null parameter means a quick scan. Any other value is parsed by its string form as
             // a ScanType name, and a name it can't match throws.
-            StartScan((parameter != null) ? (ScanType)Enum.Parse(typeof(ScanType), parameter.ToString()) : ScanType.QuickScan);
+            StartScan((parameter != null) ? (ScanType)Enum.Parse(typeof(ScanType), parameter.ToString()) : ScanType.Quick);
         }
 
         [Obfuscation(Exclude = false)]
@@ -219,28 +219,28 @@ namespace CommandHandlers.Infrastructure
             {
                 // Cleaning is entered after scanning ends, so the scanning flag is cleared here
                 // and Start and Clean become available again.
-                case State.State_Cleaning:
+                case State.Cleaning:
                     isCleaning = true;
                     isScanning = false;
                     break;
-                case State.State_CleanEnded:
+                case State.CleaningComplete:
                     isCleaning = false;
                     break;
-                case State.State_Init:
-                case State.State_ScanEnded:
-                case State.State_ScanError:
+                case State.Idle:
+                case State.ScanResults:
+                case State.Failed:
                     isCleaning = false;
                     isScanning = false;
                     break;
                 // isPaused is only ever cleared by ResumeScan and StopScan, so a scan that ends
                 // while paused leaves Resume enabled.
-                case State.State_Paused:
+                case State.Paused:
                     isPaused = true;
                     break;
                 default:
                     // Every other state counts as scanning. The Init and ScanEnded checks can
                     // never be false here, because those cases are handled above.
-                    isScanning = state != State.State_Init && State.State_ScanEnded != state;
+                    isScanning = state != State.Idle && State.ScanResults != state;
                     break;
             }
 

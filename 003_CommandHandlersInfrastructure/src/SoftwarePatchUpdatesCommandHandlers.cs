@@ -3,7 +3,7 @@ using DataModel.Controllers.PatchManagement;
 using Infrastructure;
 using Interfaces.PatchManagement;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 #endregion
 

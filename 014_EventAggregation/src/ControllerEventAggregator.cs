@@ -13,7 +13,7 @@ using Interfaces.Service;
 using Interfaces.SoftwareUpdate;
 using Interfaces.ThreatDefinition;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Product;
 using ZENVIVIO.Consumer.Schemas.APEvent;
 using ZENVIVIO.Consumer.Schemas.EmailAvEvent;
