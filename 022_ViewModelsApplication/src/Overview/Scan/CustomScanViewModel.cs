@@ -359,7 +359,7 @@ namespace ViewModels.Application.Overview.Scan
 					// Additional settings and ensure we return Filename not Directory, if that is the case we want to match the parent path
 					dialog.Multiselect = false;
 					dialog.EnsureFileExists = true;
-					if (CommonFileDialogResult.OK == dialog.ShowDialog())
+					if (CommonFileDialogResult.Ok == dialog.ShowDialog())
 					{
 						selectedPath = dialog.FileName;
 					} // End of if
