@@ -10,7 +10,7 @@ namespace Infrastructure
     /// </summary>
     public static class XmlUtils
     {
-        public static string Serialize<T>(T value, bool omitXmlDeclaration = false, bool omitNamespaces = false)
+        public static string Serialize<T>(this T value, bool omitXmlDeclaration = false, bool omitNamespaces = false)
         {
             var builder = new StringBuilder();
             using (var writer = XmlWriter.Create(builder, new XmlWriterSettings { OmitXmlDeclaration = omitXmlDeclaration, Indent = true }))

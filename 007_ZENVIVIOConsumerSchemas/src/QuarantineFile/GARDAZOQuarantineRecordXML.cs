@@ -4,14 +4,14 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Schema;
 
-namespace ZENVIVIO.Consumer.Schemas.QuarantineRecord
+namespace ZENVIVIO.Consumer.Schemas.QuarantineFile
 {
     [Serializable]
     [System.CodeDom.Compiler.GeneratedCode("Xsd2Code", "4.0.0.285")]
     [System.Diagnostics.DebuggerStepThrough]
     [DesignerCategory("code")]
     [XmlRoot(Namespace = "", IsNullable = false)]
-    public class GARDAZOQuarantineRecordXML
+    public partial class GARDAZOQuarantineRecordXML
     {
         private string _authorURL;
 
