@@ -161,7 +161,7 @@ namespace Services.Controllers.PatchManagement
                 {
                     string date, definitionsFileVersion, filename;
                     sbyte _;
-                    ControllerInstance.GetPatchManagementDefinitionsVersion_WithResult(out date, out definitionsFileVersion, out filename, out _);
+                    ControllerInstance.GetPatchManagementDefinitionsVersion_WithResult(out definitionsFileVersion, out date, out filename, out _);
                     result = new DefinitionsVersion(date, definitionsFileVersion, filename);
                 }
                 catch (Exception e)

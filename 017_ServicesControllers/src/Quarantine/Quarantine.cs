@@ -17,6 +17,11 @@ namespace Services.Controllers.Quarantine
         private int processId;
         private EventHandler<StateEventArgs> stateChanged;
 
+        private Quarantine()
+        {
+            ControllerInstance.QuarantineStateChangeCB += OnStateChanged;
+        }
+
         public string QuarantineId
         {
             get

@@ -273,8 +273,6 @@ namespace Services.Controllers.ScanControl
                 // The eleven counters are read fresh from the service on every access, with no
                 // caching.
                 ControllerInstance.GetScanCounts(
-                    out totalTimePreviousScanSeconds,
-                    out totalTimeScanSeconds,
                     out processCountScanned,
                     out processRisksFound,
                     out registryCountScanned,
@@ -283,7 +281,9 @@ namespace Services.Controllers.ScanControl
                     out fileRisksFound,
                     out cookieCountScanned,
                     out cookieRisksFound,
-                    out traceCountThisScan);
+                    out traceCountThisScan,
+                    out totalTimeScanSeconds,
+                    out totalTimePreviousScanSeconds);
 
                 // The arguments follow the ScanCounts constructor's order, not the COM out order;
                 // for example the cookie risks come before the trace count and the cookie count is
