@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using ControllerCommands;
 using DataModel.Controllers.ScanControl;
 using Unity;
@@ -62,6 +64,64 @@ namespace Security.Tests
             Assert.False(string.IsNullOrEmpty(result.QuarantineId));
             Assert.False(File.Exists(file));
             Assert.True(ServiceJoin.WaitFor(() => !states.IsEmpty));
+        }
+    
+        [Fact]
+        public void PauseResumeAndStopCommandsFollowTheScan()
+        {
+            var aggregator = ServiceJoin.Aggregator;
+            File.WriteAllText(Path.Combine(ServiceJoin.ScanFolder, "eicar.com"), ServiceJoin.Eicar);
+            Assert.True(ServiceJoin.WaitFor(() => ScanCommands.Start.CanExecute(null)));
+            var paused = new ManualResetEventSlim();
+            aggregator.GetEvent<Events.Scan.ScanProgressEvent>().Subscribe(p =>
+            {
+                if (!paused.IsSet && ScanCommands.Pause.CanExecute(null))
+                {
+                    ScanCommands.Pause.Execute(null);
+                    paused.Set();
+                }
+            });
+
+            ScanCommands.Start.Execute(null);
+
+            Assert.True(paused.Wait(20000));
+            Assert.False(ScanCommands.Pause.CanExecute(null));
+            Assert.True(ScanCommands.Resume.CanExecute(null));
+            Assert.True(ScanCommands.Stop.CanExecute(null));
+            Assert.False(ScanCommands.Start.CanExecute(null));
+
+            ScanCommands.Stop.Execute(null);
+
+            Assert.False(ScanCommands.Resume.CanExecute(null));
+            Assert.True(ServiceJoin.WaitFor(() => ScanCommands.Start.CanExecute(null)));
+        }
+
+        [Fact]
+        public void ScanCommandsRefuseParametersOfTheWrongKind()
+        {
+            var joined = ServiceJoin.Container;
+
+            Assert.Throws<ArgumentException>(() => ScanCommands.Start.Execute("NoSuchScan"));
+            Assert.Throws<InvalidCastException>(() => ScanCommands.StartScheduled.Execute("1"));
+            Assert.Throws<NullReferenceException>(() => ScanCommands.StartScheduled.Execute(null));
+            Assert.True(ScanCommands.Start.CanExecute(null));
+        }
+
+        [Fact]
+        public void PatchCommandsReachThePatchControllerBehindTheEditionGate()
+        {
+            var premium = ServiceJoin.Container.CreateChildContainer()
+                .RegisterInstance<Interfaces.PatchManagement.IPatchManagement>(Services.Controllers.PatchManagement.PatchManagement.Instance);
+            premium.BuildUp(CommandHandlers.Infrastructure.SoftwarePatchUpdatesCommandHandlers.Instance);
+            Assert.True(ApplicationCommands.CheckForSoftwarePatchUpdates.CanExecute(null));
+            Assert.False(ApplicationCommands.CancelSoftwarePatchUpdates.CanExecute(null));
+
+            ApplicationCommands.CheckForSoftwarePatchUpdates.Execute(null);
+
+            Assert.False(ApplicationCommands.CheckForSoftwarePatchUpdates.CanExecute(null));
+            Assert.True(ApplicationCommands.CancelSoftwarePatchUpdates.CanExecute(null));
+            Assert.False(ApplicationCommands.InstallPatches.CanExecute(null));
+            ApplicationCommands.CancelSoftwarePatchUpdates.Execute(null);
         }
     }
 }
