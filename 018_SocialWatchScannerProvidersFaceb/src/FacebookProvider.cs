@@ -10,7 +10,8 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
-using Microsoft.Practices.Unity;
+using Unity;
+using DependencyAttribute = Unity.DependencyAttribute;
 using SocialWatch.Scanner.Providers.Properties;
 using log4net;
 
