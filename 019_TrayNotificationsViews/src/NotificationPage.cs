@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
+using Controls;
 using Infrastructure.UserInterface.Utils;
 
 #if NET4
@@ -12,7 +13,7 @@ namespace TrayNotifications.Views
     /// <summary>
     /// Represents the base class for any notification control window
     /// </summary>
-    public class NotificationPage : UserControl
+    public partial class NotificationPage
     {
         #region Properties
 

@@ -6,7 +6,7 @@ namespace TrayNotifications.Views
     /// <summary>
     /// The base notification page that holds the dependency property for automation id.
     /// </summary>
-    public class NotificationPage : Page
+    public partial class NotificationPage : Page
     {
         /// <summary>
         /// Identifies the <see cref="AutomationName" /> dependency property.

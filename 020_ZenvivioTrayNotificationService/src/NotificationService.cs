@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using TrayNotifications.Views;
 using TrayNotifications.Views.ActiveProtection;
-using Zenvivio.Tray.Notifications.Interfaces;
 using WPF.Themes;
 using Notifier;
 using TrayNotifications.Views.Service;
@@ -214,7 +213,7 @@ namespace Zenvivio.Tray.NotificationService
             var view = new IntrusionDetectedView(remoteAddress, category, level, ruleID, description);
             ThemeManager.ApplyTheme(view, ThemeManager.CurrentTheme);
             Notifier.NotificationService.ShowPopupDialog(view, false, false);
-            disableOrStopNotify = view.DialogResult == IDSDialogResultEnum.CheckBoxChecked;
+            disableOrStopNotify = view.DialogResult == IDSDialogResultEnum.DisableRule;
         }
 
         /// <summary>
@@ -231,7 +230,7 @@ namespace Zenvivio.Tray.NotificationService
             var view = new IntrusionAllowedView(remoteAddress, category, level, ruleID, description);
             ThemeManager.ApplyTheme(view, ThemeManager.CurrentTheme);
             Notifier.NotificationService.ShowPopupDialog(view, false, false);
-            disableOrStopNotify = view.DialogResult == IDSDialogResultEnum.CheckBoxChecked;
+            disableOrStopNotify = view.DialogResult == IDSDialogResultEnum.DisableRule;
         }
 
         /// <summary>
@@ -256,14 +255,14 @@ namespace Zenvivio.Tray.NotificationService
                 var view = new NotificationView(isOutbound, isTrusted, isAllowed, !isModernUIApp ? application : ModernUIAppsUtils.NormalizeName(application), localAddress, remoteAddress, protocol, !isModernUIApp ? ruleName : ModernUIAppsUtils.NormalizeName(ruleName), ruleType);
                 ThemeManager.ApplyTheme(view, ThemeManager.CurrentTheme);
                 Notifier.NotificationService.ShowPopupDialog(view, false, false);
-                disableRule = (view.DialogResult & NetworkEventDialogResultEnum.CheckBoxChecked) == NetworkEventDialogResultEnum.CheckBoxChecked;
+                disableRule = (view.DialogResult & NetworkEventDialodResultEnum.CreateRule) == NetworkEventDialodResultEnum.CreateRule;
             }
             else
             {
                 var view = new ServiceEventNotificationView(isOutbound, isTrusted, isAllowed, application, localAddress, remoteAddress, protocol, ruleName, ruleType, serviceDescription);
                 ThemeManager.ApplyTheme(view, ThemeManager.CurrentTheme);
                 Notifier.NotificationService.ShowPopupDialog(view, false, false);
-                disableRule = (view.DialogResult & NetworkEventDialogResultEnum.CheckBoxChecked) == NetworkEventDialogResultEnum.CheckBoxChecked;
+                disableRule = (view.DialogResult & NetworkEventDialodResultEnum.CreateRule) == NetworkEventDialodResultEnum.CreateRule;
             }
             
         }
@@ -290,20 +289,20 @@ namespace Zenvivio.Tray.NotificationService
                 var view = new PromptView(isOutbound, isTrusted, !isModernUIApp ? application : ModernUIAppsUtils.NormalizeName(application), localAddress, remoteAddress, protocol, !isModernUIApp ? ruleName : ModernUIAppsUtils.NormalizeName(ruleName), ruleType);
                 ThemeManager.ApplyTheme(view, ThemeManager.CurrentTheme);
                 Notifier.NotificationService.ShowPopupDialog(view, true, true);
-                answeredByUser = (view.DialogResult & NetworkEventDialogResultEnum.AllowClicked) == NetworkEventDialogResultEnum.AllowClicked ||
-                                 (view.DialogResult & NetworkEventDialogResultEnum.DenyClicked) == NetworkEventDialogResultEnum.DenyClicked;
-                createRule = (view.DialogResult & NetworkEventDialogResultEnum.CheckBoxChecked) == NetworkEventDialogResultEnum.CheckBoxChecked;
-                return (view.DialogResult & NetworkEventDialogResultEnum.AllowClicked) == NetworkEventDialogResultEnum.AllowClicked;
+                answeredByUser = (view.DialogResult & NetworkEventDialodResultEnum.Allow) == NetworkEventDialodResultEnum.Allow ||
+                                 (view.DialogResult & NetworkEventDialodResultEnum.Block) == NetworkEventDialodResultEnum.Block;
+                createRule = (view.DialogResult & NetworkEventDialodResultEnum.CreateRule) == NetworkEventDialodResultEnum.CreateRule;
+                return (view.DialogResult & NetworkEventDialodResultEnum.Allow) == NetworkEventDialodResultEnum.Allow;
             }
             else
             {
                 var view = new ServiceEventPromptView(isOutbound, isTrusted, application, localAddress, remoteAddress, protocol, ruleName, ruleType, serviceDescription);
                 ThemeManager.ApplyTheme(view, ThemeManager.CurrentTheme);
                 Notifier.NotificationService.ShowPopupDialog(view, true, true);
-                answeredByUser = (view.DialogResult & NetworkEventDialogResultEnum.AllowClicked) == NetworkEventDialogResultEnum.AllowClicked ||
-                                 (view.DialogResult & NetworkEventDialogResultEnum.DenyClicked) == NetworkEventDialogResultEnum.DenyClicked;
-                createRule = (view.DialogResult & NetworkEventDialogResultEnum.CheckBoxChecked) == NetworkEventDialogResultEnum.CheckBoxChecked;
-                return (view.DialogResult & NetworkEventDialogResultEnum.AllowClicked) == NetworkEventDialogResultEnum.AllowClicked;
+                answeredByUser = (view.DialogResult & NetworkEventDialodResultEnum.Allow) == NetworkEventDialodResultEnum.Allow ||
+                                 (view.DialogResult & NetworkEventDialodResultEnum.Block) == NetworkEventDialodResultEnum.Block;
+                createRule = (view.DialogResult & NetworkEventDialodResultEnum.CreateRule) == NetworkEventDialodResultEnum.CreateRule;
+                return (view.DialogResult & NetworkEventDialodResultEnum.Allow) == NetworkEventDialodResultEnum.Allow;
             }
         }
 
@@ -321,8 +320,8 @@ namespace Zenvivio.Tray.NotificationService
             var view = new CodeInjectionView(requestingApplication, targetApplication, isAllowed);
             ThemeManager.ApplyTheme(view, ThemeManager.CurrentTheme);
             Notifier.NotificationService.ShowPopupDialog(view, false, false);
-            stopNotifying = (view.DialogResult & CodeInjectionDialogResultEnum.CheckBoxChecked) == CodeInjectionDialogResultEnum.CheckBoxChecked;
-            createRule = (view.DialogResult & CodeInjectionDialogResultEnum.CreateRuleClicked) == CodeInjectionDialogResultEnum.CreateRuleClicked;
+            stopNotifying = (view.DialogResult & CodeInjectionDialogResultEnum.StopNotifying) == CodeInjectionDialogResultEnum.StopNotifying;
+            createRule = (view.DialogResult & CodeInjectionDialogResultEnum.CreateRule) == CodeInjectionDialogResultEnum.CreateRule;
         }
 
         /// <summary>

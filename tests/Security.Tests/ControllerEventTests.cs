@@ -123,5 +123,20 @@ namespace Security.Tests
             Assert.False(ApplicationCommands.InstallPatches.CanExecute(null));
             ApplicationCommands.CancelSoftwarePatchUpdates.Execute(null);
         }
+    
+        [Fact]
+        public void TrayCommandsReachTheirControllers()
+        {
+            var states = new ConcurrentQueue<DataModel.Controllers.ActiveProtection.State>();
+            ServiceJoin.Aggregator.GetEvent<Events.ActiveProtection.StateChangedEvent>().Subscribe(states.Enqueue);
+
+            Tray.TrayCommands.EnableActiveProtection.Execute(null);
+            Tray.TrayCommands.DisableActiveProtection.Execute(null);
+            Assert.True(ServiceJoin.WaitFor(() => states.Contains(DataModel.Controllers.ActiveProtection.State.Disabled)));
+
+            Tray.TrayCommands.EnableActiveProtection.Execute(null);
+            Assert.True(ServiceJoin.WaitFor(() => states.Contains(DataModel.Controllers.ActiveProtection.State.Enabled)));
+            Assert.True(Tray.TrayCommands.StopAllFirewallTraffic.CanExecute(null));
+        }
     }
 }

@@ -82,6 +82,7 @@ namespace Security.Tests
             unity.BuildUp(ApplicationCommandHandler.Instance);
             unity.BuildUp(ApplicationUpdatesCommandHandlers.Instance);
             unity.BuildUp(ScanCommandHandler.Instance);
+            unity.BuildUp(TrayCommandHandler.Instance);
             return unity;
         }
     }

@@ -1,6 +1,6 @@
 using System.Diagnostics;
 using System.Windows;
-using Zenvivio.Infrastructure.UserInterface.Utils;
+using Infrastructure.UserInterface.Utils;
 using ZENVIVIO.Common.Utilities;
 
 namespace TrayNotifications.Views.ActiveProtection

@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using Zenvivio.Infrastructure.UserInterface.Utils;
+using Infrastructure.UserInterface.Utils;
 
 namespace TrayNotifications.Views.ActiveProtection
 {

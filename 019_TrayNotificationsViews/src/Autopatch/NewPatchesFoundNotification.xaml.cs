@@ -1,5 +1,5 @@
 using System.Windows;
-using Zenvivio.Infrastructure.UserInterface.Utils;
+using Infrastructure.UserInterface.Utils;
 
 namespace TrayNotifications.Views.Autopatch
 {

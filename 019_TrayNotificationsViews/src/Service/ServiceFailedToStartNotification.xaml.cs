@@ -6,7 +6,6 @@ namespace TrayNotifications.Views.Service
     using System.Windows.Controls;
     using System.Windows.Media.Animation;
     using TrayInterface;
-    using Zenvivio.Integration.MDGroup;
 
     /// <summary>
     /// Notification UI for display of service failed to start message.

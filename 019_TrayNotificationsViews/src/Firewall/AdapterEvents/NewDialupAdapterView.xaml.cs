@@ -1,6 +1,5 @@
 namespace TrayNotifications.Views.Firewall.AdapterEvents
 {
-    using Helper;
     using Infrastructure.UserInterface.Utils;
     using System.Windows;
     using System.Windows.Controls;

@@ -1,6 +1,5 @@
 namespace TrayNotifications.Views.Firewall.HIPSEvents
 {
-    using Helper;
     using Infrastructure.UserInterface.Utils;
     using System.Windows;
 

@@ -1,7 +1,7 @@
 using System.Windows.Controls;
 using System.ComponentModel;
 using System.Windows;
-using Zenvivio.Infrastructure.UserInterface.Utils;
+using Infrastructure.UserInterface.Utils;
 
 namespace TrayNotifications.Views.Firewall.IDSEvents
 {

@@ -41,7 +41,7 @@ namespace TrayNotifications.Views.Firewall.IDSEvents
         {
             // The checkbox's TwoWay binding keeps the field current: checked gives StopBlocking,
             // unchecked gives Dismiss.
-            DialogResult = (isRuleShouldBeDisabled) ? IDSDialogResultEnum.StopBlocking : IDSDialogResultEnum.Dismiss; // default to Dismiss
+            DialogResult = (isRuleShouldBeDisabled) ? IDSDialogResultEnum.DisableRule : IDSDialogResultEnum.Dismiss; // default to Dismiss
             // Closing the hosting window ends the page, so DialogResult must already be set here.
             Window parentWindow = Utils.FindAncestor<Window>(this);
             parentWindow.Close();

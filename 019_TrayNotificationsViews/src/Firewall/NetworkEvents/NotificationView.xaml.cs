@@ -47,7 +47,7 @@ namespace TrayNotifications.Views.Firewall.NetworkEvents
         {
             // Result is substituted as {0} into every Notification message, both in the XAML text
             // and in the automation name.
-            Result = isAllowed ? Resources.Allowed : Resources.Blocked;
+            Result = isAllowed ? Properties.Resources.Allowed : Properties.Resources.Blocked;
             Application = application;
             LocalAddress = localAddress;
             RemoteAddress = remoteAddress;
@@ -59,13 +59,13 @@ namespace TrayNotifications.Views.Firewall.NetworkEvents
 
             if (isOutbound)
             {
-                Title = isTrusted ? Resources.OutboundToTrustedTitle : Resources.OutboundToUntrustedTitle;
+                Title = isTrusted ? Properties.Resources.OutboundToTrustedTitle : Properties.Resources.OutboundToUntrustedTitle;
                 IsOutboundToTrusted = isTrusted;
                 IsOutboundToUntrusted = !isTrusted;
             }
             else
             {
-                Title = isTrusted ? Resources.InboundFromTrustedTitle : Resources.InboundFromUntrustedTitle;
+                Title = isTrusted ? Properties.Resources.InboundFromTrustedTitle : Properties.Resources.InboundFromUntrustedTitle;
                 IsInboundFromTrusted = isTrusted;
                 IsInboundFromUntrusted = !isTrusted;
             }
@@ -89,57 +89,57 @@ namespace TrayNotifications.Views.Firewall.NetworkEvents
             {
                 if (IsInboundFromTrusted)
                 {
-                    message = string.Format(Resources.NotificationApplicationIsInboundFromTrustedMessage, Result, Application);
+                    message = string.Format(Properties.Resources.NotificationApplicationIsInboundFromTrustedMessage, Result, Application);
                 }
                 else if (IsInboundFromUntrusted)
                 {
-                    message = string.Format(Resources.NotificationApplicationIsInboundFromUntrustedMessage, Result, Application);
+                    message = string.Format(Properties.Resources.NotificationApplicationIsInboundFromUntrustedMessage, Result, Application);
                 }
                 else if (IsOutboundToTrusted)
                 {
-                    message = string.Format(Resources.NotificationApplicationIsOutboundToTrustedMessage, Result, Application);
+                    message = string.Format(Properties.Resources.NotificationApplicationIsOutboundToTrustedMessage, Result, Application);
                 }
                 else if (IsOutboundToUntrusted)
                 {
-                    message = string.Format(Resources.NotificationApplicationIsOutboundToUntrustedMessage, Result, Application);
+                    message = string.Format(Properties.Resources.NotificationApplicationIsOutboundToUntrustedMessage, Result, Application);
                 }
             }
             else if ((int)RuleType == 0)
             {
                 if (IsInboundFromTrusted)
                 {
-                    message = string.Format(Resources.NotificationNetworkIsInboundFromTrustedMessage, Result, RuleName);
+                    message = string.Format(Properties.Resources.NotificationNetworkIsInboundFromTrustedMessage, Result, RuleName);
                 }
                 else if (IsInboundFromUntrusted)
                 {
-                    message = string.Format(Resources.NotificationNetworkIsInboundFromUntrustedMessage, Result, RuleName);
+                    message = string.Format(Properties.Resources.NotificationNetworkIsInboundFromUntrustedMessage, Result, RuleName);
                 }
                 else if (IsOutboundToTrusted)
                 {
-                    message = string.Format(Resources.NotificationNetworkIsOutboundToTrustedMessage, Result, RuleName);
+                    message = string.Format(Properties.Resources.NotificationNetworkIsOutboundToTrustedMessage, Result, RuleName);
                 }
                 else if (IsOutboundToUntrusted)
                 {
-                    message = string.Format(Resources.NotificationNetworkIsOutboundToUntrustedMessage, Result, RuleName);
+                    message = string.Format(Properties.Resources.NotificationNetworkIsOutboundToUntrustedMessage, Result, RuleName);
                 }
             }
             else if (RuleType == SBFirewall_NetworkEventRuleTypeEnum.SBFirewall_NetworkEventRuleType_Filter)
             {
                 if (IsInboundFromTrusted)
                 {
-                    message = string.Format(Resources.NotificationFilterIsInboundFromTrustedMessage, Result, RuleName);
+                    message = string.Format(Properties.Resources.NotificationFilterIsInboundFromTrustedMessage, Result, RuleName);
                 }
                 else if (IsInboundFromUntrusted)
                 {
-                    message = string.Format(Resources.NotificationFilterIsInboundFromUntrustedMessage, Result, RuleName);
+                    message = string.Format(Properties.Resources.NotificationFilterIsInboundFromUntrustedMessage, Result, RuleName);
                 }
                 else if (IsOutboundToTrusted)
                 {
-                    message = string.Format(Resources.NotificationFilterIsOutboundToTrustedMessage, Result, RuleName);
+                    message = string.Format(Properties.Resources.NotificationFilterIsOutboundToTrustedMessage, Result, RuleName);
                 }
                 else if (IsOutboundToUntrusted)
                 {
-                    message = string.Format(Resources.NotificationFilterIsOutboundToUntrustedMessage, Result, RuleName);
+                    message = string.Format(Properties.Resources.NotificationFilterIsOutboundToUntrustedMessage, Result, RuleName);
                 }
             }
             AutomationName = string.Format("{0}  {1}", Title, message);

@@ -53,13 +53,13 @@ namespace TrayNotifications.Views.Firewall.NetworkEvents
 
             if (isOutbound)
             {
-                Title = isTrusted ? Resources.OutboundToTrustedTitle : Resources.OutboundToUntrustedTitle;
+                Title = isTrusted ? Properties.Resources.OutboundToTrustedTitle : Properties.Resources.OutboundToUntrustedTitle;
                 IsOutboundToTrusted = isTrusted;
                 IsOutboundToUntrusted = !isTrusted;
             }
             else
             {
-                Title = isTrusted ? Resources.InboundFromTrustedTitle : Resources.InboundFromUntrustedTitle;
+                Title = isTrusted ? Properties.Resources.InboundFromTrustedTitle : Properties.Resources.InboundFromUntrustedTitle;
                 IsInboundFromTrusted = isTrusted;
                 IsInboundFromUntrusted = !isTrusted;
             }
@@ -84,57 +84,57 @@ namespace TrayNotifications.Views.Firewall.NetworkEvents
             {
                 if (IsInboundFromTrusted)
                 {
-                    message = string.Format(Resources.PromptApplicationIsInboundFromTrustedMessage, Application);
+                    message = string.Format(Properties.Resources.PromptApplicationIsInboundFromTrustedMessage, Application);
                 }
                 else if (IsInboundFromUntrusted)
                 {
-                    message = string.Format(Resources.PromptApplicationIsInboundFromUntrustedMessage, Application);
+                    message = string.Format(Properties.Resources.PromptApplicationIsInboundFromUntrustedMessage, Application);
                 }
                 else if (IsOutboundToTrusted)
                 {
-                    message = string.Format(Resources.PromptApplicationIsOutboundToTrustedMessage, Application);
+                    message = string.Format(Properties.Resources.PromptApplicationIsOutboundToTrustedMessage, Application);
                 }
                 else if (IsOutboundToUntrusted)
                 {
-                    message = string.Format(Resources.PromptApplicationIsOutboundToUntrustedMessage, Application);
+                    message = string.Format(Properties.Resources.PromptApplicationIsOutboundToUntrustedMessage, Application);
                 }
             }
             else if ((int)RuleType == 0)
             {
                 if (IsInboundFromTrusted)
                 {
-                    message = string.Format(Resources.PromptNetworkIsInboundFromTrustedMessage, RuleName);
+                    message = string.Format(Properties.Resources.PromptNetworkIsInboundFromTrustedMessage, RuleName);
                 }
                 else if (IsInboundFromUntrusted)
                 {
-                    message = string.Format(Resources.PromptNetworkIsInboundFromUntrustedMessage, RuleName);
+                    message = string.Format(Properties.Resources.PromptNetworkIsInboundFromUntrustedMessage, RuleName);
                 }
                 else if (IsOutboundToTrusted)
                 {
-                    message = string.Format(Resources.PromptNetworkIsOutboundToTrustedMessage, RuleName);
+                    message = string.Format(Properties.Resources.PromptNetworkIsOutboundToTrustedMessage, RuleName);
                 }
                 else if (IsOutboundToUntrusted)
                 {
-                    message = string.Format(Resources.PromptNetworkIsOutboundToUntrustedMessage, RuleName);
+                    message = string.Format(Properties.Resources.PromptNetworkIsOutboundToUntrustedMessage, RuleName);
                 }
             }
             else if (RuleType == SBFirewall_NetworkEventRuleTypeEnum.SBFirewall_NetworkEventRuleType_Filter)
             {
                 if (IsInboundFromTrusted)
                 {
-                    message = string.Format(Resources.PromptFilterIsInboundFromTrustedMessage, RuleName);
+                    message = string.Format(Properties.Resources.PromptFilterIsInboundFromTrustedMessage, RuleName);
                 }
                 else if (IsInboundFromUntrusted)
                 {
-                    message = string.Format(Resources.PromptFilterIsInboundFromUntrustedMessage, RuleName);
+                    message = string.Format(Properties.Resources.PromptFilterIsInboundFromUntrustedMessage, RuleName);
                 }
                 else if (IsOutboundToTrusted)
                 {
-                    message = string.Format(Resources.PromptFilterIsOutboundToTrustedMessage, RuleName);
+                    message = string.Format(Properties.Resources.PromptFilterIsOutboundToTrustedMessage, RuleName);
                 }
                 else if (IsOutboundToUntrusted)
                 {
-                    message = string.Format(Resources.PromptFilterIsOutboundToUntrustedMessage, RuleName);
+                    message = string.Format(Properties.Resources.PromptFilterIsOutboundToUntrustedMessage, RuleName);
                 }
             }
             AutomationName = string.Format("{0}  {1}", Title, message);

@@ -1,6 +1,5 @@
 namespace TrayNotifications.Views.Firewall.NetworkEvents
 {
-    using Helper;
     using Infrastructure.UserInterface.Utils;
     using System.Windows;
     using System.Windows.Controls;
