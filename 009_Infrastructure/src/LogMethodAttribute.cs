@@ -3,6 +3,7 @@ using Microsoft.Practices.Unity.InterceptionExtension;
 
 namespace Infrastructure
 {
+    [System.AttributeUsage(System.AttributeTargets.Class | System.AttributeTargets.Interface | System.AttributeTargets.Method | System.AttributeTargets.Property | System.AttributeTargets.Constructor, AllowMultiple = true)]
     public sealed class LogMethodAttribute : HandlerAttribute
     {
         /// <summary>

@@ -20,7 +20,7 @@ namespace Infrastructure
             return builder.ToString();
         }
 
-        public static T Deserialize<T>(string xml)
+        public static T Deserialize<T>(this string xml)
         {
             using (var reader = new StringReader(xml))
             {

@@ -4,7 +4,7 @@ using DataModel.Application;
 using Infrastructure;
 using Interfaces.Service;
 using log4net;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Controllers.SoftwareUpdate;
 using Models.Controllers.ThreatDefinition;
 using Models.Interfaces.Application;

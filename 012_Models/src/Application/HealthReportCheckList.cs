@@ -5,7 +5,7 @@ using Infrastructure;
 using Interfaces.Service;
 using log4net;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces;
 using Models.Interfaces.Controllers;
 using Product;
@@ -450,8 +450,8 @@ namespace Models.Application
 
 		void EvaluateActiveProtectionStatus()
 		{
-			isActiveProtectionEnabled = activeProtectionModel.IsEnabled && activeProtectionModel.State == ActiveProtection.State.ON;
-			isActiveProtectionInError = ActiveProtection.Status.ERROR == activeProtectionModel.Status;
+			isActiveProtectionEnabled = activeProtectionModel.IsEnabled && activeProtectionModel.State == ActiveProtection.State.Enabled;
+			isActiveProtectionInError = ActiveProtection.Status.Error == activeProtectionModel.Status;
 		}
 
 
@@ -507,9 +507,9 @@ namespace Models.Application
 			// the reboot check.
 			ScanState state = patchManagementModel != null ? patchManagementModel.State : null;
 
-			// Active protection being OFF alone counts as needing a reboot. Any nonzero
+			// Active protection reporting RebootRequired alone counts as needing a reboot. Any nonzero
 			// RebootRequired count from the patch state also counts.
-			isRebootRequired = activeProtectionModel.Status == ActiveProtection.Status.OFF
+			isRebootRequired = activeProtectionModel.Status == ActiveProtection.Status.RebootRequired
 			                   || (state != null && state.RebootRequired != 0)
 			                   || (scanControlModel != null && scanControlModel.IsRebootRequired)
 			                   ? true
@@ -548,7 +548,7 @@ namespace Models.Application
 
 		bool? GetIsFirewallInError()
 		{
-			return firewallModel != null ? firewallModel.Status == DataModel.Controllers.Firewall.Status.ERROR : (bool?) null;
+			return firewallModel != null ? firewallModel.Status == DataModel.Controllers.Firewall.Status.Error : (bool?) null;
 		}
 
 
@@ -561,16 +561,16 @@ namespace Models.Application
 			ScanState state = patchManagementModel != null ? patchManagementModel.State : null;
 
 			return state != null
-			       && (state.State == StateEnum.FILE_COPY_FAILED
-			           || state.State == StateEnum.FILE_DELETE_FAILED
-			           || state.State == StateEnum.FILE_UPDATE_DOWNLOAD_FAILED
-			           || state.State == StateEnum.INSTALL_FAILED);
+			       && (state.State == StateEnum.ScanFailed
+			           || state.State == StateEnum.UpdateFailed
+			           || state.State == StateEnum.RemediationFailed
+			           || state.State == StateEnum.PostRemediationFailed);
 		}
 
 
 		bool GetIsSoftwareUpToDate()
 		{
-			return DataModel.Controllers.SoftwareUpdate.Status.OK == softwareUpdateModel.Status;
+			return DataModel.Controllers.SoftwareUpdate.Status.Done == softwareUpdateModel.Status;
 		}
 
 

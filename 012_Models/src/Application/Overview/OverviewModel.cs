@@ -3,7 +3,7 @@ using DataModel.Application;
 using Infrastructure;
 using Interfaces.Service;
 using log4net;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces.Application.Overview;
 using Models.Interfaces.Controllers;
 
@@ -97,7 +97,7 @@ namespace Models.Application.Overview
 		{
 			// OK is tested first, so any alert condition matters only once OK fails. Anything that
 			// is neither OK nor alert is a warning.
-			status = IsStatusOK() ? HealthReport.OK : IsStatusAlert() ? HealthReport.AlertCondition : HealthReport.WarningSynchronize;
+			status = IsStatusOK() ? HealthReport.OK : IsStatusAlert() ? HealthReport.ThreatDetected : HealthReport.AtRisk;
 		}
 
 

@@ -3,11 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using DataModel.Controllers.ActiveProtection;
+using DataModel.Settings.ActiveProtection;
 using Events.ActiveProtection;
 using Interfaces.ActiveProtection;
 using Infrastructure;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces.Controllers;
 using DM = ZENVIVIO.Consumer.Schemas.APConfig;
 using ZENVIVIO.Consumer.Schemas.APConfig;
@@ -77,7 +78,7 @@ namespace Models.Controllers.ActiveProtection
                 {
                     // We are currently snoozed so lets eliminate that state because they
                     // have now seen this workflow.
-                    if (!value && activeProtection != null && activeProtection.State == State.Sleeping)
+                    if (!value && activeProtection != null && activeProtection.State == State.Snoozed)
                     {
                         activeProtection.WakeUp();
                     }
@@ -117,16 +118,16 @@ namespace Models.Controllers.ActiveProtection
         {
             get
             {
-                return configuration != null && configuration.Monitors.Any(m => m.Enabled && (CaptureResultEnum)m.Type == CaptureResultEnum.ToolManager);
+                return configuration != null && configuration.Monitors.Any(m => m.Enabled && (ActiveProtectionMonitor)m.Type == ActiveProtectionMonitor.OnAccess);
             }
             set
             {
                 if (configuration != null)
                 {
-                    // Every ToolManager monitor gets the same value, while the getter reports true
+                    // Every OnAccess monitor gets the same value, while the getter reports true
                     // if any one of them is enabled. The configuration is saved even when nothing
                     // changed.
-                    foreach (var m in configuration.Monitors.Where(t => (CaptureResultEnum)t.Type == CaptureResultEnum.ToolManager))
+                    foreach (var m in configuration.Monitors.Where(t => (ActiveProtectionMonitor)t.Type == ActiveProtectionMonitor.OnAccess))
                     {
                         m.Enabled = value;
                     }
@@ -188,8 +189,8 @@ namespace Models.Controllers.ActiveProtection
         {
             get
             {
-                // Reads as None when no configuration has been loaded.
-                return configuration != null ? (AvcAggressivenessLevel)configuration.AvcAggressivenessLevel : AvcAggressivenessLevel.None;
+                // Reads as Performance (0) when no configuration has been loaded.
+                return configuration != null ? (AvcAggressivenessLevel)configuration.AvcAggressivenessLevel : AvcAggressivenessLevel.Performance;
             }
             set
             {
@@ -237,7 +238,7 @@ namespace Models.Controllers.ActiveProtection
         {
             get
             {
-                // Reports Disabled and None when no service has been injected.
+                // Reports Disabled and Unspecified when no service has been injected.
                 return activeProtection != null ? activeProtection.State : State.Disabled;
             }
         }
@@ -246,7 +247,7 @@ namespace Models.Controllers.ActiveProtection
         {
             get
             {
-                return activeProtection != null ? activeProtection.Status : Status.None;
+                return activeProtection != null ? activeProtection.Status : Status.Unspecified;
             }
         }
 

@@ -2,33 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Oem.Win32Exceptions;
 using Infrastructure;
-using Infrastructure.Services;
-using Infrastructure.Catalog;
 using Infrastructure.History;
-using Infrastructure.Product;
-using Infrastructure.IO;
-using Infrastructure.IO.Path;
-using Infrastructure.LoggingHelper;
-using Infrastructure.NorveLin;
-using Infrastructure.Scheduler;
+using Product;
+using Infrastructure.Logging;
 
 using Interfaces;
 using Interfaces.Firewall;
-using Interfaces.Installation;
 using DataModel.Controllers.Firewall;
-using Events.Installation;
-using Infrastructure.Mutex;
 using Models.Interfaces.Controllers;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
-using DataModel.SettingsDelta;
-using Oem.Win32Exceptions.Win32;
-using Oem.Win32Exceptions.COM;
-using Models.Interfaces.Controllers.OnAccessScan;
-using DataModel.Scanning.Scanning;
-using DataModel.Controllers.Recommended;
+using Unity;
 using Zenvivio.ObjectModel.Interop.NorveLin;
 using ZENVIVIO.Consumer.Schemas.FirewallConfig;
 using ZENVIVIO.Consumer.Schemas.FWIDSRules;
@@ -358,10 +342,10 @@ namespace Models.Controllers.Firewall
                 {
                     configuration.IDS.IDSThreatActions.LowThreatAction = value;
 
-                    // Low-priority IDS rules stay active only when the action is PROMPTALLOW or
-                    // PROMPTDVALLOW; any other action adds every low-level rule to the disabled
+                    // Low-priority IDS rules stay active only when the action is Prompt; any
+                    // other action adds every low-level rule to the disabled
                     // list, and switching back to a prompt action takes them off it again.
-                    var disableRules = value != (uint)FirewallAction.PROMPTALLOW && value != (uint)FirewallAction.PROMPTDVALLOW;
+                    var disableRules = value != (uint)FirewallAction.Prompt;
 
                     ReconcileDisabledIDSRules(disableRules, SBFirewall_IDSRuleLevelEnum.SBFirewall_IDS_LEVEL_LOW);
 
@@ -386,7 +370,7 @@ namespace Models.Controllers.Firewall
                     // Same rule as the low-priority setter, applied to medium-level IDS rules. The
                     // high-priority setter does not reconcile, so high-level rules are never added
                     // or removed here.
-                    var disableRules = value != (uint)FirewallAction.PROMPTALLOW && value != (uint)FirewallAction.PROMPTDVALLOW;
+                    var disableRules = value != (uint)FirewallAction.Prompt;
 
                     ReconcileDisabledIDSRules(disableRules, SBFirewall_IDSRuleLevelEnum.SBFirewall_IDS_LEVEL_MEDIUM);
 
@@ -496,7 +480,7 @@ namespace Models.Controllers.Firewall
         {
             get
             {
-                return firewall != null ? firewall.FirewallStatus : Status.Unknown;
+                return firewall != null ? firewall.FirewallStatus : Status.Undefined;
             }
         }
 

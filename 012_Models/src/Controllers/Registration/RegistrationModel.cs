@@ -4,7 +4,7 @@ using System;
 using Infrastructure;
 using global::Interfaces.Registration;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces;
 using Models.Interfaces.Controllers;
 using ZENVIVIO.Consumer.Schemas.RegistrationConfig;
@@ -175,7 +175,7 @@ public sealed class RegistrationModel : ConfigurableBaseModel<RegistrationModel,
 	{
 		get
 		{
-			return this.Registration != null ? this.Registration.RegistrationStatus : DataModel.Controllers.Registration.Status.Unknown;
+			return this.Registration != null ? this.Registration.RegistrationStatus : DataModel.Controllers.Registration.Status.Uninitialized;
 		}
 	}
 	
@@ -197,13 +197,12 @@ public sealed class RegistrationModel : ConfigurableBaseModel<RegistrationModel,
 		// Actions are allowed only when a registration exists and its status is none of the
 		// blocking statuses listed.
 		_canPerformActions = this.registration != null 
-			&& DataModel.Controllers.Registration.Status.ActivationWindowExpired != this.registration.RegistrationStatus 
+			&& DataModel.Controllers.Registration.Status.EvaluationExpired != this.registration.RegistrationStatus 
 			&& DataModel.Controllers.Registration.Status.Expired != this.registration.RegistrationStatus 
-			&& DataModel.Controllers.Registration.Status.FatalError != this.registration.RegistrationStatus
-			&& DataModel.Controllers.Registration.Status.Inactive != this.registration.RegistrationStatus 
+			&& DataModel.Controllers.Registration.Status.Disabled != this.registration.RegistrationStatus 
 			&& DataModel.Controllers.Registration.Status.Invalid != this.registration.RegistrationStatus 
-			&& DataModel.Controllers.Registration.Status.Unknown != this.registration.RegistrationStatus 
-			&& DataModel.Controllers.Registration.Status.NotActivated != this.registration.RegistrationStatus;
+			&& DataModel.Controllers.Registration.Status.Uninitialized != this.registration.RegistrationStatus 
+			&& DataModel.Controllers.Registration.Status.Unreserved != this.registration.RegistrationStatus;
 	}
 	
 	public void CheckRegistrationCodeStatus ()

@@ -8,10 +8,11 @@ using DataModel.Controllers.ScanControl;
 using Infrastructure;
 using Interfaces.ScanControl;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces.Controllers;
 using DM = ZENVIVIO.Consumer.Schemas.ScanResults;
 using Events.Scan;
+using State = DataModel.Controllers.ScanControl.State;
 
 namespace Models.Controllers.ScanControl
 {
@@ -152,13 +153,13 @@ namespace Models.Controllers.ScanControl
         {
             switch (state)
             {
-                case State.Completed:
-                case State.Stopped:
+                case State.ScanResults:
+                case State.Aborted:
 
                     // We need to make sure it see the login file so schedule it off.
                     ThreadPool.QueueUserWorkItem(new WaitCallback(PopulateScanResults));
                     break;
-                case State.Start:
+                case State.ScanningStarted:
 
                     // We are just starting a scan so clear out the results, but don't save this. We only want to save
                     // when the plumbing detects a stop because there is a possibility of saving a partially completed
@@ -195,15 +196,16 @@ namespace Models.Controllers.ScanControl
         }
 
         /// <summary>
-        /// Covers exactly five advise types, each mapped to the cleaner action of the same name.
+        /// Covers exactly five advise types, each mapped to the cleaner action of the same meaning
+        /// (allowing is ignoring).
         /// </summary>
         private static Dictionary<RecommendedAction, CleanerAction> map = new Dictionary<RecommendedAction, CleanerAction>
                                                                               {
-                                                                                  { RecommendedAction.Move, CleanerAction.Move },
+                                                                                  { RecommendedAction.Disinfect, CleanerAction.Disinfect },
                                                                                   { RecommendedAction.Quarantine, CleanerAction.Quarantine },
                                                                                   { RecommendedAction.Delete, CleanerAction.Delete },
-                                                                                  { RecommendedAction.Unmodified, CleanerAction.Unmodified },
-                                                                                  { RecommendedAction.Resurrect, CleanerAction.Resurrect },
+                                                                                  { RecommendedAction.Allow, CleanerAction.Ignore },
+                                                                                  { RecommendedAction.AllowAlways, CleanerAction.IgnoreAlways },
                                                                               };
     }
 }

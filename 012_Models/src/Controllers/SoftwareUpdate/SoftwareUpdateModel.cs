@@ -28,7 +28,7 @@ namespace Models.Controllers.SoftwareUpdate
             get { return configuration != null ? configuration.SPURSConfig.ProductID.ToString() : null; }
         }
 
-        [Microsoft.Practices.Unity.Dependency]
+        [Unity.Dependency]
         public global::Interfaces.SoftwareUpdate.ISoftwareUpdate SoftwareUpdate
         {
             set
@@ -58,9 +58,9 @@ namespace Models.Controllers.SoftwareUpdate
 
         public UpdateStatus UpdateStatus
         {
-            // Without an injected updater this reports Inactive with empty text instead of
+            // Without an injected updater this reports not downloaded with empty text instead of
             // throwing.
-            get { return this.softwareUpdate != null ? this.softwareUpdate.Status : new UpdateStatus((sbyte)Status.Inactive, string.Empty); }
+            get { return this.softwareUpdate != null ? this.softwareUpdate.Status : new UpdateStatus(0, string.Empty); }
         }        
 
         public string UpdateVendor

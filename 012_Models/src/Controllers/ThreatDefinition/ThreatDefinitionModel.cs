@@ -55,7 +55,7 @@ namespace Models.Controllers.ThreatDefinition
             }
         }
 
-        [Microsoft.Practices.Unity.Dependency]
+        [Unity.Dependency]
         public IEventAggregator EventAggregator
         {
             set 
@@ -100,7 +100,7 @@ namespace Models.Controllers.ThreatDefinition
             get { return configuration != null ? (string.IsNullOrEmpty(configuration.LastUpdateDateTime) ? DateTime.MinValue : DateTime.Parse(configuration.LastUpdateDateTime)) : DateTime.MinValue; }
         }
         
-        [Microsoft.Practices.Unity.Dependency]
+        [Unity.Dependency]
         public IThreatDefinition ThreatDefinition
         {
             get { return threatDefinitions; }
@@ -175,7 +175,7 @@ namespace Models.Controllers.ThreatDefinition
         private void Merge(Merge parameter)
         {
             // Only a completed merge refreshes the configuration and the cached version data.
-            if (parameter.Status == Status.Complete)
+            if (parameter.Status == Status.Done)
             {
                 this.ReadConfiguration(parameter.Status);
                 this.GetData();
@@ -204,10 +204,8 @@ namespace Models.Controllers.ThreatDefinition
         [Obfuscation(Exclude = false)]
         private void ReadConfiguration(Status e)
         {
-            // The configuration is not re-read while defaults are being reset, while another run
-            // is active, or after a stop or cancel.
-            if (Status.ResettingDefaults != e && e != Status.AlreadyRunning && 
-                Status.Stopped != e && Status.Cancelling != e)
+            // The configuration is not re-read after a cancel.
+            if (Status.Cancelled != e)
             {
                 this.ReadConfiguration();
             }

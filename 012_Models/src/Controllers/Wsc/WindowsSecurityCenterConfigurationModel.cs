@@ -11,7 +11,7 @@ namespace Models.Controllers.Wsc
             configuration = Infrastructure.XmlUtils.Deserialize<WSCConfig>(this.Wsc.Configuration);
         }
 
-        [Microsoft.Practices.Unity.Dependency]
+        [Unity.Dependency]
         public global::Interfaces.IWsc Wsc { get; set; }
 
         [Obfuscation(Exclude = false)]

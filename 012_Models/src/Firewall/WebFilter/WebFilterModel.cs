@@ -5,7 +5,7 @@ using Infrastructure;
 using global::Interfaces.Firewall.WebFilter;
 using log4net;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces;
 using Models.Interfaces.Controllers;
 using ZENVIVIO.Consumer.Schemas.WebFilterConfig;

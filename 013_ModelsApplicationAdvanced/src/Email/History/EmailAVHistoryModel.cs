@@ -8,7 +8,7 @@ using Infrastructure.History;
 using Interfaces.ThreatDefinition;
 using log4net;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Properties;
 using Zenvivio.ObjectModel.Interop.NorveLin;
 using ZENVIVIO.Consumer.Schemas.EmailAvEvent;

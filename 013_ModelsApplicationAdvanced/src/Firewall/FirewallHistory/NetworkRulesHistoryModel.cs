@@ -2,7 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 using Infrastructure.History;
 using Infrastructure;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Properties;
 using Zenvivio.ObjectModel.Interop.NorveLin;
 using ZENVIVIO.Consumer.Schemas.FWEvent;

@@ -8,7 +8,7 @@ using Infrastructure.History;
 using Interfaces.Firewall;
 using log4net;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Properties;
 using Zenvivio.ObjectModel.Interop.NorveLin;
 using ZENVIVIO.Consumer.Schemas.FWEvent;
@@ -158,8 +158,8 @@ namespace Models.Application.Advanced.Firewall.FirewallHistory
 
                 if (fwEvent != null)
                 {
-                    // Marks the answer as coming from the history screen, not from a live prompt.
-                    fwEvent.PromptSubjectEnum = (uint)SBFirewall_PromptSubjectEnum.SBFirewall_Prompt_Subject_HISTORY;
+                    // Marks the answer as the user's, given from the history screen.
+                    fwEvent.PromptSubjectEnum = (uint)SBFirewall_PromptSubjectEnum.SBFirewall_PromptSubjectUser;
 
                     switch (this.EventRuleType)
                     {
@@ -170,7 +170,7 @@ namespace Models.Application.Advanced.Firewall.FirewallHistory
                         case SBFirewall_ClientRuleTypeEnum.SBFirewall_ClientRuleType_Port:
                             // Port events create a rule unless the recorded answer was to block
                             // the packet.
-                            fwEvent.RuleCreated = fwEvent.PromptAnswerEnum != (uint)SB_PromptAnswer.SB_Prompt_BlockPacket;
+                            fwEvent.RuleCreated = fwEvent.PromptAnswerEnum != (uint)SBFirewall_PromptAnswerEnum.SBFirewall_PromptAnswerBlock;
                             break;
                         case SBFirewall_ClientRuleTypeEnum.SBFirewall_ClientRuleType_Network:
                             break;

@@ -6,7 +6,7 @@ using System.Timers;
 using Events.Service;
 using Infrastructure.History;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Properties;
 using Zenvivio.ObjectModel.Interop.NorveLin;
 using ZENVIVIO.Consumer.Schemas.SocialWatchHistory;

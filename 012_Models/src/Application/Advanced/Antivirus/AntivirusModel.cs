@@ -3,12 +3,12 @@ namespace Models.Application.Advanced.Antivirus
     using System;
 
     using Infrastructure;
-    using Infrastructure.Product;
+    using Product;
 
     using Interfaces.Application.Advanced.Antivirus;
     using Interfaces.Controllers;
 
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     using ZENVIVIO.Consumer.Schemas.QuarantineFile;
 
@@ -29,7 +29,7 @@ namespace Models.Application.Advanced.Antivirus
         /// the active protection model. GetActiveProtectionData overwrites it once the model is
         /// injected.
         /// </summary>
-        public AvcAggressivenessLevel avcAggressivenessLevel = AvcAggressivenessLevel.EvenBetterProtection;
+        public AvcAggressivenessLevel avcAggressivenessLevel = AvcAggressivenessLevel.MostSecure;
 
         #endregion StaticMembers
 

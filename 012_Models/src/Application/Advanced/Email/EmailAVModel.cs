@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DataModel.Controllers.EmailAV;
 using Events.EmailAV;
 using Interfaces.EmailAV;
 using Infrastructure;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces.Controllers;
 using DM = ZENVIVIO.Consumer.Schemas.EmailAVConfig;
 
@@ -251,9 +252,9 @@ namespace Models.Application.Advanced.Email
             {
                 if (configuration != null)
                 {
-                    // Only Quarantine or Remove is ever written. Any other stored value reads as
+                    // Only Quarantine or Delete is ever written. Any other stored value reads as
                     // false.
-                    var tmp = value ? (uint)BadUrlAction.Quarantine : (uint)BadUrlAction.Remove;
+                    var tmp = value ? (uint)BadUrlAction.Quarantine : (uint)BadUrlAction.Delete;
 
                     if (tmp != configuration.BadUrlActionEnum)
                     {

@@ -8,7 +8,7 @@ namespace Models.Application.Advanced.Updates
     using Infrastructure;
     using Interfaces.Application.Advanced.Updates;
     using Interfaces.Controllers;
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     /// <summary>
     /// The UpdatesModel class.

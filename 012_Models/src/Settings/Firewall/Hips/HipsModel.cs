@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using global::Interfaces.Firewall.Hips;
 using Infrastructure;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces;
 using Models.Interfaces.Controllers;
 using ZENVIVIO.Consumer.Schemas.HipsConfig;

@@ -5,7 +5,7 @@ using Events.Firewall;
 using Infrastructure;
 using Infrastructure.History;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Properties;
 using Zenvivio.ObjectModel.Interop.NorveLin;
 using ZENVIVIO.Consumer.Schemas.FWConnection;
@@ -31,7 +31,7 @@ namespace Models.Application.Advanced.Firewall.FirewallHistory.Connections
         {
             // This runs inside the constructor, so EventAggregator must already be set at this
             // point; property injection alone would leave it null here.
-            EventAggregator.GetEvent<ConnectionEvent>().Subscribe(status => Connected(status));
+            EventAggregator.GetEvent<ConnectionEvent>().Subscribe(status => Connected((string)status));
         }
 
         /// <summary>

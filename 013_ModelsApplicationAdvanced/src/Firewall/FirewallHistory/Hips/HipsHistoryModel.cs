@@ -4,7 +4,7 @@ using Events.Firewall.Hips;
 using Infrastructure;
 using Infrastructure.History;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Properties;
 using Zenvivio.ObjectModel.Interop.NorveLin;
 using ZENVIVIO.Consumer.Schemas.HIPSEvent;

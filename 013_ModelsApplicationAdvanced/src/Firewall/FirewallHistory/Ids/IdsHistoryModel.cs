@@ -3,7 +3,7 @@ using Events.Firewall;
 using Infrastructure.History;
 using Infrastructure;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Properties;
 using Zenvivio.ObjectModel.Interop.NorveLin;
 using ZENVIVIO.Consumer.Schemas.FWEvent;

@@ -3,12 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces.Application.Advanced.Privacy;
 using Product;
 using ZENVIVIO.Consumer.Schemas.HistoryCleaner;
 using Infrastructure;
 using System.IO;
+using File = System.IO.File;
 using Models.Interfaces.Controllers;
 using Models.Properties;
 using DataModel.Controllers.ThreatDefinition;
@@ -179,7 +180,7 @@ namespace Models.Application.Advanced.Privacy.HistoryCleaner
 
                     // Update installed state
                     foreach (var cleaner in Cleaners.AsParallel())
-                        cleaner.Installed = Services.HistoryCleaner.HistoryCleaner.Test(cleaner);
+                        cleaner.Installed = HistoryCleaner.Test(cleaner);
 
                 } // (!_isInitialized || reload)
 
@@ -241,7 +242,7 @@ namespace Models.Application.Advanced.Privacy.HistoryCleaner
         /// </summary>
         private void TakeAction(CleanersCleaner cleaner)
         {
-            Services.HistoryCleaner.HistoryCleaner.Clean(cleaner);
+            HistoryCleaner.Clean(cleaner);
         }
 
         #endregion

@@ -5,7 +5,7 @@ using FILETIME = System.Runtime.InteropServices.ComTypes.FILETIME;
 using System.Security;
 using System.Security.Permissions;
 using System.Text;
-using Infrastructure.LoggingHelper;
+using Infrastructure.Logging;
 using log4net;
 
 namespace Models.Application.Advanced.Privacy.HistoryCleaner
@@ -158,6 +158,15 @@ namespace Models.Application.Advanced.Privacy.HistoryCleaner
             /// </summary>
             void ClearHistory();
         };
+
+        /// <summary>
+        /// The shell's URL history object (CLSID_CUrlHistory); it implements IUrlHistoryStg2.
+        /// </summary>
+        [ComImport,
+        Guid("3C374A40-BAE4-11CF-BF7D-00AA006946EE")]
+        public class UrlHistoryClass
+        {
+        }
 
         #endregion Historic URL's
     }
