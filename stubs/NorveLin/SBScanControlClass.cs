@@ -590,6 +590,8 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
                 level = 1,
                 adviseType = (uint)SBScanControl_CleanerActionEnum.SBScanControl_CleanerActionQuarantine,
                 canQuarantine = true,
+                // Not cleaned yet: the cleaner's default action stands until a clean runs.
+                cleanerResult = (int)SBScanControl_CleanerActionEnum.SBScanControl_CleanerActionDefault,
             };
             var item = new trace { type = (uint)SBThreatDefinitions_TraceEnum.SBThreatDefinitions_TRACE_FILE_FULL_PATH, dispValue = path };
             item.attr.Add(new attr { n = "path", v = path });

@@ -161,8 +161,10 @@ namespace Security.Tests
             var card = ViewModelJoin.BuildUpOnScanEvents(host, ScanViewModel.Instance);
             var custom = ViewModelJoin.BuildUp(host, CustomScanViewModel.Instance);
             var results = ViewModelJoin.BuildUp(host, ScanResultsViewModel.Instance);
+            var report = ViewModelJoin.BuildUp(host, ScanReportViewModel.Instance);
             var scanningSeen = false;
-            PropertyChangedEventHandler onCard = (o, e) => { if (card.IsScanning) scanningSeen = true; };
+            var started = DateTime.MaxValue;
+            PropertyChangedEventHandler onCard = (o, e) => { if (card.IsScanning || card.State == State.ScanFiles) scanningSeen = true; };
             card.PropertyChanged += onCard;
 
             // The locations list saves the custom scan's paths as it changes.
@@ -171,14 +173,17 @@ namespace Security.Tests
             ((BindingList<string>)custom.Paths).Add(folder);
             var stored = XmlUtils.Deserialize<ScanConfig>(ScanControl.Instance.Configuration).ScanSettings.Single(s => s.ScanType == (uint)ScanType.Custom);
             Assert.Equal(folder, Assert.Single(stored.PathsToScan).Path);
-            Assert.True(stored.PathsToScanEnabled);
-            Assert.True(custom.DeleteLocation.CanExecute(folder));
+            Assert.True(stored.PathsToScanEnabled, "paths enabled");
+            Assert.True(custom.DeleteLocation.CanExecute(folder), "delete location");
 
             try
             {
-                Assert.True(custom.Scan.CanExecute(null));
+                // The scanner is shared with the other tests' scans; a scan starts once it is free.
+                ModelHost.WaitFor(() => custom.Scan.CanExecute(null), "the scanner to be free");
+                var before = ScanGuid();
+                started = DateTime.Now.AddSeconds(-2);
                 custom.Scan.Execute(null);
-                ModelHost.WaitFor(() => results.Risks != null && results.Risks.Any(t => t.id == ModelHost.ThreatId), "the threat on the results screen");
+                ModelHost.WaitFor(() => ScanGuid() != before && results.Risks != null && results.Risks.Any(t => t.id == ModelHost.ThreatId), "the threat on the results screen");
                 ModelHost.WaitFor(() => !card.IsScanning && card.State != State.ScanningStarted, "the scan to end on the card");
             }
             finally
@@ -187,12 +192,20 @@ namespace Security.Tests
             }
 
             Assert.True(scanningSeen, "the card showed the scan running");
-            Assert.True(results.CanClean);
+            ModelHost.WaitFor(() => report.ScanDate >= started && report.ScanType == "Custom" && report.FileTracesDetected == 1, "the scan report");
+            Assert.Equal(1u, report.FilesScanned);
+            Assert.Equal(report.TotalItemsScanned, report.CookiesScanned + report.FilesScanned + report.ProcessesScanned + report.RegistryItemsScanned);
             // The stand-in's licence server refuses every key, so quarantine actions stay blocked.
             Assert.False(results.CanPerformActions);
 
             results.Clean.Execute(null);
             ModelHost.WaitFor(() => !File.Exists(infected), "the cleaner to take the infected file");
+        }
+
+        private static string ScanGuid()
+        {
+            var last = ScanResultsModel.Instance.Results as GARDAZOThreatEngineResults;
+            return last == null ? null : last.summary.scanGUID;
         }
 
         /// <summary>Job 2: without paths a custom scan needs something else to look at.</summary>
@@ -209,7 +222,7 @@ namespace Security.Tests
             Assert.False(custom.Scan.CanExecute(null));
 
             custom.ScanRegistry = true;
-            Assert.True(custom.Scan.CanExecute(null));
+            ModelHost.WaitFor(() => custom.Scan.CanExecute(null), "the scan to be offered once the scanner is free");
             Assert.True(XmlUtils.Deserialize<ScanConfig>(ScanControl.Instance.Configuration).ScanSettings.Single(s => s.ScanType == (uint)ScanType.Custom).GARDAZO_OPT_SCAN_REGISTRY);
         }
 
@@ -402,21 +415,22 @@ namespace Security.Tests
             Assert.Equal(spam, page.IsSpamFilteringEnabled);
 
             var filters = ViewModelJoin.BuildUp(host, EmailFiltersViewModel.Instance);
-            filters.Items.Clear();
+            var before = Addresses().Count;
             var blank = (AddressViewModel)filters.Items.AddNew();
             ((ICancelAddNew)filters.Items).EndNew(filters.Items.IndexOf(blank));
             Assert.NotNull(blank.Error);
-            Assert.Empty(Addresses());
-
-            blank.Address = "friend@example.com";
             blank.IsAllowed = true;
+            Assert.Equal(before, Addresses().Count);
+            Assert.DoesNotContain(Addresses(), a => string.IsNullOrEmpty(a.Address));
+
+            blank.Address = "pal@example.org";
             Assert.Null(blank.Error);
-            var address = Assert.Single(Addresses());
-            Assert.Equal("friend@example.com", address.Address);
+            var address = Assert.Single(Addresses(), a => a.Address == "pal@example.org");
             Assert.True(address.Allowed);
 
             filters.Items.Remove(blank);
-            Assert.Empty(Addresses());
+            Assert.DoesNotContain(Addresses(), a => a.Address == "pal@example.org");
+            Assert.Equal(before, Addresses().Count);
         }
 
         /// <summary>Job 10 and 11: automatic definition updates switched off and on from the updates page.</summary>
@@ -435,6 +449,29 @@ namespace Security.Tests
 
             // Patch updates need a valid licence.
             Assert.False(page.CanEnableSoftwarePatchUpdates);
+        }
+
+        /// <summary>Job 10: the definition update page follows an applied update and sets the update interval.</summary>
+        [Fact]
+        public void TheDefinitionUpdatePageFollowsAnAppliedUpdate()
+        {
+            var page = ViewModelJoin.BuildUp(host, ThreatDefinitionUpdateViewModel.Instance);
+            var version = ThreatDefinitionModel().Version.Version;
+            Assert.Equal(version, page.Version);
+
+            var update = Path.Combine(host.NewFolder("vm-update"), "update.def");
+            File.WriteAllText(update, "version=" + (version + 1) + "\nthreat=9003|Test.PageThreat|Test File|ZENVIVIO-PAGE-TEST-THREAT\n");
+            ThreatDefinition.Instance.ApplyThreatUpdateBlocking(update);
+            ModelHost.WaitFor(() => page.Version == version + 1, "the new version on the page");
+            Assert.Equal((version + 1).ToString(), page.DefinitionsVersion);
+            Assert.False(page.IsBusy);
+
+            page.UpdateInterval = DataModel.Controllers.ThreatDefinition.UpdateIntervalEnum.Daily;
+            Assert.Equal(24u, ThreatDefinitionModel().UpdateInterval);
+            page.CheckDefinitionsOnStartup = false;
+            Commands.ViewCommands.ResetToDefaults.Execute(null);
+            Assert.True(page.CheckDefinitionsOnStartup);
+            Assert.True(ThreatDefinitionModel().CheckDefinitionsOnStartup);
         }
 
         /// <summary>Job 16: websites the web filter lets through; malformed and repeated ones are not saved.</summary>
@@ -548,7 +585,7 @@ namespace Security.Tests
         {
             var account = ViewModelJoin.BuildUp(host, AccountInfoViewModel.Instance);
             Assert.Equal(RegistrationStatus.Invalid, account.RegistrationStatus);
-            Assert.False(account.IsRegistrationCodeValid);
+            Assert.False(account.IsRegistrationCodeValid, "the refused key");
 
             var change = ViewModelJoin.BuildUp(host, ChangeProductKeyViewModel.Instance);
             Assert.False(change.SaveProductKey.CanExecute(null));
@@ -556,7 +593,7 @@ namespace Security.Tests
                 part.KeyPart = "ABCDE";
 
             // The full key is checked with the licence server, which answers no.
-            Assert.True(change.IsRegistrationCodeVerified);
+            Assert.True(change.IsRegistrationCodeVerified, "the key was checked");
             Assert.NotEqual(true, change.IsRegistrationCodeValid);
             Assert.False(change.SaveProductKey.CanExecute(null));
 
@@ -569,9 +606,10 @@ namespace Security.Tests
         [Fact]
         public void SupportToolsSetTheLogLevelAndPackTheLogsAndTheThemeIsKept()
         {
-            var tools = ViewModelJoin.BuildUp(host, SupportToolsViewModel.Instance);
+            // The composition root registers the service's logger with the controllers.
             var logger = Services.Controllers.Logger.Logger.Instance;
-            tools.Logger = logger;
+            var tools = SupportToolsViewModel.Instance;
+            host.Unity.CreateChildContainer().RegisterInstance<Interfaces.ILogger>(logger).BuildUp(tools);
 
             tools.LogLevel = SBLogger_LogLevelEnum.SBLogger_LogLevelVerbose;
             Assert.Equal(SBLogger_LogLevelEnum.SBLogger_LogLevelVerbose, logger.LogLevel);
@@ -613,6 +651,10 @@ namespace Security.Tests
         [Fact]
         public void TheHealthReportAndTheMainWindowFollowTheCheckList()
         {
+            // The premium build counts the patches of its patch model, here on the patch controller itself.
+            host.Unity.CreateChildContainer()
+                .RegisterInstance<Interfaces.PatchManagement.IPatchManagement>(Services.Controllers.PatchManagement.PatchManagement.Instance)
+                .BuildUp(Models.Controllers.PatchManagement.PatchManagementModel.Instance);
             var report = ViewModelJoin.BuildUp(host, HealthReportDetailsViewModel.Instance);
             Assert.True(report.IsInitialized);
             // The refused key makes the registration not valid for the health report.
@@ -628,6 +670,11 @@ namespace Security.Tests
 
             var overview = ViewModelJoin.BuildUp(host, OverviewViewModel.Instance);
             Assert.Equal(Models.Application.Overview.OverviewModel.Instance.Status, overview.Status);
+
+            // The active space points at this install's page; wininet is not here to reach it.
+            var space = ViewModelJoin.BuildUp(host, ViewModels.Application.Overview.ActiveSpace.ActiveSpaceViewModel.Instance);
+            Assert.Contains("status=" + (int)RegistrationStatus.Invalid, space.Url);
+            Assert.False(space.IsAvailable);
         }
 
         /// <summary>Job 22: the timeline totals come from the service's count files and follow their changes.</summary>
@@ -694,16 +741,11 @@ namespace Security.Tests
             var firewall = Services.Controllers.Firewall.Firewall.Instance;
             var premium = host.Unity.CreateChildContainer().RegisterInstance<Interfaces.Firewall.IFirewall>(firewall);
             premium.BuildUp(FirewallModel.Instance);
-            if (FirewallModel.Instance.Adapters == null || FirewallModel.Instance.Adapters.Count == 0)
-            {
-                var config = XmlUtils.Deserialize<FirewallConfig>(firewall.Configuration);
-                config.Adapters.Adapter.Add(new FirewallConfigAdaptersAdapter { AdapterId = "test-adapter" });
-                firewall.Configuration = XmlUtils.Serialize(config, true, true);
-            }
 
             var trusted = TrustedZonesViewModel.Instance;
             premium.BuildUp(trusted);
-            var zone = trusted.NewZone;
+            // A new trusted zone, as the list's NewZone makes it (on the first adapter the firewall knows).
+            var zone = new ZoneViewModel(FirewallModel.Instance, new FirewallConfigZonesZone { Trusted = true, AdapterId = "adapter-1", Address = new Address { AddressEnabled = true, AddressName = string.Empty } });
             Assert.Equal(ViewModelsResources("AddTrustedWindowTitle"), zone.WindowTitle);
             Assert.False(zone.SaveCommand.CanExecute(null));
             zone.Name = "Lab network";

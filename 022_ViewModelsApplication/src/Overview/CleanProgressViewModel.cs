@@ -4,8 +4,8 @@ namespace ViewModels.Application.Overview
     using DataModel.Controllers.ScanControl;
     using Events.Scan;
     using Microsoft.Practices.Prism.Events;
-    using Microsoft.Practices.Unity;
-    using ObservableViewModel;
+    using Unity;
+    using ViewModels;
     using Scan;
     using Interfaces.Application.Overview;
 
@@ -67,7 +67,7 @@ namespace ViewModels.Application.Overview
         {
             // Completed forces 100 percent and Idle resets to 0. Any other state leaves all values
             // as they are. ThreatData and ThreatName keep the last values in both cases.
-            if (State.Completed == scanProgressState.State)
+            if (State.CleaningComplete == scanProgressState.State)
             {
                 Progress = 100;
                 IsCleaning = false;

@@ -1,5 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
-using Microsoft.Practices.Unity;
+using Unity;
 using ViewModels.Interfaces.Application.Overview;
 using HealthReport = DataModel.Application.HealthReport;
 using OverviewModel = Models.Interfaces.Application.Overview;
@@ -12,7 +12,7 @@ namespace ViewModels.Application.Overview
     public sealed class OverviewViewModel : ObservableViewModel<OverviewViewModel>, IOverviewViewModel
     {
         private OverviewModel.IOverviewModel overviewModel;
-        private HealthReport status;
+        private DataModel.Application.HealthReport status;
 
         [Dependency]
         public OverviewModel.IOverviewModel OverviewModel
@@ -37,7 +37,7 @@ namespace ViewModels.Application.Overview
             }
         }
 
-        public HealthReport Status
+        public DataModel.Application.HealthReport Status
         {
             get { return this.status; }
 

@@ -5,9 +5,9 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using log4net;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces.Controllers;
-using ZENVIVIO.Consumer.Schemas;
+using ScanResults = ZENVIVIO.Consumer.Schemas.ScanResults;
 using ViewModels.Interfaces.Application.Overview;
 using ViewModels.Properties;
 using trace = ZENVIVIO.Consumer.Schemas.ScanResults.trace;
@@ -200,7 +200,7 @@ namespace ViewModels.Application.Overview
             // Lists the type of every trace across all kept threats, so each trace counts once.
             List<uint> resultTypes = threatTraces.SelectMany(x => x.Select(z => z.type), (x, y) => y).ToList();
 
-            CookiesCleaned = resultTypes.Where(qr => qr == (uint)GardazoTraceTypes.CHT_COOKIE).Count();
+            CookiesCleaned = resultTypes.Where(qr => qr == (uint)DataModel.Controllers.ScanControl.Trace.Cookie).Count();
 
             var filenames = new List<string>();
             foreach (List<trace> maliciousfiles in threatTraces)
@@ -212,8 +212,8 @@ namespace ViewModels.Application.Overview
 
             // Distinct names mean "a.zip|x" and "a.zip|y" count as one cleaned file.
             this.FilesCleaned = (uint)filenames.Distinct().Count();
-            this.ProcessesCleaned = (uint)resultTypes.Where(qr => qr == (uint)GardazoTraceTypes.CHT_PROCESS).Count();
-            this.RegistryItemsCleaned = (uint)resultTypes.Where(qr => qr == (uint)GardazoTraceTypes.CHT_REG_ITEM).Count();
+            this.ProcessesCleaned = (uint)resultTypes.Where(qr => qr == (uint)DataModel.Controllers.ScanControl.Trace.Process).Count();
+            this.RegistryItemsCleaned = (uint)resultTypes.Where(qr => qr == (uint)DataModel.Controllers.ScanControl.Trace.Registry).Count();
         }
 
         private string GetScannedFilename(string dispValue)
@@ -231,7 +231,7 @@ namespace ViewModels.Application.Overview
 
         private bool IsFileOrArchiveMember(trace f)
         {
-            return ((uint)GardazoTraceTypes.CHT_FILE == f.type) || ((uint)GardazoTraceTypes.CHT_ARC_MEM == f.type);
+            return ((uint)DataModel.Controllers.ScanControl.Trace.FileFullPath == f.type) || ((uint)DataModel.Controllers.ScanControl.Trace.ArchiveMember == f.type);
         }
     }
 }

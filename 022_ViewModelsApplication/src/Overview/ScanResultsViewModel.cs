@@ -3,9 +3,9 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Windows.Input;
 using log4net;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces.Controllers;
-using ZENVIVIO.Consumer.Schemas;
+using ScanResults = ZENVIVIO.Consumer.Schemas.ScanResults;
 using ViewModels.Interfaces.Application.Overview;
 using Commands = Commanding;
 using Registration = DataModel.Controllers.Registration;
@@ -25,7 +25,7 @@ namespace ViewModels.Application.Overview
         {
             // CanExecute reads CanClean each time it is queried, so the button follows the current
             // risk list.
-            Clean = new Commands.RelayCommand(CleanCommandExecuted, o => CanClean);
+            Clean = new Commanding.RelayCommand(CleanCommandExecuted, o => CanClean);
         }
 
         private bool canPerformActions; // default false => product not registered yet.
@@ -154,13 +154,13 @@ namespace ViewModels.Application.Overview
             // Actions are allowed for every status except these trial, expired, invalid,
             // not-yet-valid, unknown and out-of-policy ones; a status added later is allowed by
             // default.
-            this.CanPerformActions = this.registrationModel.RegistrationStatus != Registration.Status.Trial &&
-                this.registrationModel.RegistrationStatus != Registration.Status.TrialAfterExpiration &&
+            this.CanPerformActions = this.registrationModel.RegistrationStatus != Registration.Status.Trialware &&
+                this.registrationModel.RegistrationStatus != Registration.Status.EvaluationExpired &&
                 this.registrationModel.RegistrationStatus != Registration.Status.Expired &&
                 this.registrationModel.RegistrationStatus != Registration.Status.Invalid &&
-                this.registrationModel.RegistrationStatus != Registration.Status.NotYetValid &&
-                Registration.Status.Unknown != this.registrationModel.RegistrationStatus &&
-                Registration.Status.FeatureNotInPolicy != this.registrationModel.RegistrationStatus;
+                this.registrationModel.RegistrationStatus != Registration.Status.Unreserved &&
+                Registration.Status.Uninitialized != this.registrationModel.RegistrationStatus &&
+                Registration.Status.Disabled != this.registrationModel.RegistrationStatus;
         }
 
         private void SetProductKey()

@@ -12,7 +12,7 @@ namespace ViewModels.Application.Overview
     using Events.Scan;
     using log4net;
     using Microsoft.Practices.Prism.Events;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using Models.Interfaces.Controllers;
     using Product;
     using ViewModels.Application.Overview.Scan;
@@ -245,14 +245,14 @@ namespace ViewModels.Application.Overview
         private void ScanProgressChanged(ScanProgress scanProgress)
         {
             this.State = scanProgress.State;
-            this.IsCleaning = ScanState.SCAN_CLEANING == this.state;
-            this.IsCleaningComplete = ScanState.SCAN_CLEANING_COMPLETE == this.state;
-            this.IsPaused = ScanState.SCAN_PAUSED == this.state;
+            this.IsCleaning = ScanState.Cleaning == this.state;
+            this.IsCleaningComplete = ScanState.CleaningComplete == this.state;
+            this.IsPaused = ScanState.Paused == this.state;
             // When shutdown is set, the deep-scan prompt is suppressed so the run can end without
             // the user.
-            this.IsDeepScanRecommended = ScanState.SCAN_AWAITING_DEEP_SCAN == this.state && !this.shutdownAfterScan;
+            this.IsDeepScanRecommended = ScanState.RecommendedDeepScan == this.state && !this.shutdownAfterScan;
             // IsScanning depends on isDeepScanRecommended, so it must be set after that flag.
-            this.IsScanning = ScanState.NONE != this.state && ScanState.SCAN_CLEANING != this.state && ScanState.SCAN_REBOOT_REQUIRED != this.state && ScanState.SCAN_AWAITING_REVIEW != this.state && ScanState.SCAN_CLEANING_COMPLETE != this.state && !this.isDeepScanRecommended;
+            this.IsScanning = ScanState.Idle != this.state && ScanState.Cleaning != this.state && ScanState.Failed != this.state && ScanState.ScanResults != this.state && ScanState.CleaningComplete != this.state && !this.isDeepScanRecommended;
             // The current item path is cut to 40 characters for display.
             this.Progress = NativeMethods.TruncatePath(scanProgress.ItemData, 40);
 
@@ -264,22 +264,22 @@ namespace ViewModels.Application.Overview
             {
                 switch (this.state)
                 {
-                    case ScanState.SCAN_COOKIES:
+                    case ScanState.ScanCookies:
                         current.ItemsScanned = scanProgress.CookieCountScanned;
                         current.RisksFound = scanProgress.CookieRisksFound;
                         break;
 
-                    case ScanState.SCAN_FILES:
+                    case ScanState.ScanFiles:
                         current.ItemsScanned = scanProgress.FileCountScanned;
                         current.RisksFound = scanProgress.FileRisksFound;
                         break;
 
-                    case ScanState.SCAN_PROCESSES:
+                    case ScanState.ScanProcess:
                         current.ItemsScanned = scanProgress.ProcessCountScanned;
                         current.RisksFound = scanProgress.ProcessRisksFound;
                         break;
 
-                    case ScanState.SCAN_REGISTRY:
+                    case ScanState.ScanRegistry:
                         current.ItemsScanned = scanProgress.RegistryCountScanned;
                         current.RisksFound = scanProgress.RegistryRisksFound;
                         break;
@@ -297,16 +297,16 @@ namespace ViewModels.Application.Overview
             if (this.state != scanProgressState.State)
             {
                 this.State = scanProgressState.State;
-                this.IsPaused = ScanState.SCAN_PAUSED == state;
-                this.IsDeepScanRecommended = ScanState.SCAN_AWAITING_DEEP_SCAN == state && !shutdownAfterScan;
-                this.IsScanning = ScanState.NONE != state && ScanState.SCAN_REBOOT_REQUIRED != state && ScanState.SCAN_AWAITING_REVIEW != state && ScanState.SCAN_CLEANING != state && ScanState.SCAN_CLEANING_COMPLETE != state && !isDeepScanRecommended;
+                this.IsPaused = ScanState.Paused == state;
+                this.IsDeepScanRecommended = ScanState.RecommendedDeepScan == state && !shutdownAfterScan;
+                this.IsScanning = ScanState.Idle != state && ScanState.Failed != state && ScanState.ScanResults != state && ScanState.Cleaning != state && ScanState.CleaningComplete != state && !isDeepScanRecommended;
                 // Review waits for the user only when actions are not taken automatically and no
                 // shutdown is pending.
-                this.IsAwaitingReview = ScanState.SCAN_AWAITING_REVIEW == this.state && !this.model.AutoTakeActionForManualScans && !this.shutdownAfterScan;
+                this.IsAwaitingReview = ScanState.ScanResults == this.state && !this.model.AutoTakeActionForManualScans && !this.shutdownAfterScan;
 
                 switch (this.state)
                 {
-                    case ScanState.SCAN_STARTING:
+                    case ScanState.ScanningStarted:
                         foreach (ScanReportItemViewModel item in this.scanReportItems)
                         {
                             // A new scan zeroes every category row before fresh counts arrive.
@@ -317,7 +317,7 @@ namespace ViewModels.Application.Overview
                         this.IsScanning = true;
                         break;
 
-                    case ScanState.SCAN_AWAITING_REVIEW:
+                    case ScanState.ScanResults:
                         if (this.shutdownAfterScan && !this.model.AutoTakeActionForManualScans)
                         {
                             // With shutdown pending, cleaning starts without review so the run can
@@ -331,20 +331,20 @@ namespace ViewModels.Application.Overview
 
                         break;
 
-                    case ScanState.SCAN_CLEANING:
+                    case ScanState.Cleaning:
                         this.IsCleaning = true;
                         // Cleanup sets State to SCAN_DONE or NONE, so the state recorded here does
                         // not stay as SCAN_CLEANING.
                         this.Cleanup();
                         break;
 
-                    case ScanState.SCAN_CLEANING_COMPLETE:
+                    case ScanState.CleaningComplete:
                         this.IsCleaning = false;
                         this.IsCleaningComplete = true;
                         break;
 
-                    case ScanState.SCAN_ABORTED:
-                    case ScanState.SCAN_NONE:
+                    case ScanState.Aborted:
+                    case ScanState.Idle:
                         break;
                 }
 
@@ -375,7 +375,7 @@ namespace ViewModels.Application.Overview
         {
             this.IsScanning = false;
             this.Progress = string.Empty;
-            this.State = this.isAborted ? ScanState.SCAN_DONE : ScanState.NONE;
+            this.State = this.isAborted ? ScanState.Aborted : ScanState.Idle;
         }
 
         private void SetInitialProgress()
@@ -384,12 +384,12 @@ namespace ViewModels.Application.Overview
             // instead of one event per property.
             this.state = this.model.State;
             this.scanReportItems.RaiseListChangedEvents = true;
-            this.isCleaning = ScanState.SCAN_CLEANING == this.state;
-            this.isCleaningComplete = ScanState.SCAN_CLEANING_COMPLETE == this.state;
-            this.isPaused = ScanState.SCAN_PAUSED == this.state;
-            this.isDeepScanRecommended = ScanState.SCAN_AWAITING_DEEP_SCAN == this.state;
-            this.isScanning = ScanState.NONE != this.state && ScanState.SCAN_REBOOT_REQUIRED != this.state && !this.isDeepScanRecommended && !(ScanState.SCAN_AWAITING_REVIEW == this.state);
-            this.isAwaitingReview = ScanState.SCAN_AWAITING_REVIEW == this.state && !this.model.AutoTakeActionForManualScans;
+            this.isCleaning = ScanState.Cleaning == this.state;
+            this.isCleaningComplete = ScanState.CleaningComplete == this.state;
+            this.isPaused = ScanState.Paused == this.state;
+            this.isDeepScanRecommended = ScanState.RecommendedDeepScan == this.state;
+            this.isScanning = ScanState.Idle != this.state && ScanState.Failed != this.state && !this.isDeepScanRecommended && !(ScanState.ScanResults == this.state);
+            this.isAwaitingReview = ScanState.ScanResults == this.state && !this.model.AutoTakeActionForManualScans;
 
             ScanCounts counts = this.model.ScanCounts;
 
@@ -397,19 +397,19 @@ namespace ViewModels.Application.Overview
             // update nothing.
             if (null != counts)
             {
-                this.scanReportItems.Add(new ScanReportItemViewModel(ScanState.SCAN_PROCESSES) { ItemsScanned = counts.ProcessCountScanned, RisksFound = counts.ProcessRisksFound });
+                this.scanReportItems.Add(new ScanReportItemViewModel(ScanState.ScanProcess) { ItemsScanned = counts.ProcessCountScanned, RisksFound = counts.ProcessRisksFound });
                 // Counts other than processes show only during an active scan or a pending deep
                 // scan; otherwise they start at zero.
-                this.scanReportItems.Add(new ScanReportItemViewModel(ScanState.SCAN_FILES) { ItemsScanned = this.isScanning || this.isDeepScanRecommended ? counts.FileCountScanned : 0, RisksFound = this.isScanning || this.isDeepScanRecommended ? counts.FileRisksFound : 0 });
-                this.scanReportItems.Add(new ScanReportItemViewModel(ScanState.SCAN_REGISTRY) { ItemsScanned = this.isScanning || this.isDeepScanRecommended ? counts.RegistryCountScanned : 0, RisksFound = this.isScanning || this.isDeepScanRecommended ? counts.RegistryRisksFound : 0 });
-                this.scanReportItems.Add(new ScanReportItemViewModel(ScanState.SCAN_COOKIES) { ItemsScanned = this.isScanning || this.isDeepScanRecommended ? counts.CookieCountScanned : 0, RisksFound = this.isScanning || this.isDeepScanRecommended ? counts.CookieRisksFound : 0 });
+                this.scanReportItems.Add(new ScanReportItemViewModel(ScanState.ScanFiles) { ItemsScanned = this.isScanning || this.isDeepScanRecommended ? counts.FileCountScanned : 0, RisksFound = this.isScanning || this.isDeepScanRecommended ? counts.FileRisksFound : 0 });
+                this.scanReportItems.Add(new ScanReportItemViewModel(ScanState.ScanRegistry) { ItemsScanned = this.isScanning || this.isDeepScanRecommended ? counts.RegistryCountScanned : 0, RisksFound = this.isScanning || this.isDeepScanRecommended ? counts.RegistryRisksFound : 0 });
+                this.scanReportItems.Add(new ScanReportItemViewModel(ScanState.ScanCookies) { ItemsScanned = this.isScanning || this.isDeepScanRecommended ? counts.CookieCountScanned : 0, RisksFound = this.isScanning || this.isDeepScanRecommended ? counts.CookieRisksFound : 0 });
             }
 
             if (this.isAwaitingReview)
             {
                 ControllerCommands.ApplicationCommands.ShowScanResults.Execute(null);
             }
-            else if (this.isScanning && this.model.CurrentScanType == ScanType.SecondLayerScan)
+            else if (this.isScanning && this.model.CurrentScanType.Type == ScanType.FullAfterQuick)
             {
                 Commands.ViewCommands.SecondLayerScanInProgressCommand.Execute(null);
             }

@@ -29,7 +29,7 @@ namespace ViewModels
 	{
 		#region Members
 
-		protected CollectionViewSource _collectionView;
+		protected dynamic _collectionView;
 		protected BindingList<K> _items;
 		private object _syncRoot = new object();
 
@@ -59,13 +59,18 @@ namespace ViewModels
 
 			if (_collectionView != null)
 			{
+				SetViewSourceOnDispatcher();
+			}
+		}
+
+		private void SetViewSourceOnDispatcher()
+		{
 				// The view source is a WPF object, so its Source is set on the UI dispatcher; this
 				// method can be reached from model events raised on other threads.
 				System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
 				{
 					_collectionView.Source = Items;
 				}));
-			}
 		}
 
 		protected abstract BindingList<K> GetRecordsCollection();
@@ -77,7 +82,7 @@ namespace ViewModels
 		/// categories by name.
 		/// </summary>
 		/// <value>The view source.</value>
-		public CollectionViewSource ViewSource
+		public object ViewSource
 		{
 			get
 			{

@@ -23,32 +23,37 @@ namespace ViewModels
             log4net.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         [Obfuscation(Exclude = false)]
-        private readonly CommandBindings commandBindings =
-            new CommandBindings();
+        private System.Collections.IList commandBindings;
 
-        public CommandBindings CommandBindings
+        public System.Collections.IList CommandBindings
         {
-            get { return commandBindings; }
+            get { return commandBindings ?? (commandBindings = new CommandBindings()); }
         }
 
         public static T GetInstance()
         { return Instance; }
 
         [Obfuscation(Exclude = false)]
-        protected void OnPropertyChanged(string propertyName)
+        protected void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
         {
             // With no subscribers the event is null, so raising it is skipped.
             if (PropertyChanged != null)
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }
 
+        /// <summary>Raises PropertyChanged for the property the expression reads, e.g. () => IsBusy.</summary>
+        protected void OnPropertyChanged<TProperty>(System.Linq.Expressions.Expression<System.Func<TProperty>> property)
+        {
+            OnPropertyChanged(((System.Linq.Expressions.MemberExpression)property.Body).Member.Name);
+        }
+
         [Obfuscation(Exclude=false)]
         protected virtual void RegisterCommandBindings(
             ICommand command,
-            ExecutedRoutedEventHandler executed,
-            CanExecuteRoutedEventHandler canExecute)
+            System.Delegate executed,
+            System.Delegate canExecute)
         {
-            var binding = new CommandBinding(command, executed, canExecute);
+            var binding = new CommandBinding(command, (ExecutedRoutedEventHandler)executed, (CanExecuteRoutedEventHandler)canExecute);
             // Registered against the runtime type, so each subclass gets its own class-level
             // binding rather than one shared by all view models.
             CommandManager.RegisterClassCommandBinding(
@@ -56,7 +61,7 @@ namespace ViewModels
                 binding);
             // The same binding object is also kept per instance and exposed through
             // CommandBindings.
-            commandBindings.Add(binding);
+            CommandBindings.Add(binding);
         }
 
         public event PropertyChangedEventHandler PropertyChanged;

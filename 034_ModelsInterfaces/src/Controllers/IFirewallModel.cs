@@ -8,6 +8,8 @@ namespace Models.Interfaces.Controllers
 {
     public interface IFirewallModel : IConfigurable
     {
+        void AddOrUpdateZone(FirewallConfigZonesZone originalZone, FirewallConfigZonesZone updatedZone);
+
         List<FirewallConfigAdaptersAdapter> Adapters { get; }
 
         List<AppRule> ApplicationExceptions { get; set; }

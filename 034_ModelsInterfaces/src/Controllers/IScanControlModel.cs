@@ -52,6 +52,8 @@ namespace Models.Interfaces.Controllers
 
         event EventHandler DataChanged;
 
+        void AddOrUpdateScheduledScan(ScanConfigScanSchedule originalSchedule, ScanConfigScanSchedule updatedSchedule);
+
         void DeleteScheduledScan(int scheduleId);
 
         void RestoreDefaultSettings();

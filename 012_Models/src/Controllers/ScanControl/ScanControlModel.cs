@@ -288,6 +288,21 @@ namespace Models.Controllers.ScanControl
             remove { dataChanged -= value; }
         }
 
+        /// <summary>
+        /// The original schedule is matched by reference; if it is not found, the updated one is appended.
+        /// </summary>
+        public void AddOrUpdateScheduledScan(ScanConfigScanSchedule originalSchedule, ScanConfigScanSchedule updatedSchedule)
+        {
+            var index = configuration.ScanSchedules.IndexOf(originalSchedule);
+            if (index != -1)
+                configuration.ScanSchedules[index] = updatedSchedule;
+            else
+                configuration.ScanSchedules.Add(updatedSchedule);
+
+            SaveConfiguration();
+            OnConfigurationChanged();
+        }
+
         public void DeleteScheduledScan(int scheduleId)
         {
             configuration.ScanSchedules.RemoveAll(s => s.ScheduleID == scheduleId);

@@ -15,7 +15,7 @@ using DataModel.Settings.ScanControl;
 using Events.ActiveProtection;
 using Infrastructure;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces;
 using Models.Interfaces.Application.Advanced.Antivirus;
 using Models.Interfaces.Controllers;
@@ -213,7 +213,7 @@ namespace ViewModels.Application.Advanced.Antivirus
 
 			if (webFilterModel != null)
 			{
-				webFilterModel.ResetToDefaults(DataModel.Controllers.Firewall.DefaultState.DefaultAllow, true);
+				webFilterModel.ResetToDefaults(DataModel.Controllers.Firewall.DefaultState.Simple, true);
 			}
 		}
 
@@ -876,7 +876,7 @@ namespace ViewModels.Application.Advanced.Antivirus
         /// <summary>
         /// Starts at High and is never loaded from the model in GetAntivirusModelData.
         /// </summary>
-        private AvcAggressivenessLevel avcAggressivenessLevel = AvcAggressivenessLevel.High;
+        private AvcAggressivenessLevel avcAggressivenessLevel = AvcAggressivenessLevel.MostSecure;
         private bool autoSecondLayerScan;
 		private bool batterySaver;
         private bool canBatterySaverBeEnabled;

@@ -1,6 +1,6 @@
 using System;
 
-using Microsoft.Practices.Unity;
+using Unity;
 
 using Commanding;
 
@@ -491,13 +491,13 @@ namespace ViewModels.Application.Advanced.Email
         {
             // Allowed for any registration status not listed here; any status added later is
             // allowed unless it is added to this list.
-            this.CanEnableEmailAV = (this.registrationModel.RegistrationStatus != DataModel.Controllers.Registration.Status.QuickScanOnly)
-                && (this.registrationModel.RegistrationStatus != DataModel.Controllers.Registration.Status.LicenseExpired)
-                && (this.registrationModel.RegistrationStatus != DataModel.Controllers.Registration.Status.LicenseExpireSoon)
-                && (this.registrationModel.RegistrationStatus != DataModel.Controllers.Registration.Status.NotRegistered)
-                && (this.registrationModel.RegistrationStatus != DataModel.Controllers.Registration.Status.SubscriptionCanceled)
-                && (this.registrationModel.RegistrationStatus != DataModel.Controllers.Registration.Status.NotSupported)
-                && (this.registrationModel.RegistrationStatus != DataModel.Controllers.Registration.Status.UserActionRequired);
+            this.CanEnableEmailAV = (this.registrationModel.RegistrationStatus != DataModel.Controllers.Registration.Status.Unreserved)
+                && (this.registrationModel.RegistrationStatus != DataModel.Controllers.Registration.Status.Expired)
+                && (this.registrationModel.RegistrationStatus != DataModel.Controllers.Registration.Status.RegEvalExpired)
+                && (this.registrationModel.RegistrationStatus != DataModel.Controllers.Registration.Status.Invalid)
+                && (this.registrationModel.RegistrationStatus != DataModel.Controllers.Registration.Status.Disabled)
+                && (this.registrationModel.RegistrationStatus != DataModel.Controllers.Registration.Status.Uninitialized)
+                && (this.registrationModel.RegistrationStatus != DataModel.Controllers.Registration.Status.EvaluationExpired);
         }
         #endregion
     }

@@ -1,5 +1,5 @@
 using Commanding;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces.Controllers;
 using ViewModels.Interfaces.Application.Advanced.Firewall;
 using Zenvivio.ObjectModel.Interop.NorveLin;
@@ -65,7 +65,7 @@ namespace ViewModels.Application.Advanced.Firewall
             {
                 bool resetIps = (bool)parameter;
                 // This relies on a conversion from SBFirewall_DefaultStateEnum to DefaultState.
-                DataModel.Controllers.Firewall.DefaultState ds = this._firewallMode;
+                DataModel.Controllers.Firewall.DefaultState ds = (DataModel.Controllers.Firewall.DefaultState)this._firewallMode;
                 this.firewallModel.ResetToDefaults(ds, resetIps);
                 this.webFilterModel.ResetToDefaults(ds, resetIps);
                 this.hipsModel.ResetToDefaults(ds, resetIps);

@@ -90,73 +90,67 @@ namespace ViewModels.Application.Advanced.Updates
         private UpdateProgress GetThreatDefinitionUpdateStatus()
         {
             // Statuses not listed in the switch fall through as None, as Init does.
-            var status = UpdateProgress.None;
+            var status = UpdateProgress.ThreatDefinitionUpdateUndefined;
 
             switch (Singleton<ThreatDefinitionUpdateViewModel>.Instance.UpdateStatus)
             {
-                case DataModel.Controllers.ThreatDefinition.Status.CheckSUM:
+                case DataModel.Controllers.ThreatDefinition.Status.Done:
                     {
-                        status = UpdateProgress.ThreatDefinitionCheckingSumming;
+                        status = UpdateProgress.ThreatDefinitionUpdateDone;
                         break;
                     }
 
-                case DataModel.Controllers.ThreatDefinition.Status.DownloadError:
+                case DataModel.Controllers.ThreatDefinition.Status.Cancelled:
                     {
-                        status = UpdateProgress.ThreatDefinitionDownloadError;
+                        status = UpdateProgress.ThreatDefinitionUpdateCancelled;
                         break;
                     }
 
-                case DataModel.Controllers.ThreatDefinition.Status.DownloadingFile:
+                case DataModel.Controllers.ThreatDefinition.Status.Downloading:
                     {
-                        status = UpdateProgress.ThreatDefinitionDownloadingFile;
+                        status = UpdateProgress.ThreatDefinitionUpdateDownloading;
                         break;
                     }
 
-                case DataModel.Controllers.ThreatDefinition.Status.Fail:
+                case DataModel.Controllers.ThreatDefinition.Status.Failed:
                     {
-                        status = UpdateProgress.ThreatDefinitionFailed;
+                        status = UpdateProgress.ThreatDefinitionUpdateFailed;
                         break;
                     }
 
-                case DataModel.Controllers.ThreatDefinition.Status.GetContentLength:
+                case DataModel.Controllers.ThreatDefinition.Status.StartingManual:
                     {
-                        status = UpdateProgress.ThreatDefinitionContentLength;
+                        status = UpdateProgress.ThreatDefinitionUpdateStartingManual;
                         break;
                     }
 
-                case DataModel.Controllers.ThreatDefinition.Status.GetNewVersion:
+                case DataModel.Controllers.ThreatDefinition.Status.StartingAuto:
                     {
-                        status = UpdateProgress.ThreatDefinitionGettingNewversion;
+                        status = UpdateProgress.ThreatDefinitionUpdateStartingAuto;
                         break;
                     }
 
-                case DataModel.Controllers.ThreatDefinition.Status.Installing:
+                case DataModel.Controllers.ThreatDefinition.Status.Applying:
                     {
-                        status = UpdateProgress.ThreatDefinitionInterfacing;
+                        status = UpdateProgress.ThreatDefinitionUpdateApplying;
                         break;
                     }
 
-                case DataModel.Controllers.ThreatDefinition.Status.Off:
+                case DataModel.Controllers.ThreatDefinition.Status.NotAllowed:
                     {
-                        status = UpdateProgress.ThreatDefinitionOff;
+                        status = UpdateProgress.ThreatDefinitionUpdateNotAllowed;
                         break;
                     }
 
-                case DataModel.Controllers.ThreatDefinition.Status.On:
+                case DataModel.Controllers.ThreatDefinition.Status.NoUpdateNeeded:
                     {
-                        status = UpdateProgress.ThreatDefinitionOn;
+                        status = UpdateProgress.ThreatDefinitionUpdateNoUpdateNeeded;
                         break;
                     }
 
-                case DataModel.Controllers.ThreatDefinition.Status.UnZip:
+                case DataModel.Controllers.ThreatDefinition.Status.Undefined:
                     {
-                        status = UpdateProgress.ThreatDefinitionUnZip;
-                        break;
-                    }
-
-                case DataModel.Controllers.ThreatDefinition.Status.Init:
-                    {
-                        status = UpdateProgress.None;
+                        status = UpdateProgress.ThreatDefinitionUpdateUndefined;
                         break;
                     }
             }

@@ -13,7 +13,7 @@ using DataModel.Controllers.Registration;
 using DataModel.Settings.PatchManagement;
 using Events.PatchManagement;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces;
 using Models.Interfaces.Controllers;
 using ZENVIVIO.Consumer.Resources;
@@ -393,14 +393,14 @@ namespace ViewModels.Application.Advanced.Updates
         {
             // Every state other than Waiting counts as busy. Lists are rebuilt only on the return
             // to Waiting, when the scan results are final.
-            this.IsBusy = StateEnum.Waiting != state;
+            this.IsBusy = StateEnum.Idle != state;
             this.NumberOfPatchesAvailable = this.patchManagementModel.AvailableUpdatesCount;
             // The raw state number is stored before the status line is built, because
             // UpdateHealthCardPatchStatus branches on Status.
             this.Status = (uint)state;
             this.UpdateHealthCardPatchStatus();
             
-            if (StateEnum.Waiting == state)
+            if (StateEnum.Idle == state)
             {
                 this.PopulatePatchLists();
                 // GetData runs after the rebuild and so refreshes the status line a second time.
@@ -421,7 +421,7 @@ namespace ViewModels.Application.Advanced.Updates
         [Obfuscation(Exclude = false)]
         private void RestoreHiddenPatchExecuted(object parameter)
         {
-            this.MovePatch(parameter, this.hiddenPatches, this.availablePatches, DataModel.Settings.PatchManagement.Action.None);
+            this.MovePatch(parameter, this.hiddenPatches, this.availablePatches, DataModel.Settings.PatchManagement.Action.Unassigned);
 
             UpdateItem item = parameter as UpdateItem;
             this.patchManagementModel.RestorePatch(item.Id);
@@ -612,12 +612,12 @@ namespace ViewModels.Application.Advanced.Updates
             // states. Any status not in the list enables it.
             this.CanEnableSoftwarePatchUpdates =
                     DataModel.Controllers.Registration.Status.Expired != this.registrationModel.RegistrationStatus &&
-                    DataModel.Controllers.Registration.Status.GracePeriodExpired != this.registrationModel.RegistrationStatus &&
-                    DataModel.Controllers.Registration.Status.InvalidFormat != this.registrationModel.RegistrationStatus &&
-                    DataModel.Controllers.Registration.Status.InvalidLicense != this.registrationModel.RegistrationStatus &&
-                    DataModel.Controllers.Registration.Status.InvalidLicenseOrNotResponding != this.registrationModel.RegistrationStatus &&
-                    (int)DataModel.Controllers.Registration.Status.InvalidSecretCode != (int)this.registrationModel.RegistrationStatus &&
-                    DataModel.Controllers.Registration.Status.NotInstalled != this.registrationModel.RegistrationStatus;
+                    DataModel.Controllers.Registration.Status.RegEvalExpired != this.registrationModel.RegistrationStatus &&
+                    DataModel.Controllers.Registration.Status.Invalid != this.registrationModel.RegistrationStatus &&
+                    DataModel.Controllers.Registration.Status.Disabled != this.registrationModel.RegistrationStatus &&
+                    DataModel.Controllers.Registration.Status.Unreserved != this.registrationModel.RegistrationStatus &&
+                    (int)DataModel.Controllers.Registration.Status.Uninitialized != (int)this.registrationModel.RegistrationStatus &&
+                    DataModel.Controllers.Registration.Status.EvaluationExpired != this.registrationModel.RegistrationStatus;
         }
 
         [Obfuscation(Exclude = false)]

@@ -6,7 +6,7 @@ using DataModel.Application;
 using DataModel.Controllers.SoftwareUpdate;
 using Events.SoftwareUpdate;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using DependencyAttribute = Unity.DependencyAttribute;
 using Models.Interfaces;
 using Models.Interfaces.Controllers;
 using ViewModels.Interfaces.Application.Advanced.Updates;
@@ -234,12 +234,12 @@ namespace ViewModels.Application.Advanced.Updates
 			{
 				switch (UpdateStatus)
 				{
-					case Status.CheckingForSoftwareUpdate: return UpdateProgress.CheckingForSoftwareUpdate;
-					case Status.Downloading: return UpdateProgress.DownloadingUpdate;
-					case Status.NeedsInstalling: return UpdateProgress.PreparingToInstallUpdate;
-					case Status.UpToDate: return UpdateProgress.UpToDate;
-					case Status.UpdateDownloaded: return UpdateProgress.UpdateDownloaded;
-					default: return UpdateProgress.Invalid;
+					case Status.Applying: return UpdateProgress.SoftwareUpdateApplying;
+					case Status.Downloading: return UpdateProgress.SoftwareUpdateDownloading;
+					case Status.NotAllowed: return UpdateProgress.SoftwareUpdateNotAllowed;
+					case Status.Cancelled: return UpdateProgress.SoftwareUpdateCancelled;
+					case Status.Done: return UpdateProgress.SoftwareUpdateDone;
+					default: return UpdateProgress.SoftwareUpdateUndefined;
 				}
 			}
 		}
@@ -322,7 +322,7 @@ namespace ViewModels.Application.Advanced.Updates
 
 			// A finished download with no recorded version is reported as "No update available"
 			// rather than as a pending update.
-			if (Status.UpdateDownloaded == parameter.Status)
+			if (Status.Done == parameter.Status)
 			{
 				if(!string.IsNullOrEmpty(newVersion))
 					IsPendingSoftwareUpdateAvailable = true;
@@ -345,7 +345,7 @@ namespace ViewModels.Application.Advanced.Updates
 		{
 			// Busy only while checking or downloading. Every other status, including Invalid,
 			// counts as idle.
-			IsBusy = Status.CheckingForSoftwareUpdate == updateStatus || Status.Downloading == updateStatus;
+			IsBusy = Status.Applying == updateStatus || Status.Downloading == updateStatus;
 		}
 
 		[Obfuscation(Exclude = false)]
@@ -404,7 +404,7 @@ namespace ViewModels.Application.Advanced.Updates
 		/// Starts as Invalid, so the first real status differs from it and raises a change.
 		/// </summary>
 		[Obfuscation(Exclude = false)]
-		private Status updateStatus = Status.Invalid;
+		private Status updateStatus = Status.Undefined;
 		[Obfuscation(Exclude = false)]
 		private ISoftwareUpdateModel softwareUpdateModel;
 		[Obfuscation(Exclude = false)]

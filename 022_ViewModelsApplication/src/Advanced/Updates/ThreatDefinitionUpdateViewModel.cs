@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using DataModel.Controllers.ThreatDefinition;
 using Events.ThreatDefinition;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using DependencyAttribute = Unity.DependencyAttribute;
 using Models.Interfaces;
 using Models.Interfaces.Controllers;
 using ViewModels.Interfaces.Application.Advanced.Updates;
@@ -266,8 +266,8 @@ namespace ViewModels.Application.Advanced.Updates
 		private void SetIsBusy()
 		{
 			// The gateway statuses also count as busy, along with checking and downloading.
-			IsBusy = Status.GatewayNotFully == updateStatus || Status.GatewayNotResponding == updateStatus || 
-				Status.Downloading == updateStatus || Status.CheckingForThreatDefinitionUpdate == updateStatus;
+			IsBusy = Status.StartingManual == updateStatus || Status.StartingAuto == updateStatus || 
+				Status.Downloading == updateStatus || Status.Applying == updateStatus;
 		}
 
 		[Obfuscation(Exclude = false)]
@@ -337,7 +337,7 @@ namespace ViewModels.Application.Advanced.Updates
 		[Obfuscation(Exclude = false)]
 		private readonly Timer timer;
 		[Obfuscation(Exclude = false)]
-		private Status updateStatus = Status.Invalid;
+		private Status updateStatus = Status.Undefined;
 		[Obfuscation(Exclude = false)]
 		private UpdateIntervalEnum updateInterval;
 		[Obfuscation(Exclude = false)]

@@ -50,7 +50,7 @@ namespace ViewModels.Application.Advanced.Updates
 			}
 		}
 
-		[Microsoft.Practices.Unity.Dependency]
+		[Unity.Dependency]
 		public IServiceModel ServiceModel
 		{
 			set

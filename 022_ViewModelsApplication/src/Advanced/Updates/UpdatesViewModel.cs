@@ -7,7 +7,6 @@ namespace ViewModels.Application.Advanced.Updates
 
     using Commanding;
 
-    using Commands.Infrastructure;
 
     using DataModel.Controllers.PatchManagement;
     using DataModel.Controllers.Registration;
@@ -15,7 +14,7 @@ namespace ViewModels.Application.Advanced.Updates
 
     using Infrastructure;
 
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     using Models.Interfaces.Application.Advanced.Updates;
     using Models.Interfaces.Controllers;
@@ -634,9 +633,9 @@ namespace ViewModels.Application.Advanced.Updates
         {
             // Each assignment goes through the property setter, so the model is updated and change
             // notifications are raised.
-            this.SoftwarePatchesScanInterval = ScanInterval.EveryFourtyEightHours;
+            this.SoftwarePatchesScanInterval = ScanInterval.EveryOtherDay;
             // FourTimesADay is not None, so this setter also turns UpdatesAutomatically on.
-            this.DefinitionsUpdateInterval = UpdateIntervalEnum.FourTimesADay;
+            this.DefinitionsUpdateInterval = UpdateIntervalEnum.SixHours;
 
             this.IsThreatNetEnabled = true;
             this.ShouldSendFilesToThreatNet = true;
@@ -668,7 +667,7 @@ namespace ViewModels.Application.Advanced.Updates
             this.softwareVersion = this.updatesModel.SoftwareVersion;
             // Derived rather than read from the model, so automatic updates are on whenever the
             // interval is anything but None.
-            this.updatesAutomatically = UpdateIntervalEnum.None != this.definitionsUpdateInterval;
+            this.updatesAutomatically = UpdateIntervalEnum.Manual != this.definitionsUpdateInterval;
             this.useProxyForThreatNet = this.updatesModel.UseProxyForThreatNet;
 
             // An empty property name tells WPF bindings that every property changed, so one
@@ -684,13 +683,13 @@ namespace ViewModels.Application.Advanced.Updates
             // Patch updates are allowed only when the status is none of the listed ones. Raw value
             // 999 is excluded as well.
             this.CanEnableSoftwarePatchUpdates = 
-                Status.KeyRequired != this.registrationModel.RegistrationStatus  &&
-                Status.SiuExpired != this.registrationModel.RegistrationStatus  &&
-                Status.ProvExpired != this.registrationModel.RegistrationStatus &&
-                Status.InEvaluation != this.registrationModel.RegistrationStatus &&
-                Status.InEvaluationExpired != this.registrationModel.RegistrationStatus &&
+                DataModel.Controllers.Registration.Status.Unreserved != this.registrationModel.RegistrationStatus  &&
+                DataModel.Controllers.Registration.Status.Expired != this.registrationModel.RegistrationStatus  &&
+                DataModel.Controllers.Registration.Status.RegEvalExpired != this.registrationModel.RegistrationStatus &&
+                DataModel.Controllers.Registration.Status.Evaluation != this.registrationModel.RegistrationStatus &&
+                DataModel.Controllers.Registration.Status.EvaluationExpired != this.registrationModel.RegistrationStatus &&
                 999 != (int)this.registrationModel.RegistrationStatus &&
-                Status.Error  != this.registrationModel.RegistrationStatus;
+                DataModel.Controllers.Registration.Status.Invalid  != this.registrationModel.RegistrationStatus;
         }
 
         /// <summary>
@@ -704,7 +703,7 @@ namespace ViewModels.Application.Advanced.Updates
 
             // The field is written directly so SetUpdatesAutomatically doesn't run and overwrite
             // the interval just chosen.
-            this.updatesAutomatically = UpdateIntervalEnum.None != this.definitionsUpdateInterval;
+            this.updatesAutomatically = UpdateIntervalEnum.Manual != this.definitionsUpdateInterval;
             this.OnPropertyChanged("UpdatesAutomatically");
         }
 
@@ -716,8 +715,8 @@ namespace ViewModels.Application.Advanced.Updates
             // Turning automatic updates on always picks FourTimesADay, even if another interval
             // was set before. Turning them off picks None.
             this.definitionsUpdateInterval = this.updatesAutomatically
-                                                     ? UpdateIntervalEnum.FourTimesADay
-                                                     : UpdateIntervalEnum.None;
+                                                     ? UpdateIntervalEnum.SixHours
+                                                     : UpdateIntervalEnum.Manual;
             this.updatesModel.DefinitionsUpdateInterval = (uint)this.definitionsUpdateInterval;
             this.OnPropertyChanged("DefinitionsUpdateInterval");
         }

@@ -7,7 +7,7 @@ namespace ViewModels.Application.MyZENVIVIO.AccountInfo
 
     using DataModel.Controllers.Registration;
 
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     using Models.Interfaces;
     using Models.Interfaces.Controllers;
@@ -347,7 +347,7 @@ namespace ViewModels.Application.MyZENVIVIO.AccountInfo
 
             // A disabled licence gives IsTrial null, meaning unknown. Otherwise it is true for
             // Expired or Trial. For example, Registered gives false.
-            IsTrial = Status.Disabled != registrationModel.RegistrationStatus ? new bool?(Status.Expired == registrationModel.RegistrationStatus || Status.Trial == registrationModel.RegistrationStatus) : null;
+            IsTrial = Status.Disabled != registrationModel.RegistrationStatus ? new bool?(Status.Expired == registrationModel.RegistrationStatus || Status.Trialware == registrationModel.RegistrationStatus) : null;
             
             ProductKey = registrationModel.RegistrationCode;
             // A disabled licence with 0 days left is shown as Invalid. The same licence with 5
@@ -366,7 +366,7 @@ namespace ViewModels.Application.MyZENVIVIO.AccountInfo
         /// </summary>
         private void SetCanBuy()
         {
-            CanBuy = registrationStatus == Status.Registered || registrationStatus == Status.Basic || registrationStatus == Status.Disabled || isTrial == true;
+            CanBuy = registrationStatus == Status.RegEval || registrationStatus == Status.Unreserved || registrationStatus == Status.Disabled || isTrial == true;
         }
 
         /// <summary>
@@ -376,10 +376,10 @@ namespace ViewModels.Application.MyZENVIVIO.AccountInfo
         private void SetCanRenew()
         {
             CanRenew = minDaysToAllowRenew >= registrationModel.DaysUntilExpiration
-                       && registrationStatus != Status.Registered
-                       && registrationStatus != Status.Basic
+                       && registrationStatus != Status.RegEval
+                       && registrationStatus != Status.Unreserved
                        && registrationStatus != Status.Disabled
-                       && registrationStatus != Status.AutoRegistered
+                       && registrationStatus != Status.ValidAutoRenew
                        && isTrial != true;
         }
 
@@ -388,9 +388,9 @@ namespace ViewModels.Application.MyZENVIVIO.AccountInfo
         /// </summary>
         private void SetCanAutoRenew()
         {
-            CanAutoRenew = registrationStatus == Status.AutoRegistered
-                            && registrationStatus != Status.Registered
-                            && registrationStatus != Status.Basic
+            CanAutoRenew = registrationStatus == Status.ValidAutoRenew
+                            && registrationStatus != Status.RegEval
+                            && registrationStatus != Status.Unreserved
                             && registrationStatus != Status.Disabled
                             && isTrial != true;
         }
@@ -400,13 +400,13 @@ namespace ViewModels.Application.MyZENVIVIO.AccountInfo
             // Premium Pro SKUs never get an upgrade. Premium-only SKUs get one only on OS major
             // version 6 or later. This reads the cached status, which may still be its default if
             // ServiceModel is injected before RegistrationModel.
-            CanUpgrade = (registrationStatus != Status.Registered) && (registrationStatus != Status.Basic) && (registrationStatus != Status.Disabled) && !Product.Utils.IsPremiumProSku && (!Product.Utils.IsPremiumOnlySku || !(Environment.OSVersion.Version.Major < 6));
+            CanUpgrade = (registrationStatus != Status.RegEval) && (registrationStatus != Status.Unreserved) && (registrationStatus != Status.Disabled) && !Product.Utils.IsPremiumProSku && (!Product.Utils.IsPremiumOnlySku || !(Environment.OSVersion.Version.Major < 6));
         }
 
         private void SetRegistrationCodeStatus()
         {
             // Any status not on this list, including Trial and Expired, counts as a valid key.
-            IsRegistrationCodeValid = registrationModel.RegistrationStatus != Status.NotRenewable && registrationModel.RegistrationStatus != Status.Registered && registrationModel.RegistrationStatus != Status.SpecifiedOS && registrationModel.RegistrationStatus != Status.Invalid && registrationModel.RegistrationStatus != Status.Basic && registrationModel.RegistrationStatus != Status.Disabled && registrationModel.RegistrationStatus != Status.PendingUpdate;
+            IsRegistrationCodeValid = registrationModel.RegistrationStatus != Status.RegEvalExpired && registrationModel.RegistrationStatus != Status.RegEval && registrationModel.RegistrationStatus != Status.Uninitialized && registrationModel.RegistrationStatus != Status.Invalid && registrationModel.RegistrationStatus != Status.Unreserved && registrationModel.RegistrationStatus != Status.Disabled && registrationModel.RegistrationStatus != Status.Uninitialized;
 
             // Only a check started by ValidateProductKey gets past here. It holds the busy state
             // for 2.5 seconds on the calling thread before clearing it.

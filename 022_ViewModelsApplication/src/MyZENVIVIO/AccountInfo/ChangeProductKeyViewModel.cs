@@ -8,7 +8,7 @@ namespace ViewModels.Application.MyZENVIVIO.AccountInfo
 
     using Commanding;
 
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     using Models.Interfaces.Controllers;
 

@@ -4,7 +4,7 @@ using System.Reflection;
 using DataModel.Controllers.ThreatDefinition;
 using Events.ThreatDefinition;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces;
 using Models.Interfaces.Application.Advanced.Updates;
 using Models.Interfaces.Controllers;
@@ -356,12 +356,12 @@ namespace ViewModels.Application.MyZENVIVIO.Support
             // Checking is shown for every merge status except the six listed, so any status not
             // named here, including any later added to Status, turns the checking flag on.
             this.IsCheckingForThreatDefinitions =
-                Status.NoDefinitionsUpdate != parameter.Status &&
-                Status.UpToDate != parameter.Status &&
-                Status.Downloaded != parameter.Status &&
-                Status.Copied != parameter.Status &&
-                Status.Merged != parameter.Status &&
-                Status.Merging != parameter.Status;
+                Status.NoUpdateNeeded != parameter.Status &&
+                Status.Done != parameter.Status &&
+                Status.Cancelled != parameter.Status &&
+                Status.Failed != parameter.Status &&
+                Status.NotAllowed != parameter.Status &&
+                Status.Undefined != parameter.Status;
         }
 
         [Obfuscation(Exclude = false)]

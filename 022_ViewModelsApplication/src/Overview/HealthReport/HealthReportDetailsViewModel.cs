@@ -4,11 +4,11 @@ using System.Windows.Input;
 using System.Timers;
 using Commanding;
 using DataModel.Application;
-using DataModel.Controllers;
-using Microsoft.Practices.Unity;
+using Registration = DataModel.Controllers.Registration;
+using Unity;
 using Models.Interfaces.Controllers;
 using Product;
-using ViewModels.Infrastructure;
+using ZENVIVIO.ViewModels.Infrastructure;
 using ViewModels.Interfaces.Application.Overview.HealthReport;
 using State = DataModel.Controllers.ActiveProtection.State;
 
@@ -708,11 +708,11 @@ namespace ViewModels.Application.Overview.HealthReport
         {
             return(null != registrationModel
                 && Registration.Status.Valid != registrationModel.RegistrationStatus
-                && Registration.Status.Free != registrationModel.RegistrationStatus
-                && Registration.Status.Suspended != registrationModel.RegistrationStatus
-                && Registration.Status.OverUninstallLimit != registrationModel.RegistrationStatus
+                && Registration.Status.ValidAutoRenew != registrationModel.RegistrationStatus
+                && Registration.Status.Disabled != registrationModel.RegistrationStatus
+                && Registration.Status.Unreserved != registrationModel.RegistrationStatus
                 && Registration.Status.Expired != registrationModel.RegistrationStatus
-                && Registration.Status.UnknownError != registrationModel.RegistrationStatus
+                && Registration.Status.Uninitialized != registrationModel.RegistrationStatus
                 && Registration.Status.Evaluation != registrationModel.RegistrationStatus);
         }
 
@@ -853,7 +853,7 @@ namespace ViewModels.Application.Overview.HealthReport
                 && State.Snoozed != activeProtectionModel.State);
             ActiveProtectionState = (null != activeProtectionModel)
                 ? activeProtectionModel.State
-                : State.Unknown;
+                : State.Unspecified;
             IsActiveProtectionTurnedOnInConfig = (null != activeProtectionModel
                 && activeProtectionModel.IsEnabled);
             IsEmailProtectionOn = healthReportCheckList.IsEmailProtectionEnabled;

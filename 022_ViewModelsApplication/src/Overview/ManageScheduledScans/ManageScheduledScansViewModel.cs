@@ -7,9 +7,9 @@ namespace ViewModels.Application.Overview.ManageScheduledScans
     using System.Windows.Input;
     using Events.Scan;
     using Microsoft.Practices.Prism.Events;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using Models.Interfaces.Controllers;
-    using ObservableViewModel;
+    using ViewModels;
     using ZENVIVIO.Consumer.Schemas.ScanConfig;
     using DataModel.Controllers.ScanControl;
     using Commanding;

@@ -1,6 +1,6 @@
 using System;
 using System.Reflection;
-using ViewModels.Infrastructure;
+using ZENVIVIO.ViewModels.Infrastructure;
 
 namespace ViewModels.Application.Overview.ManageScheduledScans
 {

@@ -1,5 +1,5 @@
 using System;
-using ViewModels.Infrastructure;
+using ZENVIVIO.ViewModels.Infrastructure;
 
 namespace ViewModels.Application.Overview.ManageScheduledScans
 {

@@ -8,13 +8,12 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.WindowsAPICodePack.Dialogs;
-using ViewModels.Events.Scan;
+using Events.Scan;
 using Controller = DataModel.Controllers;
 using Models.Interfaces.Controllers;
 using Schema = ZENVIVIO.Consumer.Schemas.ScanConfig;
-using Events = ViewModels.Events;
 using System.Windows.Forms;
 
 namespace ViewModels.Application.Overview.Scan
@@ -431,7 +430,7 @@ namespace ViewModels.Application.Overview.Scan
 				ControllerCommands.ScanCommands.Start.Execute(Controller.ScanControl.ScanType.Custom);
 				if (this.shutdownAfterScan)
 				{
-					this.eventAggregator.GetEvent<ViewModels.Events.Scan.ScanCancelledEvent>().Subscribe(o =>
+					this.eventAggregator.GetEvent<Events.Scan.ScanCancelledEvent>().Subscribe(o =>
 					{
 						// A cancelled scan clears the shutdown choice so the machine is not turned
 						// off.
@@ -454,11 +453,11 @@ namespace ViewModels.Application.Overview.Scan
 		{
 			// Cancelling also turns off shutdown; only a Complete state with the flag still set
 			// shuts Windows down.
-			if (Controller.ScanControl.State.Cancelling == e.State)
+			if (Controller.ScanControl.State.Aborted == e.State)
 			{
 				this.ShutdownAfterScan = false;
 			}
-			else if (e.State == Controller.ScanControl.State.Complete
+			else if (e.State == Controller.ScanControl.State.ScanResults
 				  && this.shutdownAfterScan)
 			{
 				Product.Utils.ShutdownWindows();

@@ -7,8 +7,8 @@ using System.Threading.Tasks;
 using Infrastructure;
 using Infrastructure.History;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
-using ViewModels.Events.Service;
+using Unity;
+using Events.Service;
 using ViewModels.Properties;
 using Models.Application.Advanced.Updates.UpdateHistory;
 using Models.Interfaces.Controllers;
@@ -233,7 +233,7 @@ namespace ViewModels.Application.Overview.Timeline
 			{
 				// Only the first new item is handled, so a batch add would show only its first
 				// event.
-				SystemEvent evt = e.NewItems[0] as SystemEvent;
+				ZENVIVIO.Consumer.Schemas.SystemEvent.SystemEvent evt = e.NewItems[0] as ZENVIVIO.Consumer.Schemas.SystemEvent.SystemEvent;
 				if (Filter(evt.DescriptionEnum))
 				{
 					UH.EventRecordViewModel itemVM = new UH.EventRecordViewModel(evt.EventDateTime, evt.DescriptionEnum, evt.TypeEnum, evt.SubsystemEnum);

@@ -7,7 +7,7 @@ using Commanding;
 using Models.Interfaces.Controllers;
 using ZENVIVIO.Consumer.Schemas.ScanConfig;
 using DataModel.Controllers.ThreatDefinition;
-using Microsoft.Practices.Unity;
+using Unity;
 
 #endregion Using Directives
 

@@ -26,7 +26,7 @@ namespace ViewModels.Application.Advanced.Antivirus.IgnoredItems
         {
         }
 
-        [Microsoft.Practices.Unity.Dependency]
+        [Unity.Dependency]
         public IScanControlModel ScanControlModel
         {
             // Each new model instance gets its own ConfigurationChanged handler, so a settings
@@ -100,15 +100,15 @@ namespace ViewModels.Application.Advanced.Antivirus.IgnoredItems
                     // Folder trees are stored with a trailing backslash, which is how
                     // GetRecordsCollection tells them apart when reading back. For example
                     // "C:\Data" of type PathTree is stored as "C:\Data\".
-                    app.FilePath = ignoredItemViewModel.Name + ((ignoredItemViewModel.Type == DataModel.Settings.ScanControl.UserKnownEntity.PathTree && !ignoredItemViewModel.Name.EndsWith("\\")) ? @"\" : String.Empty);
+                    app.FilePath = ignoredItemViewModel.Name + ((ignoredItemViewModel.Type == DataModel.Settings.ScanControl.UserKnownEntity.Folder && !ignoredItemViewModel.Name.EndsWith("\\")) ? @"\" : String.Empty);
                     app.Source = 1;
-                    app.KnownTypeEnum = (uint)DataModel.Settings.ScanControl.KnownType.UserKnown;
+                    app.KnownTypeEnum = (uint)DataModel.Settings.ScanControl.UserKnown.UserKnownGood;
 
                     // Names containing "?\" get a fixed path type: 5 for registry entries and 3
                     // otherwise, in place of the row's own type.
                     if (ignoredItemViewModel.Name.Contains(@"?\"))
                     {
-                        app.FilePathType = ignoredItemViewModel.Type == DataModel.Settings.ScanControl.UserKnownEntity.Registry ? 5 : 3;
+                        app.FilePathType = ignoredItemViewModel.Type == DataModel.Settings.ScanControl.UserKnownEntity.FileNamePattern ? 5 : 3;
                     }
                     else
                     {
@@ -136,7 +136,7 @@ namespace ViewModels.Application.Advanced.Antivirus.IgnoredItems
                     // Only user-known entries from source 0 or 1 are shown; other known apps stay
                     // in the settings but are not listed or rewritten here.
                     var apps = from ka in scanControlModel.KnownApps
-                               where (ka.KnownTypeEnum == ((uint)DataModel.Settings.ScanControl.KnownType.UserKnown) && (ka.Source == 0 || ka.Source == 1))
+                               where (ka.KnownTypeEnum == ((uint)DataModel.Settings.ScanControl.UserKnown.UserKnownGood) && (ka.Source == 0 || ka.Source == 1))
                                select ka;
 
                     foreach (ScanConfigKnownAppsKnownApp record in apps)
@@ -147,7 +147,7 @@ namespace ViewModels.Application.Advanced.Antivirus.IgnoredItems
                         // back.
                         if (record.FilePath.EndsWith(@"\") && record.FilePathType == 3)
                         {
-                            fileType = 6; // DataModel.Settings.ScanControl.UserKnownEntity.PathTree
+                            fileType = 6; // DataModel.Settings.ScanControl.UserKnownEntity.Folder
                         }
 
                         records.Add(new IgnoredItemViewModel(record.Source, record.DateTimeAdded, record.FilePath.TrimEnd(new char[] { '\\' }), fileType));

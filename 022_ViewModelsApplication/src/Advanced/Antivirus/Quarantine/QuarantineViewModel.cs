@@ -6,11 +6,12 @@ namespace ViewModels.Application.Advanced.Antivirus.Quarantine
     using System.IO;
     using System.Linq;
     using DataModel.Controllers.Quarantine;
+    using Action = System.Action;
     using Infrastructure;
     using log4net;
     using Microsoft.WindowsAPICodePack.Dialogs;
     using Models.Application.Advanced.Antivirus.Quarantine;
-    using ObservableViewModel;
+    using ViewModels;
     using ZENVIVIO.Common;
     using ZENVIVIO.Consumer.Schemas.QuarantineFile;
     using System.Collections.Specialized;
@@ -116,7 +117,7 @@ namespace ViewModels.Application.Advanced.Antivirus.Quarantine
                     itemVM = new RiskViewModel(qr.dateTimeStampUTC)
                              {
                                  Advice = qr.threatAdviceDetails,
-                                 AdviseType = RecommendedAction.Skiped,
+                                 AdviseType = RecommendedAction.Quarantine,
                                  Description = qr.desc,
                                  Id = qr.threatId,
                                  Name = qr.name,
@@ -161,7 +162,7 @@ namespace ViewModels.Application.Advanced.Antivirus.Quarantine
                                             qr => new RiskViewModel(qr.dateTimeStampUTC)
                                                   {
                                                       Advice = qr.threatAdviceDetails,
-                                                      AdviseType = RecommendedAction.Skiped,
+                                                      AdviseType = RecommendedAction.Quarantine,
                                                       Description = qr.desc,
                                                       Id = qr.threatId,
                                                       Name = qr.name,
@@ -188,7 +189,7 @@ namespace ViewModels.Application.Advanced.Antivirus.Quarantine
             // Rows left at Skiped don't count. An empty list therefore disables the command.
             return this.Items.Cast<RiskViewModel>().Any(ri =>
                 ri.AdviseType !=
-                RecommendedAction.Skiped);
+                RecommendedAction.Quarantine);
         }
 
         /// <summary>
@@ -219,7 +220,7 @@ namespace ViewModels.Application.Advanced.Antivirus.Quarantine
         {
             // The Items can't be empty since the action menu will not be available.
             bool unquarantineItemIsEmail = Items.Cast<RiskViewModel>()
-                                                .Any(qi => (qi.AdviseType != RecommendedAction.Skiped
+                                                .Any(qi => (qi.AdviseType != RecommendedAction.Quarantine
                                                         && qi.AdviseType != RecommendedAction.Quarantine)
                                                         && qi.Traces.Any(t => t.isTransient || 
                                                                             (!FolderToUnquarantineExists(t.dispValue))));
@@ -246,7 +247,7 @@ namespace ViewModels.Application.Advanced.Antivirus.Quarantine
                 var qi = item as RiskViewModel;
                 if (null != qi)
                 {
-                    if (qi.AdviseType != RecommendedAction.Skiped)
+                    if (qi.AdviseType != RecommendedAction.Quarantine)
                     {
                         // Unlike the test above, this one also covers rows whose action is
                         // Quarantine. Such a row gets a folder only when another row opened the

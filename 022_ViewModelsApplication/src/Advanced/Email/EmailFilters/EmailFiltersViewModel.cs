@@ -4,7 +4,6 @@ using System.Linq;
 
 using Models.Interfaces.Controllers;
 
-using ViewModels.Application.EmailControl;
 
 using ZENVIVIO.Consumer.Schemas.EmailAVConfig;
 
@@ -32,7 +31,7 @@ namespace ViewModels.Application.Advanced.Email.EmailFilters
         {
         }
 
-        [Microsoft.Practices.Unity.Dependency]
+        [Unity.Dependency]
         public IEmailAVModel EmailAVModel
         {
             set

@@ -11,7 +11,6 @@ using Models.Application.Advanced.Email.History;
 
 using ZENVIVIO.Consumer.Schemas.EmailAvEvent;
 
-using ViewModels.Application.EmailControl;
 
 namespace ViewModels.Application.Advanced.Email.EmailHistory
 {

@@ -5,8 +5,6 @@ using System.Net.Sockets;
 using System.Windows;
 using Commanding;
 
-using Utilities.Application.Advanced.Firewall;
-using DataModel.Settings.Firewall.Rule;
 using Schemas = ZENVIVIO.Consumer.Schemas.FWEvent;
 using Zenvivio.ObjectModel.Events;
 

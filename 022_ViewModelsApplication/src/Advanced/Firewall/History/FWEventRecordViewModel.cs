@@ -2,7 +2,6 @@ using Models.Interfaces.Controllers;
 using System;
 using ZENVIVIO.Consumer.Schemas.FWEvent;
 using DataModel.Settings.Firewall;
-using ZENVIVIO.Consumer.Schemas.WebEvent;
 using DataModel.Controllers.Firewall;
 using System.IO;
 
@@ -37,7 +36,7 @@ namespace ViewModels.Application.Advanced.Firewall.History
             this.Action = (EventResult)action;
             // Derived once here; it does not follow later changes because every property has a
             // private setter.
-            this.IsBlocked = this.Action == EventResult.Blocked;
+            this.IsBlocked = this.Action == EventResult.Block;
             // Keeps only the file name for display, e.g. "C:\\Apps\\tool.exe" gives "tool.exe";
             // the full path stays in Application.
             this.ApplicationName = Path.GetFileName(application);

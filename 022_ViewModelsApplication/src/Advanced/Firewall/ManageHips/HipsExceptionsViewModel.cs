@@ -1,10 +1,10 @@
 using System.ComponentModel;
 using System.Linq;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Win32;
 using Commanding;
-using Zenvivio.Models.Interfaces;
-using Zenvivio.Models.Interfaces.Controllers;
+using Models.Interfaces;
+using Models.Interfaces.Controllers;
 using ZENVIVIO.Consumer.Schemas.HipsConfig;
 using ZENVIVIO.Common.Utilities.Cryptography;
 using Zenvivio.ObjectModel.Events;

@@ -1,6 +1,6 @@
-using Consumer.Resources;
+using ZENVIVIO.Consumer.Resources;
 using DataModel.Controllers.Firewall;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces;
 using Models.Interfaces.Controllers;
 using System;

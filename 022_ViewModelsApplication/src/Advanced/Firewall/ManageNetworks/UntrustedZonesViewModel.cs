@@ -1,5 +1,5 @@
 using Commanding;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces;
 using Models.Interfaces.Controllers;
 using System.Collections.Generic;

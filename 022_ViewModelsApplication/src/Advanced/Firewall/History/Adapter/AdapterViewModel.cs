@@ -74,7 +74,7 @@ namespace ViewModels.Application.Advanced.Firewall.History.Adapter
             // empty and later events arrive through Add notifications.
             if (!Singleton<AdapterHistoryModel>.Instance.Initialized)
             {
-                Singleton<AdapterHistoryModel>.Instance.Init(withInitialFill: false);
+                Singleton<AdapterHistoryModel>.Instance.Init(greedyLoad: false);
             }
             else
             {

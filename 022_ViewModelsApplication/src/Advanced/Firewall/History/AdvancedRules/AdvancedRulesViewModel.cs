@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.Windows;
 using Commanding;
 
-using Utilities.Application.Advanced.Firewall;
-using DataModel.Settings.Firewall.Rule;
 using Models.Application.Advanced.Firewall.FirewallHistory;
 using DataModel;
 using Infrastructure;
@@ -48,7 +46,7 @@ namespace ViewModels.Application.Advanced.Firewall.History.AdvancedRules
             // records into the list.
             if (!Singleton<AdvancedRulesHistoryModel>.Instance.Initialized)
             {
-                Singleton<AdvancedRulesHistoryModel>.Instance.Init(withInitialFill: false);
+                Singleton<AdvancedRulesHistoryModel>.Instance.Init(greedyLoad: false);
             }
             else
             {

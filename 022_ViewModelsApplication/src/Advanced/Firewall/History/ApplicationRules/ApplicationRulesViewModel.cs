@@ -1,9 +1,7 @@
 using System.ComponentModel;
 using Commanding;
 
-using DataModel.Settings.Firewall.Rule;
 using Models.Application.Advanced.Firewall.FirewallHistory;
-using Utilities.Application.Advanced.Firewall;
 using Infrastructure;
 
 namespace ViewModels.Application.Advanced.Firewall.History.ApplicationRules
@@ -50,7 +48,7 @@ namespace ViewModels.Application.Advanced.Firewall.History.ApplicationRules
             // records into the list.
             if (!Singleton<ApplicationRulesHistoryModel>.Instance.Initialized)
             {
-                Singleton<ApplicationRulesHistoryModel>.Instance.Init(withInitialFill: false);
+                Singleton<ApplicationRulesHistoryModel>.Instance.Init(greedyLoad: false);
             }
             else
             {

@@ -1,4 +1,3 @@
-using DataModel.Settings.SystemProtection;
 using System;
 
 namespace ViewModels.Application.Advanced.Firewall.History.Hips

@@ -1,11 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Windows;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Application.Advanced.Firewall.FirewallHistory;
 using Commanding;
 using Models.Interfaces.Controllers;
-using ViewModels.Infrastructure;
+using ZENVIVIO.ViewModels.Infrastructure;
 using Infrastructure;
 
 namespace ViewModels.Application.Advanced.Firewall.History.Pup

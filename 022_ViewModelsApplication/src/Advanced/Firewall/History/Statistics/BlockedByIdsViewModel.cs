@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Models.Application.Advanced.Firewall.FirewallHistory;
-using DataModel.Settings.Wac;
 using System.Reflection;
 using Infrastructure;
 using Models.Application.Advanced.Firewall.FirewallHistory.Statistics;
@@ -121,7 +120,7 @@ namespace ViewModels.Application.Advanced.Firewall.History.Statistics
         {
             // The last-hour period sums only the current hour's entries; any other period sums
             // them all.
-            if(Singleton<StatisticsViewModel>.Instance.Value == StatisticsType.LastHour)
+            if(Singleton<StatisticsViewModel>.Instance.Value == StatisticsRange.LastHour)
             {
                 CalculateLastHourStatistics();
             }

@@ -65,7 +65,7 @@ namespace ViewModels.Application.Advanced.Firewall.History.Statistics
         {
             // Any property change on the statistics view reaches here, so every call recomputes
             // the full set of counters from scratch instead of adjusting the previous totals.
-            if (Singleton<StatisticsViewModel>.Instance.Value == StatisticsViewModel.StatisticsViewType.LastHour)
+            if (Singleton<StatisticsViewModel>.Instance.Value == StatisticsRange.LastHour)
             {
                 this.CalculateLastHourStatistics();
             }

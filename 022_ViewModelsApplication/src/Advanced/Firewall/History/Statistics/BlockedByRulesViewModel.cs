@@ -89,7 +89,7 @@ namespace ViewModels.Application.Advanced.Firewall.History.Statistics
         {
             // Each recount reads the history again and overwrites all three fields, so a changed
             // period or history leaves no earlier totals behind.
-            if(Singleton<StatisticsViewModel>.Instance.Value == StatisticsViewModel.StatisticsViewType.LastHour)
+            if(Singleton<StatisticsViewModel>.Instance.Value == StatisticsRange.LastHour)
             {
                 this.CalculateLastHourStatistics();
             }

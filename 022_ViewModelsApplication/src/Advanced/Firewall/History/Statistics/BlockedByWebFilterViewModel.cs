@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
-using ViewModels.Command;
-using ViewModels.Command.Customer;
-using ViewModels.Application.Advanced.Firewall.History.ActivityLog;
-using Zenvivio.Infrastructure;
+using Infrastructure;
 
 namespace ViewModels.Application.Advanced.Firewall.History.Statistics
 {
@@ -91,7 +88,7 @@ namespace ViewModels.Application.Advanced.Firewall.History.Statistics
         private void ReadConfiguration()
         {
             // Every timeframe except LastHour totals all hours in the chosen period.
-            if (StatisticsViewModel.Instance.Value == StatisticsTimeframes.LastHour)
+            if (StatisticsViewModel.Instance.Value == StatisticsRange.LastHour)
             {
                 CalculateLastHourStatistics();
             }

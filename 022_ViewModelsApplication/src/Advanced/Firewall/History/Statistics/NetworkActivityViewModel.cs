@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Infrastructure.History;
-using Infrastructure.ViewModels;
 using ZENVIVIO.Consumer.Schemas.FWNetworkHourlyStats;
 using Models.Application.Advanced.Firewall.FirewallHistory.Statistics;
 using Infrastructure;
@@ -112,9 +111,9 @@ namespace ViewModels.Application.Advanced.Firewall.History.Statistics
 		{
 			// The Hour setting takes the current-hour path, which reports bytes. Every other
 			// setting reports mostly megabytes.
-			StatisticsValueType statisticsValue = Singleton<StatisticsViewModel>.Instance.Value;
+			StatisticsRange statisticsValue = Singleton<StatisticsViewModel>.Instance.Value;
 
-			if (statisticsValue == StatisticsValueType.Hour)
+			if (statisticsValue == StatisticsRange.LastHour)
 				CalculateLastHourStatistics();
 			else
 				CalculateStatistics();

@@ -24,7 +24,7 @@ namespace ViewModels.Application.Advanced.Firewall.History.WebFilter
         public WebFilterRecordViewModel(string date, string url, IWebFilterModel webFilterModel)
         {
             _webFilterModel = webFilterModel;
-            this.Action = EventResult.Blocked;
+            this.Action = EventResult.Block;
             this.Date = DateTime.Parse(date);
             this.Url = url;
 

@@ -4,7 +4,7 @@ using Commanding;
 using Models.Application.Advanced.Firewall.FirewallHistory.WebFilter;
 using ZENVIVIO.Consumer.Schemas.WebFilterEvent;
 using ViewModels;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces.Controllers;
 using Infrastructure;
 using Infrastructure.History;

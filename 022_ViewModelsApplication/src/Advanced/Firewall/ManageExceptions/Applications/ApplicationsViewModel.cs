@@ -6,7 +6,7 @@ using System.Windows.Input;
 using System.IO;
 using ViewModels.Properties;
 using Models.Controllers.Firewall;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces.Controllers;
 using System.Windows;
 using System.Windows.Threading;

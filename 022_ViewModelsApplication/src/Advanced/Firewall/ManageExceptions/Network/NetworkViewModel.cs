@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Reflection;
-using Microsoft.Practices.Unity;
+using Unity;
 using Models.Interfaces.Controllers;
 using ZENVIVIO.Consumer.Schemas;
 using ZENVIVIO.Consumer.Schemas.FirewallConfig;

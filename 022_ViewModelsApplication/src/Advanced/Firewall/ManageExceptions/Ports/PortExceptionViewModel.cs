@@ -7,9 +7,10 @@ using System.Windows.Input;
 using Commanding;
 using ViewModels.Properties;
 using ViewModels.Application.Advanced.Firewall.ManageHips;
-using Zenvivio.Models.Interfaces.Controllers;
+using Models.Interfaces.Controllers;
 using Zenvivio.ObjectModel.Interop.NorveLin;
 using ZENVIVIO.Consumer.Resources;
+using EnumToStringMaps = ZENVIVIO.Consumer.Resources.EnumToStringMaps;
 
 namespace ViewModels.Application.Advanced.Firewall.ManageExceptions.Ports
 {
@@ -67,7 +68,7 @@ namespace ViewModels.Application.Advanced.Firewall.ManageExceptions.Ports
             {
                 // An empty Application marks a rule that is being added, so the "Add" title is
                 // shown. A filled one shows the "Modify" title.
-                return Rule.RuleTypeEnum == (uint)DataModel.Controllers.Firewall.FilterRuleEnum.PortRule ? 
+                return Rule.RuleTypeEnum == (uint)DataModel.Controllers.Firewall.FilterRuleEnum.Port ? 
                     (string.IsNullOrEmpty(Rule.Application) ? Resources.AddPortRuleWindowTitle : Resources.ModifyPortRuleWindowTitle) :
                     (string.IsNullOrEmpty(Rule.Application) ? Resources.AddAdvancedPortRuleWindowTitle : Resources.ModifyAdvancedPortRuleWindowTitle);
 
@@ -220,7 +221,7 @@ namespace ViewModels.Application.Advanced.Firewall.ManageExceptions.Ports
                 valid = !string.IsNullOrWhiteSpace(name) && !string.IsNullOrWhiteSpace(_application);
                 if ( valid )
                 {
-                    if ( Rule.RuleTypeEnum == (uint) DataModel.Controllers.Firewall.FilterRuleEnum.PortRule )
+                    if ( Rule.RuleTypeEnum == (uint) DataModel.Controllers.Firewall.FilterRuleEnum.Port )
                     {
                         valid = IsPortValid( _localPort );
                     }
@@ -288,7 +289,7 @@ namespace ViewModels.Application.Advanced.Firewall.ManageExceptions.Ports
                               };
 
 
-            if (Rule.RuleTypeEnum == (uint)DataModel.Controllers.Firewall.FilterRuleEnum.PortRule)
+            if (Rule.RuleTypeEnum == (uint)DataModel.Controllers.Firewall.FilterRuleEnum.Port)
             {
                 // For a PortRule, the description is the port text itself.
                 newRule.Description = LocalPort;
@@ -303,8 +304,8 @@ namespace ViewModels.Application.Advanced.Firewall.ManageExceptions.Ports
                 newRule.Protocols = Protocols.Select(p => new ZENVIVIO.Consumer.Schemas.FirewallConfig.FilterRuleProtocol { ValueEnum = p, Codes = (p == 1 ? new List<ZENVIVIO.Consumer.Schemas.FirewallConfig.FilterRuleProtocolCode> { new ZENVIVIO.Consumer.Schemas.FirewallConfig.FilterRuleProtocolCode { ValueEnum = 0 } } : new List<ZENVIVIO.Consumer.Schemas.FirewallConfig.FilterRuleProtocolCode>()) }).ToList();
                 // An End above 0 is written as a range. The -1 sentinel is written as a single
                 // port with an empty PortEnd.
-                newRule.LocalPorts = LocalPorts.Select(p => new ZENVIVIO.Consumer.Schemas.FirewallConfig.Port { PortType = (uint)(p.End > 0 ? PortRangeTypeEnum.Range : PortRangeTypeEnum.Single), PortStart = p.Start.ToString(), PortEnd = p.End > 0 ? p.End.ToString() : string.Empty }).ToList();
-                newRule.RemotePorts = RemotePorts.Select(p => new ZENVIVIO.Consumer.Schemas.FirewallConfig.Port { PortType = (uint)(p.End > 0 ? PortRangeTypeEnum.Range : PortRangeTypeEnum.Single), PortStart = p.Start.ToString(), PortEnd = p.End > 0 ? p.End.ToString() : string.Empty }).ToList();
+                newRule.LocalPorts = LocalPorts.Select(p => new ZENVIVIO.Consumer.Schemas.FirewallConfig.Port { PortType = (uint)(p.End > 0 ? DataModel.Controllers.Firewall.PortType.Range : DataModel.Controllers.Firewall.PortType.Single), PortStart = p.Start.ToString(), PortEnd = p.End > 0 ? p.End.ToString() : string.Empty }).ToList();
+                newRule.RemotePorts = RemotePorts.Select(p => new ZENVIVIO.Consumer.Schemas.FirewallConfig.Port { PortType = (uint)(p.End > 0 ? DataModel.Controllers.Firewall.PortType.Range : DataModel.Controllers.Firewall.PortType.Single), PortStart = p.Start.ToString(), PortEnd = p.End > 0 ? p.End.ToString() : string.Empty }).ToList();
             }
 
             FirewallModel.AddOrUpdatePortException(Rule, newRule);

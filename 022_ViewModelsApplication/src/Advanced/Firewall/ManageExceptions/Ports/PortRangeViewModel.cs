@@ -1,4 +1,4 @@
-using ZENVIVIO.Consumer.Resources;
+using EnumToStringMaps = ZENVIVIO.Consumer.Resources.EnumToStringMaps;
 
 namespace ViewModels.Application.Advanced.Firewall.ManageExceptions.Ports
 {

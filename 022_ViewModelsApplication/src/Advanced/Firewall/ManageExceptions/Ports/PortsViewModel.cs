@@ -1,8 +1,8 @@
 using System.ComponentModel;
-using Microsoft.Practices.Unity;
+using Unity;
 using Commanding;
-using Zenvivio.Models.Interfaces;
-using Zenvivio.Models.Interfaces.Controllers;
+using Models.Interfaces;
+using Models.Interfaces.Controllers;
 using ZENVIVIO.Consumer.Schemas.FirewallConfig;
 
 namespace ViewModels.Application.Advanced.Firewall.ManageExceptions.Ports
@@ -44,14 +44,14 @@ namespace ViewModels.Application.Advanced.Firewall.ManageExceptions.Ports
         public PortExceptionViewModel NewAdvancedPortException
         {
             // Creates an advanced filter rule, edited with lists of protocols and ports.
-            get { return new PortExceptionViewModel(firewallModel, new ZENVIVIO.Consumer.Schemas.FirewallConfig.FilterRule() { RuleTypeEnum = (uint)DataModel.Controllers.Firewall.FilterRuleEnum.FilterRule, ClientRuleData = (uint)DataModel.Controllers.Firewall.ClientRuleDataEnum.FilterRule }); }
+            get { return new PortExceptionViewModel(firewallModel, new ZENVIVIO.Consumer.Schemas.FirewallConfig.FilterRule() { RuleTypeEnum = (uint)DataModel.Controllers.Firewall.FilterRuleEnum.Advanced, ClientRuleData = (uint)Zenvivio.ObjectModel.Interop.NorveLin.SBFirewall_ClientRuleTypeEnum.SBFirewall_ClientRuleType_Advanced }); }
         }
 
         public PortExceptionViewModel NewPortException
         {
             // Creates a simple port rule with one port and one protocol. Both new rules have an
             // empty Application, so the "Add" window title is used.
-            get { return new PortExceptionViewModel(firewallModel, new ZENVIVIO.Consumer.Schemas.FirewallConfig.FilterRule() { RuleTypeEnum = (uint)DataModel.Controllers.Firewall.FilterRuleEnum.PortRule, ClientRuleData = (uint)DataModel.Controllers.Firewall.ClientRuleDataEnum.PortRule }); }
+            get { return new PortExceptionViewModel(firewallModel, new ZENVIVIO.Consumer.Schemas.FirewallConfig.FilterRule() { RuleTypeEnum = (uint)DataModel.Controllers.Firewall.FilterRuleEnum.Port, ClientRuleData = (uint)Zenvivio.ObjectModel.Interop.NorveLin.SBFirewall_ClientRuleTypeEnum.SBFirewall_ClientRuleType_Port }); }
         }
 
         protected override BindingList<PortExceptionViewModel> GetRecordsCollection()

@@ -1,0 +1,9 @@
+namespace ViewModels.Interfaces.Application.Advanced.Firewall.ManageExceptions.Gateways
+{
+    /// <summary>
+    /// One gateway exception being added or edited.
+    /// </summary>
+    public interface IGatewayExceptionViewModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ViewModels.Interfaces.Application.Advanced.Updates
+{
+    /// <summary>
+    /// The automatic update action page.
+    /// </summary>
+    public interface IAutomaticUpdateActionViewModel
+    {
+    }
+}

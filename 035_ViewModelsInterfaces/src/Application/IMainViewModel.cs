@@ -1,0 +1,9 @@
+namespace ViewModels.Interfaces.Application
+{
+    /// <summary>
+    /// The main window's view model.
+    /// </summary>
+    public interface IMainViewModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ViewModels.Interfaces.Application.MyZENVIVIO.Support
+{
+    /// <summary>
+    /// The about box.
+    /// </summary>
+    public interface IAboutBoxViewModel
+    {
+    }
+}

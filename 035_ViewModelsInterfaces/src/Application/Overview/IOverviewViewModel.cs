@@ -1,0 +1,9 @@
+namespace ViewModels.Interfaces.Application.Overview
+{
+    /// <summary>
+    /// The overview page.
+    /// </summary>
+    public interface IOverviewViewModel
+    {
+    }
+}

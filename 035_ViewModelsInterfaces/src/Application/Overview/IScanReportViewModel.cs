@@ -1,0 +1,9 @@
+namespace ViewModels.Interfaces.Application.Overview
+{
+    /// <summary>
+    /// The report of the last scan.
+    /// </summary>
+    public interface IScanReportViewModel
+    {
+    }
+}
