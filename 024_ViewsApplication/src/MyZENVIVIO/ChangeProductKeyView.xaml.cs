@@ -2,7 +2,7 @@ namespace Views.Application.MyZENVIVIO
 {
     using System.Windows;
 
-    using Microsoft.Practices.Unity;
+    using Unity;
     using ViewModels.Interfaces.Application.MyZENVIVIO.AccountInfo;
     
     /// <summary>

@@ -27,7 +27,7 @@ namespace Views
         /// <param name="row">Row Index</param>
         /// <param name="column">Column Index</param>
         /// <returns>DataGridCell</returns>
-        public static DataGridCell GetCell(DataGrid dataGrid, int row, int column)
+        public static DataGridCell GetCell(this DataGrid dataGrid, int row, int column)
         {
             // A null grid returns null. In GetRow, a bad row index throws from the Items indexer
             // instead.

@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using Microsoft.Practices.Unity;
+using Unity;
 using ViewModels.Interfaces.Application.Advanced.Antivirus;
 using ViewModels.Interfaces.Application.Advanced.Antivirus;
 using MessageBox = System.Windows.MessageBox;

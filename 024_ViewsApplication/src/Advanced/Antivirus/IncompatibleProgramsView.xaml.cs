@@ -15,5 +15,13 @@ namespace Views.Application.Advanced.Antivirus
         {
             this.InitializeComponent();
         }
+
+        /// <summary>
+        /// Yes closes the dialog with a true result.
+        /// </summary>
+        private void YesButtonClick(object sender, RoutedEventArgs e)
+        {
+            this.DialogResult = true;
+        }
     }
 }

@@ -10,5 +10,17 @@ namespace Views.Application.Advanced.Updates
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// A password box cannot be bound: its password goes to the view model as it is typed.
+        /// </summary>
+        private void ProxyPasswordChanged(object sender, System.Windows.RoutedEventArgs e)
+        {
+            var viewModel = this.DataContext as ViewModels.Application.Advanced.Updates.UpdatesViewModel;
+            if (viewModel != null)
+            {
+                viewModel.ProxyServerPassword = ((System.Windows.Controls.PasswordBox)sender).Password;
+            }
+        }
     }
 }

@@ -1,10 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
 using Commanding;
-using Zenvivio.IPlatform;
-using Zenvivio.ObjectModel.DataModel;
-using Zenvivio.ViewModels;
-using Zenvivio.ViewModels.Interfaces;
+using DataModel;
+using ViewModels;
+using ViewModels.Interfaces;
 
 namespace Views.Application.Advanced.Updates
 {

@@ -1,8 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using Commanding;
-using Zenvivio.ViewModels;
-using Zenvivio.ViewModels.Interfaces;
+using ViewModels;
+using ViewModels.Interfaces;
 
 namespace Views.Application.Advanced.Updates
 {

@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using Commanding;
-using Zenvivio.ViewModels;
+using ViewModels;
 
 namespace Views.Application.Advanced.Updates
 {

@@ -7,7 +7,7 @@ namespace Views.Application.MyZENVIVIO.Converters
     using System.Globalization;
     using System.Reflection;
     using System.Windows.Data;
-    using DataModel.Controllers;
+    using Registration = DataModel.Controllers.Registration;
     using Views.Properties;
 
     #endregion
@@ -29,51 +29,39 @@ namespace Views.Application.MyZENVIVIO.Converters
                 new Dictionary<Registration.Status, string>
                 {
                     {
-                        Registration.Status.KeyDisabled,
+                        Registration.Status.Disabled,
                         Views.Properties.Resources.RegistrationProductKeyDisabled
                     },
                     {
-                        Registration.Status.NotChecked,
+                        Registration.Status.Uninitialized,
                         string.Empty
                     },
                     {
-                        Registration.Status.EvaluationKeyExpired,
+                        Registration.Status.EvaluationExpired,
                         Views.Properties.Resources.RegistrationEvaluationKeyExpired
                     },
                     {
-                        Registration.Status.KeyExpired,
+                        Registration.Status.Expired,
                         Views.Properties.Resources.RegistrationProductKeyExpired
                     },
                     {
-                        Registration.Status.InvalidKey,
+                        Registration.Status.Invalid,
                         Views.Properties.Resources.RegistrationInvalidProductKey
                     },
                     {
-                        Registration.Status.KeyRenewed,
+                        Registration.Status.ValidAutoRenew,
                         string.Empty
                     },
                     {
-                        Registration.Status.TrialExpired,
+                        Registration.Status.RegEvalExpired,
                         Views.Properties.Resources.RegistrationTrialExpired
                     },
                     {
-                        Registration.Status.KeyNotActivated,
-                        string.Empty
-                    },
-                    {
-                        Registration.Status.Error,
-                        Views.Properties.Resources.RegistrationErrorWithProductKey
-                    },
-                    {
-                        Registration.Status.KeyInUse,
+                        Registration.Status.Unreserved,
                         string.Empty
                     },
                     {
                         Registration.Status.Valid,
-                        string.Empty
-                    },
-                    {
-                        Registration.Status.KeyUpgraded,
                         string.Empty
                     }
                 };

@@ -7,7 +7,7 @@ namespace Views.Application.MyZENVIVIO.Converters
     using System.Globalization;
     using System.Reflection;
     using System.Windows.Data;
-    using DataModel.Controllers;
+    using ThreatDefinition = DataModel.Controllers.ThreatDefinition;
     using Views.Properties;
 
     #endregion
@@ -27,7 +27,7 @@ namespace Views.Application.MyZENVIVIO.Converters
             <ThreatDefinition.Status, string>
                                                                                                                              {
                                                                                                                                  {
-                                                                                                                                     ThreatDefinition.Status.ApplyingUpdates,
+                                                                                                                                     ThreatDefinition.Status.Applying,
                                                                                                                                      Views.Properties
                                                                                                                                           .Resources
                                                                                                                                           .ThreatDefinitionUpdatesApplyingUpdates
@@ -70,14 +70,14 @@ namespace Views.Application.MyZENVIVIO.Converters
                                                                                                                                  },
                                                                                                                                  {
                                                                                                                                      ThreatDefinition.Status
-                                                                                                                                                     .StartingAutoUpdate,
+                                                                                                                                                     .StartingAuto,
                                                                                                                                      Views.Properties
                                                                                                                                           .Resources
                                                                                                                                           .ThreatDefinitionUpdatesStartingAuto
                                                                                                                                  },
                                                                                                                                  {
                                                                                                                                      ThreatDefinition.Status
-                                                                                                                                                     .StartingManualUpdate,
+                                                                                                                                                     .StartingManual,
                                                                                                                                      Views.Properties
                                                                                                                                           .Resources
                                                                                                                                           .ThreatDefinitionUpdatesStartingManual

@@ -5,7 +5,7 @@ namespace Views.Application.Overview.Converters
     using System.Globalization;
     using System.Reflection;
     using System.Windows.Data;
-    using DataModel.Controllers;
+    using ThreatDefinition = DataModel.Controllers.ThreatDefinition;
     using Views.Properties;
 
     /// <summary>
@@ -20,7 +20,7 @@ namespace Views.Application.Overview.Converters
         [Obfuscation(Exclude = false)]
         private static Dictionary<ThreatDefinition.Status, string> statusMap = new Dictionary<ThreatDefinition.Status, string>()
         {
-            { ThreatDefinition.Status.ApplyingUpdates, Resources.ThreatDefinitionUpdatesApplyingUpdates },
+            { ThreatDefinition.Status.Applying, Resources.ThreatDefinitionUpdatesApplyingUpdates },
             { ThreatDefinition.Status.Cancelled, Resources.ThreatDefinitionUpdatesCancelled },
             { ThreatDefinition.Status.Done, Resources.ThreatDefinitionUpdatesDone },
             { ThreatDefinition.Status.Downloading, Resources.ThreatDefinitionUpdatesDownloading },
@@ -29,7 +29,7 @@ namespace Views.Application.Overview.Converters
             { ThreatDefinition.Status.NoUpdateNeeded, Resources.ThreatDefinitionUpdatesNoUpdateNeeded },
             { ThreatDefinition.Status.StartingAuto, Resources.ThreatDefinitionUpdatesStartingAuto },
             { ThreatDefinition.Status.StartingManual, Resources.ThreatDefinitionUpdatesStartingManual },
-            { ThreatDefinition.Status.Unknown, string.Empty }
+            { ThreatDefinition.Status.Undefined, string.Empty }
         };
 
         /// <summary>

@@ -4,7 +4,7 @@ namespace Views.Application.Overview.Converters
     using System.Globalization;
     using System.Windows;
     using System.Windows.Data;
-    using DataModel.Controllers;
+    using ScanControl = DataModel.Controllers.ScanControl;
     using Views.Properties;
 
     /// <summary>
@@ -32,19 +32,19 @@ namespace Views.Application.Overview.Converters
                 var state = (ScanControl.State)value;
                 switch (state)
                 {
-                    case ScanControl.State.Cookies:
+                    case ScanControl.State.ScanCookies:
                         converted = Resources.ScanCookies;
                         break;
 
-                    case ScanControl.State.Files:
+                    case ScanControl.State.ScanFiles:
                         converted = Resources.ScanFiles;
                         break;
 
-                    case ScanControl.State.Processes:
+                    case ScanControl.State.ScanProcess:
                         converted = Resources.ScanProcesses;
                         break;
 
-                    case ScanControl.State.Registry:
+                    case ScanControl.State.ScanRegistry:
                         converted = Resources.ScanRegistry;
                         break;
 

@@ -6,7 +6,7 @@ namespace Views.Application.Overview.Converters
     using System.Reflection;
     using System.Windows;
     using System.Windows.Data;
-    using DataModel.Controllers;
+    using SoftwareUpdate = DataModel.Controllers.SoftwareUpdate;
     using Properties;
 
     /// <summary>
@@ -21,12 +21,12 @@ namespace Views.Application.Overview.Converters
         [Obfuscation(Exclude = false)]
         private static Dictionary<SoftwareUpdate.Status, string> statusMap = new Dictionary<SoftwareUpdate.Status, string>()
         {
-            { SoftwareUpdate.Status.ApplyingUpdates, Resources.SoftwareUpdatesApplyingUpdates },
+            { SoftwareUpdate.Status.Applying, Resources.SoftwareUpdatesApplyingUpdates },
             { SoftwareUpdate.Status.Cancelled, Resources.SoftwareUpdatesCancelled },
             { SoftwareUpdate.Status.Done, Resources.SoftwareUpdatesDone },
             { SoftwareUpdate.Status.Downloading, Resources.SoftwareUpdatesDownloading },
             { SoftwareUpdate.Status.NotAllowed, Resources.SoftwareUpdatesNotAllowed },
-            { SoftwareUpdate.Status.NoUpdateFound, Resources.SoftwareUpdateNoUpdateFound }
+            { SoftwareUpdate.Status.Undefined, Resources.SoftwareUpdateNoUpdateFound }
         };
 
         /// <summary>

@@ -84,6 +84,11 @@ namespace Views.CommandHandlers
         #endregion
 
         /// <summary>
+        /// Set in InitializeCommandHandlers: opens the custom email filter given as the parameter for editing.
+        /// </summary>
+        public static RelayCommand AddOrEditCustomEmailFilterCommand { get; private set; }
+
+        /// <summary>
         /// Initialize Command Handlers
         /// </summary>
         [Obfuscation(Exclude = false)]
@@ -99,6 +104,10 @@ namespace Views.CommandHandlers
 
             ViewCommands.ManageEmailFilters.CanExecuteHandler += CanExecuteManageEmailFiltersCommand;
             ViewCommands.ManageEmailFilters.ExecuteHandler += ManageEmailFiltersCommand;
+
+            AddOrEditCustomEmailFilterCommand = new RelayCommand(
+                o => Utils.ShowDialog<AddOrEditCustomEmailFilterView>(null, o),
+                o => o is AddressViewModel);
         }
     }
 }

@@ -218,7 +218,7 @@ namespace Views.CommandHandlers
                     {
                         // A RegularRule opens the regular exception dialog; every other rule type
                         // opens the advanced dialog.
-                        if (portRule.Type == FilterRuleEnum.RegularRule)
+                        if (portRule.Type == FilterRuleEnum.Port)
                         {
                             Utils.ShowDialog<PortRegularExceptionView>(null, portRule.CopyRecord);
                         }

@@ -16,12 +16,12 @@ namespace Views.Application.Advanced.Antivirus.Converters
     {
         [Obfuscation(Exclude = false)]
         private static List<DaysToKeepHistoryAndEventItems> map = new List<DaysToKeepHistoryAndEventItems> {
-            DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsTwoDays,
-            DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsOneWeek,
-            DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsTwoWeeks,
-            DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsOneMonth,
-            DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsTwoMonths,
-            DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsKeepForever
+            DaysToKeepHistoryAndEventItems.TwoDays,
+            DaysToKeepHistoryAndEventItems.OneWeek,
+            DaysToKeepHistoryAndEventItems.TwoWeeks,
+            DaysToKeepHistoryAndEventItems.OneMonth,
+            DaysToKeepHistoryAndEventItems.TwoMonths,
+            DaysToKeepHistoryAndEventItems.KeepForever
         };
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
@@ -39,29 +39,29 @@ namespace Views.Application.Advanced.Antivirus.Converters
                 // position 2.
                 if (0 < intValue && 2 >= intValue)
                 {
-                    data = DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsTwoDays;
+                    data = DaysToKeepHistoryAndEventItems.TwoDays;
                 }
                 else if (2 < intValue && 7 >= intValue)
                 {
-                    data = DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsOneWeek;
+                    data = DaysToKeepHistoryAndEventItems.OneWeek;
                 }
                 else if (7 < intValue && 14 >= intValue)
                 {
-                    data = DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsTwoWeeks;
+                    data = DaysToKeepHistoryAndEventItems.TwoWeeks;
                 }
                 else if (14 < intValue && 30 >= intValue)
                 {
-                    data = DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsOneMonth;
+                    data = DaysToKeepHistoryAndEventItems.OneMonth;
                 }
                 else if (30 < intValue && 60 >= intValue)
                 {
-                    data = DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsTwoMonths;
+                    data = DaysToKeepHistoryAndEventItems.TwoMonths;
                 }
                 else
                 {
                     // Zero, negative and anything over 60 days all land on two months, never on
                     // keep forever.
-                    data = DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsTwoMonths;
+                    data = DaysToKeepHistoryAndEventItems.TwoMonths;
                 }
 
                 data = map.IndexOf((DaysToKeepHistoryAndEventItems)data);

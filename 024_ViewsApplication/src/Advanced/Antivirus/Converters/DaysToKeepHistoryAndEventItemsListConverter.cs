@@ -18,22 +18,22 @@ namespace Views.Application.Advanced.Antivirus.Converters
     {
         [Obfuscation(Exclude = false)]
         private static Dictionary<DaysToKeepHistoryAndEventItems, string> map = new Dictionary<DaysToKeepHistoryAndEventItems, string> {
-            { DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsTwoDays, Resources.DaysToKeepHistoryAndEventItemsTwoDays },
-            { DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsOneWeek, Resources.DaysToKeepHistoryAndEventItemsOneWeek },
-            { DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsTwoWeeks, Resources.DaysToKeepHistoryAndEventItemsTwoWeeks },
-            { DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsOneMonth, Resources.DaysToKeepHistoryAndEventItemsOneMonth },
-            { DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsTwoMonths, Resources.DaysToKeepHistoryAndEventItemsTwoMonths },
-            { DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsKeepForever, Resources.DaysToKeepHistoryAndEventItemsKeepForever }
+            { DaysToKeepHistoryAndEventItems.TwoDays, Resources.DaysToKeepHistoryAndEventItemsTwoDays },
+            { DaysToKeepHistoryAndEventItems.OneWeek, Resources.DaysToKeepHistoryAndEventItemsOneWeek },
+            { DaysToKeepHistoryAndEventItems.TwoWeeks, Resources.DaysToKeepHistoryAndEventItemsTwoWeeks },
+            { DaysToKeepHistoryAndEventItems.OneMonth, Resources.DaysToKeepHistoryAndEventItemsOneMonth },
+            { DaysToKeepHistoryAndEventItems.TwoMonths, Resources.DaysToKeepHistoryAndEventItemsTwoMonths },
+            { DaysToKeepHistoryAndEventItems.KeepForever, Resources.DaysToKeepHistoryAndEventItemsKeepForever }
         };
 
         [Obfuscation(Exclude = false)]
         private static List<DaysToKeepHistoryAndEventItems> positionMap = new List<DaysToKeepHistoryAndEventItems> {
-            DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsTwoDays,
-            DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsOneWeek,
-            DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsTwoWeeks,
-            DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsOneMonth,
-            DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsTwoMonths,
-            DaysToKeepHistoryAndEventItems.DaysToKeepHistoryAndEventItemsKeepForever
+            DaysToKeepHistoryAndEventItems.TwoDays,
+            DaysToKeepHistoryAndEventItems.OneWeek,
+            DaysToKeepHistoryAndEventItems.TwoWeeks,
+            DaysToKeepHistoryAndEventItems.OneMonth,
+            DaysToKeepHistoryAndEventItems.TwoMonths,
+            DaysToKeepHistoryAndEventItems.KeepForever
         };
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)

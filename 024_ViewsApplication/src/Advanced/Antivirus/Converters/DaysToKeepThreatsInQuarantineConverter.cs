@@ -16,12 +16,12 @@ namespace Views.Application.Advanced.Antivirus.Converters
     {
         [Obfuscation(Exclude = false)]
         private static List<DaysToKeepThreatsInQuarantine> map = new List<DaysToKeepThreatsInQuarantine> {
-            DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineTwoDays,
-            DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineOneWeek,
-            DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineTwoWeeks,
-            DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineOneMonth,
-            DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineTwoMonths,
-            DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineKeepForever
+            DaysToKeepThreatsInQuarantine.TwoDays,
+            DaysToKeepThreatsInQuarantine.OneWeek,
+            DaysToKeepThreatsInQuarantine.TwoWeeks,
+            DaysToKeepThreatsInQuarantine.OneMonth,
+            DaysToKeepThreatsInQuarantine.TwoMonths,
+            DaysToKeepThreatsInQuarantine.KeepForever
         };
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
@@ -39,28 +39,28 @@ namespace Views.Application.Advanced.Antivirus.Converters
                 // position 3.
                 if (0 < intValue && 2 >= intValue)
                 {
-                    data = DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineTwoDays;
+                    data = DaysToKeepThreatsInQuarantine.TwoDays;
                 }
                 else if (2 < intValue && 7 >= intValue)
                 {
-                    data = DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineOneWeek;
+                    data = DaysToKeepThreatsInQuarantine.OneWeek;
                 }
                 else if (7 < intValue && 14 >= intValue)
                 {
-                    data = DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineTwoWeeks;
+                    data = DaysToKeepThreatsInQuarantine.TwoWeeks;
                 }
                 else if (14 < intValue && 30 >= intValue)
                 {
-                    data = DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineOneMonth;
+                    data = DaysToKeepThreatsInQuarantine.OneMonth;
                 }
                 else if (30 < intValue && 60 >= intValue)
                 {
-                    data = DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineTwoMonths;
+                    data = DaysToKeepThreatsInQuarantine.TwoMonths;
                 }
                 else
                 {
                     // Zero, negative and over 60 days all become two months, never keep forever.
-                    data = DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineTwoMonths;
+                    data = DaysToKeepThreatsInQuarantine.TwoMonths;
                 }
 
                 data = map.IndexOf((DaysToKeepThreatsInQuarantine)data);

@@ -17,22 +17,22 @@ namespace Views.Application.Advanced.Antivirus.Converters
     {
         [Obfuscation(Exclude = false)]
         private static Dictionary<DaysToKeepThreatsInQuarantine, string> map = new Dictionary<DaysToKeepThreatsInQuarantine, string> {
-            { DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineTwoDays, Resources.DaysToKeepThreatsInQuarantineTwoDays },
-            { DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineOneWeek, Resources.DaysToKeepThreatsInQuarantineOneWeek },
-            { DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineTwoWeeks, Resources.DaysToKeepThreatsInQuarantineTwoWeeks },
-            { DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineOneMonth, Resources.DaysToKeepThreatsInQuarantineOneMonth },
-            { DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineTwoMonths, Resources.DaysToKeepThreatsInQuarantineTwoMonths },
-            { DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineKeepForever, Resources.DaysToKeepThreatsInQuarantineKeepForever }
+            { DaysToKeepThreatsInQuarantine.TwoDays, Resources.DaysToKeepThreatsInQuarantineTwoDays },
+            { DaysToKeepThreatsInQuarantine.OneWeek, Resources.DaysToKeepThreatsInQuarantineOneWeek },
+            { DaysToKeepThreatsInQuarantine.TwoWeeks, Resources.DaysToKeepThreatsInQuarantineTwoWeeks },
+            { DaysToKeepThreatsInQuarantine.OneMonth, Resources.DaysToKeepThreatsInQuarantineOneMonth },
+            { DaysToKeepThreatsInQuarantine.TwoMonths, Resources.DaysToKeepThreatsInQuarantineTwoMonths },
+            { DaysToKeepThreatsInQuarantine.KeepForever, Resources.DaysToKeepThreatsInQuarantineKeepForever }
         };
 
         [Obfuscation(Exclude = false)]
         private static List<DaysToKeepThreatsInQuarantine> positionMap = new List<DaysToKeepThreatsInQuarantine> {
-            DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineTwoDays,
-            DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineOneWeek,
-            DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineTwoWeeks,
-            DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineOneMonth,
-            DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineTwoMonths,
-            DaysToKeepThreatsInQuarantine.DaysToKeepThreatsInQuarantineKeepForever
+            DaysToKeepThreatsInQuarantine.TwoDays,
+            DaysToKeepThreatsInQuarantine.OneWeek,
+            DaysToKeepThreatsInQuarantine.TwoWeeks,
+            DaysToKeepThreatsInQuarantine.OneMonth,
+            DaysToKeepThreatsInQuarantine.TwoMonths,
+            DaysToKeepThreatsInQuarantine.KeepForever
         };
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)

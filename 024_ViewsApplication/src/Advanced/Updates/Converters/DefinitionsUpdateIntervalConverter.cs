@@ -16,16 +16,16 @@ namespace Views.Application.Advanced.Updates.Converters
         [Obfuscation(Exclude = false)]
         private static List<UpdateIntervalEnum> positionMap = new List<UpdateIntervalEnum>
         {
-            UpdateIntervalEnum.SLOWRATE,
-            UpdateIntervalEnum.HALFHOURLY,
-            UpdateIntervalEnum.EVERYHOUR,
-            UpdateIntervalEnum.EVERY3HOUR,
-            UpdateIntervalEnum.EVERY4HOUR,
-            UpdateIntervalEnum.EVERY6HOUR,
-            UpdateIntervalEnum.EVERY8HOUR,
-            UpdateIntervalEnum.EVERY12HOUR,
-            UpdateIntervalEnum.DAILY,
-            UpdateIntervalEnum.MANUAL
+            UpdateIntervalEnum.FifteenMinutes,
+            UpdateIntervalEnum.ThirtyMinutes,
+            UpdateIntervalEnum.Hourly,
+            UpdateIntervalEnum.ThreeHours,
+            UpdateIntervalEnum.FourHours,
+            UpdateIntervalEnum.SixHours,
+            UpdateIntervalEnum.EightHours,
+            UpdateIntervalEnum.TwiceDaily,
+            UpdateIntervalEnum.Daily,
+            UpdateIntervalEnum.Manual
         };
 
         public object Convert(object value, System.Type targetType, object parameter, CultureInfo culture)

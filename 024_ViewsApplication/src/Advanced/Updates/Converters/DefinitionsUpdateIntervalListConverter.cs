@@ -14,16 +14,16 @@ namespace Views.Application.Advanced.Updates.Converters
         /// </summary>
         private static readonly Dictionary<UpdateIntervalEnum, string> map = new Dictionary<UpdateIntervalEnum, string>
         {
-            {UpdateIntervalEnum.MANUAL,Resources.UpdateIntervalManual},
-            {UpdateIntervalEnum.DAILY,Resources.UpdateIntervalDaily},
-            {UpdateIntervalEnum.EVERY12HOUR,Resources.UpdateIntervalTwiceDaily},
-            {UpdateIntervalEnum.EVERY8HOUR,Resources.UpdateInterval8Hours},
-            {UpdateIntervalEnum.EVERY6HOUR,Resources.UpdateInterval6Hours},
-            {UpdateIntervalEnum.EVERY4HOUR,Resources.UpdateInterval4Hours},
-            {UpdateIntervalEnum.EVERY3HOUR,Resources.UpdateInterval3Hours},
-            {UpdateIntervalEnum.EVERYHOUR,Resources.UpdateIntervalHourly},
-            {UpdateIntervalEnum.HALFHOURLY,Resources.UpdateInterval30Minutes},
-            {UpdateIntervalEnum.SLOWRATE,Resources.UpdateInterval15Minutes}
+            {UpdateIntervalEnum.Manual,Resources.UpdateIntervalManual},
+            {UpdateIntervalEnum.Daily,Resources.UpdateIntervalDaily},
+            {UpdateIntervalEnum.TwiceDaily,Resources.UpdateIntervalTwiceDaily},
+            {UpdateIntervalEnum.EightHours,Resources.UpdateInterval8Hours},
+            {UpdateIntervalEnum.SixHours,Resources.UpdateInterval6Hours},
+            {UpdateIntervalEnum.FourHours,Resources.UpdateInterval4Hours},
+            {UpdateIntervalEnum.ThreeHours,Resources.UpdateInterval3Hours},
+            {UpdateIntervalEnum.Hourly,Resources.UpdateIntervalHourly},
+            {UpdateIntervalEnum.ThirtyMinutes,Resources.UpdateInterval30Minutes},
+            {UpdateIntervalEnum.FifteenMinutes,Resources.UpdateInterval15Minutes}
         };
 
         /// <summary>
@@ -32,16 +32,16 @@ namespace Views.Application.Advanced.Updates.Converters
         /// </summary>
         private static readonly List<UpdateIntervalEnum> positionMap = new List<UpdateIntervalEnum>
         {
-            UpdateIntervalEnum.SLOWRATE,
-            UpdateIntervalEnum.HALFHOURLY,
-            UpdateIntervalEnum.EVERYHOUR,
-            UpdateIntervalEnum.EVERY3HOUR,
-            UpdateIntervalEnum.EVERY4HOUR,
-            UpdateIntervalEnum.EVERY6HOUR,
-            UpdateIntervalEnum.EVERY8HOUR,
-            UpdateIntervalEnum.EVERY12HOUR,
-            UpdateIntervalEnum.DAILY,
-            UpdateIntervalEnum.MANUAL
+            UpdateIntervalEnum.FifteenMinutes,
+            UpdateIntervalEnum.ThirtyMinutes,
+            UpdateIntervalEnum.Hourly,
+            UpdateIntervalEnum.ThreeHours,
+            UpdateIntervalEnum.FourHours,
+            UpdateIntervalEnum.SixHours,
+            UpdateIntervalEnum.EightHours,
+            UpdateIntervalEnum.TwiceDaily,
+            UpdateIntervalEnum.Daily,
+            UpdateIntervalEnum.Manual
         };
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace Views.Application.Advanced.Updates.Converters {
         private static Dictionary<ProxyAuthScheme, String> map = new Dictionary<ProxyAuthScheme, String>() {
             { ProxyAuthScheme.Basic, Resources.ProxyAuthSchemeBasic },
             { ProxyAuthScheme.Digest, Resources.ProxyAuthSchemeDigest },
-            { ProxyAuthScheme.NTLM, Resources.ProxyAuthSchemeNtlm }
+            { ProxyAuthScheme.Ntlm, Resources.ProxyAuthSchemeNtlm }
         };
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace Views.Application.Advanced.Updates.Converters {
         private static List<ProxyAuthScheme> positionMap = new List<ProxyAuthScheme>() {
             ProxyAuthScheme.Basic,
             ProxyAuthScheme.Digest,
-            ProxyAuthScheme.NTLM
+            ProxyAuthScheme.Ntlm
         };
     }
 }

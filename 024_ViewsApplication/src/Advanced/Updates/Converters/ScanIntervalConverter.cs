@@ -30,7 +30,7 @@ namespace Views.Application.Advanced.Updates.Converters {
             ScanInterval.Weekly,
             ScanInterval.EveryTwoWeeks,
             ScanInterval.Monthly,
-            ScanInterval.Manual
+            ScanInterval.Manually
         };
     }
 }

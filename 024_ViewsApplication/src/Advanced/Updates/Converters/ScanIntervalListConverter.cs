@@ -36,7 +36,7 @@ namespace Views.Application.Advanced.Updates.Converters {
             { ScanInterval.Weekly, Resources.ScanIntervalWeekly },
             { ScanInterval.EveryTwoWeeks, Resources.ScanIntervalEveryTwoWeeks },
             { ScanInterval.Monthly, Resources.ScanIntervalMonthly },
-            { ScanInterval.Manual, Resources.ScanIntervalManually }
+            { ScanInterval.Manually, Resources.ScanIntervalManually }
         };
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace Views.Application.Advanced.Updates.Converters {
             ScanInterval.Weekly,
             ScanInterval.EveryTwoWeeks,
             ScanInterval.Monthly,
-            ScanInterval.Manual
+            ScanInterval.Manually
         };
     }
 }

@@ -20,22 +20,22 @@ namespace Views.Application.Advanced.Updates.Converters
 		/// </summary>
 		[Obfuscation(Exclude = false)]
 		private static Dictionary<UpdateProgress, string> map = new Dictionary<UpdateProgress, string> {
-			{ UpdateProgress.ApplyingSoftwareUpdates, Properties.Resources.SoftwareUpdatesApplyingUpdates },
-			{ UpdateProgress.CancelledSoftwareUpdates, Properties.Resources.SoftwareUpdatesCancelled },
-			{ UpdateProgress.DoneSoftwareUpdates, Properties.Resources.SoftwareUpdatesDone },
-			{ UpdateProgress.DownloadingSoftwareUpdates, Properties.Resources.SoftwareUpdatesDownloading },
-			{ UpdateProgress.NotAllowedSoftwareUpdates, Properties.Resources.SoftwareUpdatesNotAllowed },
-			{ UpdateProgress.UndefinedSoftwareUpdates, Properties.Resources.SoftwareUpdatesUndefined },
-			{ UpdateProgress.ApplyingThreatDefinitionUpdates, Properties.Resources.ThreatDefinitionUpdatesApplyingUpdates },
-			{ UpdateProgress.CancelledThreatDefinitionUpdates, Properties.Resources.ThreatDefinitionUpdatesCancelled },
-			{ UpdateProgress.DoneThreatDefinitionUpdates, Properties.Resources.ThreatDefinitionUpdatesDone },
-			{ UpdateProgress.DownloadingThreatDefinitionUpdates, Properties.Resources.ThreatDefinitionUpdatesDownloading },
-			{ UpdateProgress.FailedThreatDefinitionUpdates, Properties.Resources.ThreatDefinitionUpdatesFailed },
-			{ UpdateProgress.NotAllowedThreatDefinitionUpdates, Properties.Resources.ThreatDefinitionUpdatesNotAllowed },
-			{ UpdateProgress.NoUpdateNeededThreatDefinitionUpdates, Properties.Resources.ThreatDefinitionUpdatesNoUpdateNeeded },
-			{ UpdateProgress.StartingAutoThreatDefinitionUpdates, Properties.Resources.ThreatDefinitionUpdatesStartingAuto },
-			{ UpdateProgress.StartingManualThreatDefinitionUpdates, Properties.Resources.ThreatDefinitionUpdatesStartingManual },
-			{ UpdateProgress.UndefinedThreatDefinitionUpdates, Properties.Resources.ThreatDefinitionUpdatesUndefined },
+			{ UpdateProgress.SoftwareUpdateApplying, Properties.Resources.SoftwareUpdatesApplyingUpdates },
+			{ UpdateProgress.SoftwareUpdateCancelled, Properties.Resources.SoftwareUpdatesCancelled },
+			{ UpdateProgress.SoftwareUpdateDone, Properties.Resources.SoftwareUpdatesDone },
+			{ UpdateProgress.SoftwareUpdateDownloading, Properties.Resources.SoftwareUpdatesDownloading },
+			{ UpdateProgress.SoftwareUpdateNotAllowed, Properties.Resources.SoftwareUpdatesNotAllowed },
+			{ UpdateProgress.SoftwareUpdateUndefined, Properties.Resources.SoftwareUpdatesUndefined },
+			{ UpdateProgress.ThreatDefinitionUpdateApplying, Properties.Resources.ThreatDefinitionUpdatesApplyingUpdates },
+			{ UpdateProgress.ThreatDefinitionUpdateCancelled, Properties.Resources.ThreatDefinitionUpdatesCancelled },
+			{ UpdateProgress.ThreatDefinitionUpdateDone, Properties.Resources.ThreatDefinitionUpdatesDone },
+			{ UpdateProgress.ThreatDefinitionUpdateDownloading, Properties.Resources.ThreatDefinitionUpdatesDownloading },
+			{ UpdateProgress.ThreatDefinitionUpdateFailed, Properties.Resources.ThreatDefinitionUpdatesFailed },
+			{ UpdateProgress.ThreatDefinitionUpdateNotAllowed, Properties.Resources.ThreatDefinitionUpdatesNotAllowed },
+			{ UpdateProgress.ThreatDefinitionUpdateNoUpdateNeeded, Properties.Resources.ThreatDefinitionUpdatesNoUpdateNeeded },
+			{ UpdateProgress.ThreatDefinitionUpdateStartingAuto, Properties.Resources.ThreatDefinitionUpdatesStartingAuto },
+			{ UpdateProgress.ThreatDefinitionUpdateStartingManual, Properties.Resources.ThreatDefinitionUpdatesStartingManual },
+			{ UpdateProgress.ThreatDefinitionUpdateUndefined, Properties.Resources.ThreatDefinitionUpdatesUndefined },
 		};
 
 		#region IValueConverter

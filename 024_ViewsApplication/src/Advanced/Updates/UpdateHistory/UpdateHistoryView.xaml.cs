@@ -3,7 +3,7 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using Controls;
-using Zenvivio.ViewModels;
+using ViewModels;
 
 namespace Views.Application.Advanced.Updates.UpdateHistory
 {

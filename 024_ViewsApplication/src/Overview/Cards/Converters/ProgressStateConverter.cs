@@ -24,19 +24,19 @@ namespace Views.Application.Overview.Cards.Converters
                 var mode = (State) value;
                 switch (mode)
                 {
-                    case State.Cookies:
+                    case State.ScanCookies:
                         result = Resources.ScanCookiesTitle;
                         break;
-                    case State.Files:
+                    case State.ScanFiles:
                         result = Resources.ScanFilesTitle;
                         break;
-                    case State.Processes:
+                    case State.ScanProcess:
                         result = Resources.ScanProcessesTitle;
                         break;
-                    case State.Registry:
+                    case State.ScanRegistry:
                         result = Resources.ScanRegistryTitle;
                         break;
-                    case State.StoppedByUser:
+                    case State.Aborted:
                         result = Resources.ScanPausedTitle;
                         break;
                     default:

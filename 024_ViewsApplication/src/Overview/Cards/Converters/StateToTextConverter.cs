@@ -18,10 +18,10 @@ namespace Views.Application.Overview.Cards.Converters
         private static readonly IDictionary<State, string> map =
             new Dictionary<State, string>
                 {
-                    {State.Processes, Resources.StateProcesses},
-                    {State.Files,     Resources.StateFiles},
-                    {State.Registry,  Resources.StateRegistry},
-                    {State.Cookies,   Resources.StateCookies},
+                    {State.ScanProcess, Resources.StateProcesses},
+                    {State.ScanFiles,     Resources.StateFiles},
+                    {State.ScanRegistry,  Resources.StateRegistry},
+                    {State.ScanCookies,   Resources.StateCookies},
                 };
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)

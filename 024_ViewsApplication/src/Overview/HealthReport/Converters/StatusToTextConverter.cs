@@ -36,7 +36,7 @@ namespace Views.Application.Overview.HealthReport.Converters
                         converted = Resources.StatusAtRisk;
                         break;
 
-                    case HealthReport.Healthy:
+                    case HealthReport.OK:
                         converted = Resources.StatusHealthy;
                         break;
 

@@ -32,13 +32,12 @@ namespace Views.Application.Overview.ScanResults.Converters
         [Obfuscation(Exclude = false)]
         private static Dictionary<CleanerAction, string> map = new Dictionary<CleanerAction, string>(){
             { CleanerAction.Default, Properties.Resources.ActionTypeDefault },
-            { CleanerAction.Allow, Properties.Resources.ActionTypeAllowed },
-            { CleanerAction.AllowAlways, Properties.Resources.ActionTypeAllowAlways },
+            { CleanerAction.Ignore, Properties.Resources.ActionTypeAllowed },
+            { CleanerAction.IgnoreAlways, Properties.Resources.ActionTypeAllowAlways },
             { CleanerAction.Delete, Properties.Resources.ActionTypeDeleted },
             { CleanerAction.Disinfect, Properties.Resources.ActionTypeDisinfected },
-            { CleanerAction.Fail, Properties.Resources.ActionTypeFailed },
-            { CleanerAction.Quarantine, Properties.Resources.ActionTypeQuarantined },
-            { CleanerAction.AddExclusion, Properties.Resources.ActionTypeAllowAlways }
+            { CleanerAction.Failed, Properties.Resources.ActionTypeFailed },
+            { CleanerAction.Quarantine, Properties.Resources.ActionTypeQuarantined }
         };
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)

@@ -15,11 +15,11 @@ namespace Views.Application.Overview.ScanResults.Converters
         private static readonly Dictionary<RecommendedAction, string> mapByAction = new Dictionary
             <RecommendedAction, string>
             {
-                {RecommendedAction.allow, Resources.ActionTypeAllow},
-                {RecommendedAction.allowalways, Resources.ActionTypeAllowAlways},
-                {RecommendedAction.quarantine, Resources.ActionTypeQuarantine},
-                {RecommendedAction.clean, Resources.ActionTypeQuarantine},
-                {RecommendedAction.delete, Resources.ActionTypeDelete}
+                {RecommendedAction.Allow, Resources.ActionTypeAllow},
+                {RecommendedAction.AllowAlways, Resources.ActionTypeAllowAlways},
+                {RecommendedAction.Quarantine, Resources.ActionTypeQuarantine},
+                {RecommendedAction.Disinfect, Resources.ActionTypeQuarantine},
+                {RecommendedAction.Delete, Resources.ActionTypeDelete}
             };
 
         /// <summary>
@@ -30,13 +30,13 @@ namespace Views.Application.Overview.ScanResults.Converters
         private static readonly Dictionary<string, RecommendedAction> mapByStringValue = new Dictionary
             <string, RecommendedAction>
             {
-                {Resources.ActionTypeAllow, RecommendedAction.allow},
-                {Resources.ActionTypeAllowAlways, RecommendedAction.allowalways},
+                {Resources.ActionTypeAllow, RecommendedAction.Allow},
+                {Resources.ActionTypeAllowAlways, RecommendedAction.AllowAlways},
                 {
                     Resources.ActionTypeQuarantine,
-                    RecommendedAction.clean
+                    RecommendedAction.Disinfect
                 },
-                {Resources.ActionTypeDelete, RecommendedAction.delete}
+                {Resources.ActionTypeDelete, RecommendedAction.Delete}
               };
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)

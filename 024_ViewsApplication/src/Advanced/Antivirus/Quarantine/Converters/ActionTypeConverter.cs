@@ -15,7 +15,7 @@ namespace Views.Application.Advanced.Antivirus.Quarantine.Converters {
         /// </summary>
         [Obfuscation(Exclude = false)]
         private static Dictionary<RecommendedAction, string> map = new Dictionary<RecommendedAction, string> {
-            { RecommendedAction.Restore, Resources.QuarantineActionRestore },
+            { RecommendedAction.Allow, Resources.QuarantineActionRestore },
             { RecommendedAction.AllowAlways, Resources.QuarantineActionAllowAlways },
             { RecommendedAction.Delete, Resources.QuarantineActionDelete },
             { RecommendedAction.Quarantine, Resources.QuarantineActionQuarantine },
@@ -42,7 +42,7 @@ namespace Views.Application.Advanced.Antivirus.Quarantine.Converters {
             var all = new List<RecommendedAction> {
                 RecommendedAction.Quarantine,
                 RecommendedAction.Delete,
-                RecommendedAction.Restore,
+                RecommendedAction.Allow,
                 RecommendedAction.AllowAlways,
             };
             foreach (RecommendedAction action in all) {

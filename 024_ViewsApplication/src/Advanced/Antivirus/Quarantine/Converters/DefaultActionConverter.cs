@@ -17,10 +17,10 @@ namespace Views.Application.Advanced.Antivirus.Quarantine.Converters
     [Obfuscation(Exclude = false)]
     private static Dictionary<RecommendedAction, string> mapByAction = new Dictionary<RecommendedAction, string>
     {
-      { RecommendedAction.restore, Resources.QuarantineActionRestore },
-			{ RecommendedAction.trust, Resources.QuarantineActionAllowAlways },
-      { RecommendedAction.deleteFile, Resources.QuarantineActionDelete },
-      { RecommendedAction.quarantine, Resources.QuarantineActionQuarantine }
+      { RecommendedAction.Allow, Resources.QuarantineActionRestore },
+			{ RecommendedAction.AllowAlways, Resources.QuarantineActionAllowAlways },
+      { RecommendedAction.Delete, Resources.QuarantineActionDelete },
+      { RecommendedAction.Quarantine, Resources.QuarantineActionQuarantine }
     };
 
     /// <summary>
@@ -30,10 +30,10 @@ namespace Views.Application.Advanced.Antivirus.Quarantine.Converters
     [Obfuscation(Exclude = false)]
     private static Dictionary<string, RecommendedAction> mapByStringValue = new Dictionary<string, RecommendedAction>
     {
-      { Resources.QuarantineActionRestore, RecommendedAction.restore },
-      { Resources.QuarantineActionAllowAlways, RecommendedAction.trust },
-      { Resources.QuarantineActionDelete, RecommendedAction.deleteFile },
-      { Resources.QuarantineActionQuarantine, RecommendedAction.quarantine }
+      { Resources.QuarantineActionRestore, RecommendedAction.Allow },
+      { Resources.QuarantineActionAllowAlways, RecommendedAction.AllowAlways },
+      { Resources.QuarantineActionDelete, RecommendedAction.Delete },
+      { Resources.QuarantineActionQuarantine, RecommendedAction.Quarantine }
     };
 
     #region IValueConverter Members

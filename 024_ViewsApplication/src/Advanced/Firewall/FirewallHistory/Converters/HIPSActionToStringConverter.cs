@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
-using ZENVIVIO.Consumer.Resources;
+using EnumToStringMaps = ZENVIVIO.Consumer.Resources.EnumToStringMaps;
 
 namespace Views.Application.Advanced.Firewall.FirewallHistory.Converters
 {

@@ -23,7 +23,7 @@ namespace Views.Application.Advanced.Firewall.FirewallHistory.Converters
                 { Icmp.AddressMaskRequest, Resources.IcmpAddressMaskRequest },
                 { Icmp.AlternateHostAddress, Resources.IcmpAlternateHostAddress },
                 { Icmp.DatagramConversionError, Resources.IcmpDatagramConversionError },
-                { Icmp.DestinationUnreachable, Resources.IcmpDestinationUnreacheable },
+                { Icmp.DestinationUnreacheable, Resources.IcmpDestinationUnreacheable },
                 { Icmp.DomainNameReply, Resources.IcmpDomainNameReply },
                 { Icmp.DomainNameRequest, Resources.IcmpDomainNameRequest },
                 { Icmp.Echo, Resources.IcmpEcho },

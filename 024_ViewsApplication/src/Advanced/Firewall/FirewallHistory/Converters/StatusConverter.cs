@@ -20,7 +20,7 @@ namespace Views.Application.Advanced.Firewall.FirewallHistory.Converters
             = new Dictionary<AdapterStatus, string>
             {
                 { AdapterStatus.Connected, Resources.AdapterStatusConnected },
-                { AdapterStatus.Disconnected, Resources.AdapterStatusDisonnected },
+                { AdapterStatus.Disonnected, Resources.AdapterStatusDisonnected },
             };
 
         /// <summary>

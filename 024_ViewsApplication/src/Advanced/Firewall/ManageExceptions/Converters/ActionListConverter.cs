@@ -23,7 +23,7 @@ namespace Views.Application.Advanced.Firewall.ManageExceptions.Converters
                 { DataModel.Controllers.Firewall.FirewallAction.AllowWithNotify, Resources.FirewallActionAllowWithNotify },
                 { DataModel.Controllers.Firewall.FirewallAction.Block, Resources.FirewallActionBlock },
                 { DataModel.Controllers.Firewall.FirewallAction.BlockWithNotify, Resources.FirewallActionBlockWithNotify },
-                { DataModel.Controllers.Firewall.FirewallAction.AskUser, Resources.FirewallActionPrompt }
+                { DataModel.Controllers.Firewall.FirewallAction.Prompt, Resources.FirewallActionPrompt }
             };
 
         /// <summary>

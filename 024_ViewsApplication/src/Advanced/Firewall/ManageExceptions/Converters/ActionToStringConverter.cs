@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Data;
-using ZENVIVIO.Consumer.Resources;
+using EnumToStringMaps = ZENVIVIO.Consumer.Resources.EnumToStringMaps;
 
 namespace Views.Application.Advanced.Firewall.ManageExceptions.Converters
 {

@@ -20,8 +20,8 @@ namespace Views.Application.Advanced.Firewall.ManageExceptions.Converters
             = new Dictionary<FilterDirection, string>
             {
                 { FilterDirection.Both, Resources.FilterDirectionBoth },
-                { FilterDirection.Inbound, Resources.FilterDirectionIn },
-                { FilterDirection.Outbound, Resources.FilterDirectionOut },
+                { FilterDirection.In, Resources.FilterDirectionIn },
+                { FilterDirection.Out, Resources.FilterDirectionOut },
             };
 
         /// <summary>

@@ -3,8 +3,7 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using System.Xml.Serialization;
-using Zenvivio.Infrastructure.Product;    
-using ZENVIVIO.Consumer.Schemas.Generated;
+using Product;
 
 namespace Views.Application.Advanced.Firewall.ManageExceptions.Converters
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Data;
-using ZENVIVIO.Consumer.Resources;
+using EnumToStringMaps = ZENVIVIO.Consumer.Resources.EnumToStringMaps;
 
 namespace Views.Application.Advanced.Firewall.ManageExceptions.Converters
 {

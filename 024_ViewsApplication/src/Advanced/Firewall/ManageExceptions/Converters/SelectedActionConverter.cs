@@ -22,7 +22,7 @@ namespace Views.Application.Advanced.Firewall.ManageExceptions.Converters
             FirewallAction.AllowWithNotify,
             FirewallAction.Block,
             FirewallAction.BlockWithNotify,
-            FirewallAction.AskUser
+            FirewallAction.Prompt
         };
 
         /// <summary>

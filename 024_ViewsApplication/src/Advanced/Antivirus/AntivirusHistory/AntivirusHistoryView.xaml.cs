@@ -1,0 +1,15 @@
+namespace Views.Application.Advanced.Antivirus.AntivirusHistory
+{
+    using System.Windows;
+
+    /// <summary>
+    /// The antivirus history: past scans and the web exploits active protection stopped, one tab each.
+    /// </summary>
+    public sealed partial class AntivirusHistoryView : Window
+    {
+        public AntivirusHistoryView()
+        {
+            InitializeComponent();
+        }
+    }
+}
