@@ -12,7 +12,7 @@ namespace Zenvivio {
     using Infrastructure;
     using log4net;
     using Microsoft.Practices.Prism.Events;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using Microsoft.Practices.Unity.InterceptionExtension;
     using Microsoft.WebAnalytics;
     using Models.Application;
@@ -160,6 +160,7 @@ namespace Zenvivio {
             unity.BuildUp(ApplicationCommandHandler.Instance);
             unity.BuildUp(ApplicationUpdatesCommandHandlers.Instance);
             unity.BuildUp(ScanCommandHandler.Instance);
+            unity.BuildUp(TrayCommandHandler.Instance);
 
             // Only the build flag is checked here. The command handlers are built up before the
             // runtime SKU has been examined.

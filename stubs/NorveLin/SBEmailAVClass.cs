@@ -14,7 +14,16 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
 {
     public class SBEmailAVClass : ISBEmailAV, SBEmailAV, _ISBEmailAVEvents_Event
     {
-        private readonly ConfigXml config = new ConfigXml(ServiceData.Serialize(new EmailConfig()));
+        private readonly ConfigXml config = new ConfigXml(ServiceData.Serialize(DefaultConfig()));
+
+        /// <summary>The service watches its SMTP (protocol 0) and POP3 (protocol 1) ports from the start.</summary>
+        private static EmailConfig DefaultConfig()
+        {
+            var emailConfig = new EmailConfig();
+            emailConfig.Monitors.Add(new EmailConfigMonitor { ProtocolEnum = 0, Port = 25 });
+            emailConfig.Monitors.Add(new EmailConfigMonitor { ProtocolEnum = 1, Port = 110 });
+            return emailConfig;
+        }
 
         public event _ISBEmailAVEvents_EmailAVStateChangeCBEventHandler EmailAVStateChangeCB;
         public event _ISBEmailAVEvents_EmailAVConfigChangeCBEventHandler EmailAVConfigChangeCB;

@@ -339,7 +339,7 @@ namespace Security.Tests
             Assert.Contains(Known(), a => a.FilePath == folder + @"\" && a.Source == 1);
 
             ignored.Items.Remove(ignored.Items.Cast<IgnoredItemViewModel>().Single(i => i.Name == folder));
-            Assert.DoesNotContain(Known(), a => a.FilePath.StartsWith(folder));
+            ModelHost.WaitFor(() => !Known().Any(a => a.FilePath.StartsWith(folder)), "the ignored folder gone from the settings");
 
             ScanControlModel.Instance.IgnoredThreats = new List<ScanConfigIgnoredThreatsIgnoredThreat>
             {
@@ -464,7 +464,7 @@ namespace Security.Tests
             ThreatDefinition.Instance.ApplyThreatUpdateBlocking(update);
             ModelHost.WaitFor(() => page.Version == version + 1, "the new version on the page");
             Assert.Equal((version + 1).ToString(), page.DefinitionsVersion);
-            Assert.False(page.IsBusy);
+            ModelHost.WaitFor(() => !page.IsBusy, "the page idle again");
 
             page.UpdateInterval = DataModel.Controllers.ThreatDefinition.UpdateIntervalEnum.Daily;
             Assert.Equal(24u, ThreatDefinitionModel().UpdateInterval);

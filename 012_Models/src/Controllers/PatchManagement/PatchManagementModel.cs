@@ -142,7 +142,8 @@ namespace Models.Controllers.PatchManagement
 
         public UpdateCounts UpdateCounts
         {
-            get { return patchManagement.UpdateCounts; }
+            // Before the model is built up (an edition without patches) there is nothing to count.
+            get { return patchManagement != null ? patchManagement.UpdateCounts : new UpdateCounts(0, 0, 0, 0, 0); }
         }
 
         public WindowsUpdateSettings WindowsUpdateSettings

@@ -338,6 +338,7 @@ namespace ViewModels.Application.Advanced.Updates
 		private void InitializeCommandHandlers()
 		{
 			ControllerCommands.ApplicationCommands.InstallPendingSoftwareUpdates.ExecuteHandler += InstallPendingSoftwareUpdates;
+			ControllerCommands.ApplicationCommands.SetBetaVendor.ExecuteHandler += o => softwareUpdateModel.UpdateVendor = (string)o;
 		}
 
 		[Obfuscation(Exclude = false)]

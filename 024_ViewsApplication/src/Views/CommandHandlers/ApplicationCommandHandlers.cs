@@ -96,6 +96,19 @@ namespace Views.CommandHandlers
 
             ApplicationCommands.ShowSecondScan.CanExecuteHandler += CanExecuteShowSecondScanCommand;
             ApplicationCommands.ShowSecondScan.ExecuteHandler += ShowSecondScanExecuted;
+
+            // The screens that the start's words name open through the commands that show them.
+            ApplicationCommands.ShowScanHistory.ExecuteHandler += o => Commands.ViewCommands.AntivirusHistory.Execute(o);
+            ApplicationCommands.ShowActiveProtectionHistory.ExecuteHandler += o => Commands.ViewCommands.AntivirusHistory.Execute(o);
+            ApplicationCommands.ShowEmailHistory.ExecuteHandler += o => Commands.ViewCommands.EmailHistory.Execute(o);
+            ApplicationCommands.ManageAllowed.ExecuteHandler += o => Commands.ViewCommands.ManageAllowedItems.Execute(o);
+            ApplicationCommands.ManageBlocked.ExecuteHandler += o => Commands.ViewCommands.ManageWebsites.Execute(o);
+            ApplicationCommands.ShowPurchaseSubscription.ExecuteHandler += o => Commands.ViewCommands.Upgrade.Execute(o);
+            ApplicationCommands.ShowExtendSubscription.ExecuteHandler += o => Commands.ViewCommands.RenewSubscription.Execute(o);
+            ApplicationCommands.ShowSocialWatch.ExecuteHandler += o => Commands.ViewCommands.SocialWatchHistory.Execute(o);
+            ApplicationCommands.ShowSocialWatchThreatsFound.ExecuteHandler += o => Commands.ViewCommands.SocialWatchScanResults.Execute(o);
+            ApplicationCommands.ShowSystemUpdateManager.ExecuteHandler += o => ApplicationCommands.ManagePendingPatches.Execute(o);
+            ApplicationCommands.ShowSystemUpdateApply.ExecuteHandler += o => ApplicationCommands.InstallPatches.Execute(o);
         }
     }
 }
