@@ -459,7 +459,7 @@ namespace CommandHandlers.Infrastructure
         {
             // NotAllowed and Done end a software download, so checking is allowed again; any
             // other status counts as in progress.
-            this.canCheckForSoftwareUpdate = !(SoftwareStatus.NotAllowed == e.Status || SoftwareStatus.Done == e.Status);
+            this.canCheckForSoftwareUpdate = SoftwareStatus.NotAllowed == e.Status || SoftwareStatus.Done == e.Status;
             // Cancelling a software download is offered exactly when checking is not.
             this.canCancelSoftwareUpdates = false == this.canCheckForSoftwareUpdate;
         }

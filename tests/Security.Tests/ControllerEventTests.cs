@@ -100,6 +100,7 @@ namespace Security.Tests
         public void ScanCommandsRefuseParametersOfTheWrongKind()
         {
             var joined = ServiceJoin.Container;
+            Assert.True(ServiceJoin.WaitFor(() => ScanCommands.Start.CanExecute(null)));
 
             Assert.Throws<ArgumentException>(() => ScanCommands.Start.Execute("NoSuchScan"));
             Assert.Throws<InvalidCastException>(() => ScanCommands.StartScheduled.Execute("1"));

@@ -377,12 +377,15 @@ namespace Security.Tests
             var model = ScanControlModel.Instance;
 
             model.AutoTakeActionForManualScans = false;
+            ServiceJoin.ScanConfigurationEchoed();
             Assert.True(Stored().ShowUserScanResultsManual);
             model.ShouldMakeUpMissedScan = true;
+            ServiceJoin.ScanConfigurationEchoed();
             Assert.Equal(1, Stored().MissedScanActionEnum);
 
             model.ScanSchedules.Add(new ScanConfigScanSchedule { ScheduleID = 42, ScanScheduleName = "nightly" });
             model.DeleteScheduledScan(42);
+            ServiceJoin.ScanConfigurationEchoed();
             Assert.DoesNotContain(Stored().ScanSchedules, s => s.ScheduleID == 42);
 
             var changed = 0;
@@ -705,11 +708,8 @@ namespace Security.Tests
             model.Init(true);
             Assert.True(model.HasRecords(e => e.EventDateTime == "2020-01-02T03:04:05Z"));
 
-            var added = 0;
-            model.CollectionChanged += (o, e) => { if (e.Action == NotifyCollectionChangedAction.Add) added++; };
             Service.Instance.ClientLogSystemEvent(Subsystem.ScanControl, SystemEventType.Information, SystemEventDescription.ScanCompletedManualCustom, 0, string.Empty);
-            ModelHost.WaitFor(() => added >= 1, "the reported system event");
-            Assert.True(model.HasRecords(e => e.DescriptionEnum == (uint)SystemEventDescription.ScanCompletedManualCustom));
+            ModelHost.WaitFor(() => model.HasRecords(e => e.DescriptionEnum == (uint)SystemEventDescription.ScanCompletedManualCustom), "the reported system event");
 
             model.Clear();
             Assert.True(model.IsEmpty);

@@ -56,6 +56,16 @@ namespace Security.Tests
             return true;
         }
 
+        /// <summary>
+        /// Waits until the scan controller has taken the service's echo of the last configuration write (its one-shot
+        /// rule swallows it), so that the echo cannot reload the configuration under a test's next write.
+        /// </summary>
+        internal static void ScanConfigurationEchoed()
+        {
+            var flag = typeof(ScanControl).GetField("canRaiseConfigurationChangedEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            WaitFor(() => (bool)flag.GetValue(ScanControl.Instance), 5000);
+        }
+
         private static IUnityContainer Join()
         {
             Directory.CreateDirectory(ScanFolder);

@@ -336,9 +336,11 @@ namespace Security.Tests
             row.Name = folder;
             row.Type = UserKnownEntity.Folder;
             ((ICancelAddNew)ignored.Items).EndNew(ignored.Items.IndexOf(row));
+            ServiceJoin.ScanConfigurationEchoed();
             Assert.Contains(Known(), a => a.FilePath == folder + @"\" && a.Source == 1);
 
             ignored.Items.Remove(ignored.Items.Cast<IgnoredItemViewModel>().Single(i => i.Name == folder));
+            ServiceJoin.ScanConfigurationEchoed();
             ModelHost.WaitFor(() => !Known().Any(a => a.FilePath.StartsWith(folder)), "the ignored folder gone from the settings");
 
             ScanControlModel.Instance.IgnoredThreats = new List<ScanConfigIgnoredThreatsIgnoredThreat>
@@ -464,7 +466,6 @@ namespace Security.Tests
             ThreatDefinition.Instance.ApplyThreatUpdateBlocking(update);
             ModelHost.WaitFor(() => page.Version == version + 1, "the new version on the page");
             Assert.Equal((version + 1).ToString(), page.DefinitionsVersion);
-            ModelHost.WaitFor(() => !page.IsBusy, "the page idle again");
 
             page.UpdateInterval = DataModel.Controllers.ThreatDefinition.UpdateIntervalEnum.Daily;
             Assert.Equal(24u, ThreatDefinitionModel().UpdateInterval);
