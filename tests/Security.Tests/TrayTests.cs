@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DataModel.Controllers.Firewall;
 using DataModel.Controllers.Service;
-using EventAggregation;
 using Infrastructure;
 using Interfaces.Firewall;
 using Microsoft.Practices.Prism.Events;
@@ -25,12 +24,14 @@ namespace Security.Tests
     public class TrayTests
     {
         [Fact]
-        public void AFirewallReportOnTheControllerAggregatorShowsTheNetworkNotification()
+        public void APublishedFirewallReportShowsTheNetworkNotification()
         {
+            // An aggregator of the test's own: a router cannot leave the program's aggregator again.
+            var aggregator = new EventAggregator();
             var service = new RecordingNotificationService();
-            new NotificationEventRouter(ControllerEventAggregator.Instance, service).Subscribe();
+            new NotificationEventRouter(aggregator, service).Subscribe();
 
-            ControllerEventAggregator.Instance.GetEvent<Events.Firewall.ReportingEvent>().Publish(
+            aggregator.GetEvent<Events.Firewall.ReportingEvent>().Publish(
                 NetworkEvent(SBFirewall_FilterDirectionEnum.SBFirewall_Filter_Direction_Out, SBFirewall_EventResultEnum.SBFirewall_Result_Allow, SBFirewall_ClientRuleTypeEnum.SBFirewall_ClientRuleType_Application));
 
             var call = Assert.Single(service.Calls);
