@@ -83,11 +83,11 @@ namespace Security.Tests
             program.SignIn();
 
             // First scan: back MaxDaysToScan days. Second: only what came after the first.
-            Assert.True(program.TryScan(), "DIAG " + string.Join(",", program.Errors));
-            Assert.True(program.TryScan(), "DIAG " + string.Join(",", program.Errors));
+            Assert.True(program.TryScan(), string.Join(",", program.Errors));
+            Assert.True(program.TryScan(), string.Join(",", program.Errors));
             // Another account on the same scanner: its own full window, not the last user's.
             Account("John Roe");
-            Assert.True(program.TryScan(), "DIAG " + string.Join(",", program.Errors));
+            Assert.True(program.TryScan(), string.Join(",", program.Errors));
 
             Assert.Equal(new uint[] { 1, 0, 1 }, Histories().Select(h => h.TotalItemsScanned));
             Assert.Equal(new[] { "Jane Doe", "Jane Doe", "John Roe" }, Histories().Select(h => h.UserName));
