@@ -278,6 +278,7 @@ namespace Zenvivio {
                 unity.BuildUp(ManageWebsitesViewModel.Instance);
                 unity.BuildUp(ViewModels.Application.Advanced.Firewall.History.WebFilter.WebFilterViewModel.Instance);
                 unity.BuildUp(ViewModels.Application.Advanced.Antivirus.History.WebExploitHistory.WebExploitHistoryViewModel.Instance);
+                unity.BuildUp(ViewModels.Application.Advanced.Antivirus.History.ActiveProtectionHistory.ActiveProtectionHistoryViewModel.Instance);
                 unity.BuildUp(ViewModels.Application.Advanced.Updates.ThreatNetSendSampleViewModel.Instance);
 
                 // The premium view models depend on firewall and patch interfaces. In other

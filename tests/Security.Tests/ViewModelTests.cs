@@ -556,9 +556,9 @@ namespace Security.Tests
             Assert.Equal(new[] { "keep.txt" }, Directory.GetFiles(folder).Select(Path.GetFileName));
         }
 
-        /// <summary>Job 18: the secure file eraser lists what exists and keeps the list when its eraser cannot run.</summary>
+        /// <summary>Job 18: the secure file eraser lists what exists, once (erasing: HistoryAndToolTests).</summary>
         [Fact]
-        public void TheSecureFileEraserListsExistingPathsAndKeepsThemWhenItsEraserIsMissing()
+        public void TheSecureFileEraserListsExistingPathsOnce()
         {
             var screen = SecureFileEraserViewModel.Instance;
             var file = Path.Combine(host.NewFolder("vm-eraser"), "secret.txt");
@@ -569,12 +569,6 @@ namespace Security.Tests
             screen.AddFile.Execute(file);
             screen.AddFile.Execute(Path.Combine(Path.GetDirectoryName(file), "missing.txt"));
             Assert.Equal(new[] { file }, screen.Files);
-
-            Assert.False(File.Exists(screen.EraserPath));
-            screen.EraseFiles.Execute(null);
-            Assert.False(screen.IsErasing);
-            Assert.Equal(new[] { file }, screen.Files);
-            Assert.True(File.Exists(file));
 
             screen.RemoveFile.Execute(file);
             Assert.Empty(screen.Files);

@@ -3,7 +3,7 @@ namespace Views.Application.Advanced.Antivirus.AntivirusHistory
     using System.Windows;
 
     /// <summary>
-    /// The antivirus history: past scans and the web exploits active protection stopped, one tab each.
+    /// The antivirus history: past scans, the web exploits active protection stopped and its events, one tab each.
     /// </summary>
     public sealed partial class AntivirusHistoryView : Window
     {
