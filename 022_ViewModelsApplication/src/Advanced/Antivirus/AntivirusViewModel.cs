@@ -81,6 +81,7 @@ namespace ViewModels.Application.Advanced.Antivirus
             this.HasHistoryItems = this.antivirusModel.HasHistoryItems;
             this.IsActiveProtectionEnabled = this.antivirusModel.IsActiveProtectionEnabled;
 			this.AvcModeEnabled = this.antivirusModel.AvcModeEnabled;
+			this.AvcAggressivenessLevel = this.antivirusModel.AvcAggressivenessLevel;
 			this.DeepScanAPEnabled = this.antivirusModel.DeepScanAPEnabled;
             this.MakeUpMissedScansWithQuickScan = this.antivirusModel.MakeUpMissedScansWithQuickScan;
 			this.QuietModeEnabled = this.antivirusModel.QuietModeEnabled;
