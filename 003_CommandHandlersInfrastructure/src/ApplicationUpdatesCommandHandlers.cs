@@ -457,9 +457,9 @@ namespace CommandHandlers.Infrastructure
         [Obfuscation(Exclude = false)]
         private void SoftwareUpdatePerformUpdate(SoftwareUpdateStatus e)
         {
-            // NotAllowed and Done end a software download, so checking is allowed again; any
-            // other status counts as in progress.
-            this.canCheckForSoftwareUpdate = SoftwareStatus.NotAllowed == e.Status || SoftwareStatus.Done == e.Status;
+            // NotAllowed, Done and Cancelled end a software download, so checking is allowed again;
+            // any other status counts as in progress.
+            this.canCheckForSoftwareUpdate = SoftwareStatus.NotAllowed == e.Status || SoftwareStatus.Done == e.Status || SoftwareStatus.Cancelled == e.Status;
             // Cancelling a software download is offered exactly when checking is not.
             this.canCancelSoftwareUpdates = false == this.canCheckForSoftwareUpdate;
         }

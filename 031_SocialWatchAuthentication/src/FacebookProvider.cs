@@ -52,6 +52,10 @@ namespace SocialWatch.Authentication
                     return;
                 }
 
+                UserId = null;
+                UserName = null;
+                IsAuthorized = false;
+
                 if (!prompt)
                 {
                     log.Info("Social Network Authentication: not signed in, and no prompt allowed.");

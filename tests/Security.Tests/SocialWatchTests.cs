@@ -24,7 +24,7 @@ namespace Security.Tests
         private readonly Dictionary<string, string> variables = new Dictionary<string, string>();
         private readonly List<string> userIds = new List<string>();
         private readonly AppDomain domain;
-        private readonly Program program;
+        internal readonly Program program;
 
         public SocialWatchTests()
         {
@@ -121,7 +121,7 @@ namespace Security.Tests
         /// <summary>
         /// The account signed in at the Facebook stand-in; every account of a test shares one access token.
         /// </summary>
-        private string Account(string name)
+        internal string Account(string name)
         {
             var id = (DateTime.UtcNow.Ticks + userIds.Count).ToString();
             userIds.Add(id);
@@ -129,7 +129,7 @@ namespace Security.Tests
             return id;
         }
 
-        private static Dictionary<string, object> Post(string user, int number, DateTime created, string message)
+        internal static Dictionary<string, object> Post(string user, int number, DateTime created, string message)
         {
             return new Dictionary<string, object>
             {
@@ -141,7 +141,7 @@ namespace Security.Tests
             };
         }
 
-        private void Feed(params Dictionary<string, object>[] posts)
+        internal void Feed(params Dictionary<string, object>[] posts)
         {
             Write("feed.json", new Dictionary<string, object> { { "data", posts } });
         }
@@ -162,7 +162,7 @@ namespace Security.Tests
         /// <summary>
         /// The history entries the service saved, read as the history page reads them.
         /// </summary>
-        private IEnumerable<SocialWatchHistory> Histories()
+        internal IEnumerable<SocialWatchHistory> Histories()
         {
             return HistoryFiles().Select(f => XmlUtils.DeserializeFromFile<SocialWatchHistory>(f)).ToList();
         }

@@ -285,21 +285,19 @@ namespace Services.Controllers.ScanControl
                     out totalTimeScanSeconds,
                     out totalTimePreviousScanSeconds);
 
-                // The arguments follow the ScanCounts constructor's order, not the COM out order;
-                // for example the cookie risks come before the trace count and the cookie count is
-                // last. Any reordering must match that constructor.
+                // The arguments follow the ScanCounts constructor's order, not the COM out order.
                 return new ScanCounts(
+                    cookieCountScanned,
+                    cookieRisksFound,
                     fileCountScanned,
                     fileRisksFound,
-                    registryCountScanned,
-                    registryRisksFound,
-                    totalTimePreviousScanSeconds,
-                    totalTimeScanSeconds,
                     processCountScanned,
                     processRisksFound,
-                    cookieRisksFound,
-                    traceCountThisScan,
-                    cookieCountScanned);
+                    registryCountScanned,
+                    registryRisksFound,
+                    totalTimeScanSeconds,
+                    totalTimePreviousScanSeconds,
+                    traceCountThisScan);
             }
         }
 

@@ -40,8 +40,18 @@ namespace SocialWatch.Scanner.Serialization
     [Serializable]
     public class Item
     {
-        [XmlElement("BadUrls")]
+        [XmlIgnore]
         public BadUrls BadUrls { get; set; }
+
+        /// <summary>
+        /// The links of BadUrls, written as BadUrl elements right under Item, as the reader takes them.
+        /// </summary>
+        [XmlElement("BadUrl")]
+        public string[] BadUrl
+        {
+            get { return BadUrls != null ? BadUrls.Urls : null; }
+            set { BadUrls = new BadUrls { Urls = value }; }
+        }
 
         [XmlAttribute("ID")]
         public string Id { get; set; }

@@ -174,11 +174,11 @@ namespace Models.Controllers.ThreatDefinition
         [Obfuscation(Exclude = false)]
         private void Merge(Merge parameter)
         {
-            // Only a completed merge refreshes the configuration and the cached version data.
+            // Only a completed merge refreshes the cached version data and the configuration.
             if (parameter.Status == Status.Done)
             {
-                this.ReadConfiguration(parameter.Status);
                 this.GetData();
+                this.ReadConfiguration(parameter.Status);
             }
         }
 
@@ -225,12 +225,12 @@ namespace Models.Controllers.ThreatDefinition
         [Obfuscation(Exclude = false)]
         private void SubscribeToEvents()
         {
-            // A configuration change re-reads the stored XML first, then refreshes the cached
-            // versions.
+            // A configuration change refreshes the cached versions first, then re-reads the stored
+            // XML, whose change event is then read with the fresh versions.
             eventAggregator.GetEvent<Events.ThreatDefinition.ConfigurationChangedEvent>().Subscribe(delegate(object o)
             { 
-                this.ReadConfiguration();
                 this.GetData();            
+                this.ReadConfiguration();
             });
 
             eventAggregator.GetEvent<Events.ThreatDefinition.MergeEvent>().Subscribe(delegate(Merge o) 

@@ -701,19 +701,14 @@ namespace ViewModels.Application.Overview.HealthReport
 
 
         /// <summary>
-        /// This returns true only for a status outside the seven values listed, with a null model
+        /// This returns true only for a valid status (Valid or ValidAutoRenew), with a null model
         /// giving false.
         /// </summary>
         bool IsValidRegistrationStatus()
         {
             return(null != registrationModel
-                && Registration.Status.Valid != registrationModel.RegistrationStatus
-                && Registration.Status.ValidAutoRenew != registrationModel.RegistrationStatus
-                && Registration.Status.Disabled != registrationModel.RegistrationStatus
-                && Registration.Status.Unreserved != registrationModel.RegistrationStatus
-                && Registration.Status.Expired != registrationModel.RegistrationStatus
-                && Registration.Status.Uninitialized != registrationModel.RegistrationStatus
-                && Registration.Status.Evaluation != registrationModel.RegistrationStatus);
+                && (Registration.Status.Valid == registrationModel.RegistrationStatus
+                || Registration.Status.ValidAutoRenew == registrationModel.RegistrationStatus));
         }
 
         /// <summary>
