@@ -45,7 +45,12 @@ namespace ViewModels.Application.Overview
 
         private ScanViewModel()
         {
+            // Back returns the overview card to the health report; the results stay there to be
+            // reviewed and a clean goes on without the card.
+            this.BackCommand = new Commanding.RelayCommand(o => this.IsAwaitingReview = this.IsCleaning = false);
         }
+
+        public Commanding.RelayCommand BackCommand { get; private set; }
 
         [Dependency]
         public IEventAggregator EventAggregator

@@ -185,6 +185,10 @@ namespace ViewModels.Application.Overview.HealthReport
         [Dependency]
         public IHealthReportCheckList HealthReportCheckList
         {
+            get
+            {
+                return healthReportCheckList;
+            }
             set
             {
                 if (value != healthReportCheckList)

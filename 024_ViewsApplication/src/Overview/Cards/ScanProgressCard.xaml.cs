@@ -1,5 +1,6 @@
 namespace Views.Application.Overview.Cards
 {
+    using System.Windows;
     using System.Windows.Controls;
 
     public sealed partial class ScanProgressCard : Page
@@ -8,6 +9,14 @@ namespace Views.Application.Overview.Cards
         {
             // Loads the XAML layout, which defines the named header, progress and status elements.
             this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// Back leaves the per-category counts for the progress bar.
+        /// </summary>
+        private void BackButtonClick(object sender, RoutedEventArgs e)
+        {
+            this.detailsToggleButton.IsChecked = false;
         }
     }
 }
