@@ -42,5 +42,13 @@ namespace Views.Application.MyZENVIVIO
         }
 
         #endregion
+
+        /// <summary>
+        /// A typed key part is checked at once; Save asks again whether the key it makes can be saved.
+        /// </summary>
+        private void KeyPartChanged(object sender, System.Windows.Controls.TextChangedEventArgs e)
+        {
+            Commanding.CommandUtils.UpdateCanExecute();
+        }
     }
 }

@@ -50,6 +50,19 @@ namespace Models.Controllers.Service
             }
         }
 
+        public bool LogToWindowsEventLog
+        {
+            get { return configuration != null && configuration.LogToWindowsEventLog; }
+            set
+            {
+                if (configuration != null && value != configuration.LogToWindowsEventLog)
+                {
+                    configuration.LogToWindowsEventLog = value;
+                    SaveConfiguration();
+                }
+            }
+        }
+
         public string InstallationFolder
         {
             get { return service.InstallationFolder; }

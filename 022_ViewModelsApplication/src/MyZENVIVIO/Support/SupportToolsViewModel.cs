@@ -11,6 +11,9 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Commanding;
 using Interfaces;
+using Models.Controllers.ActiveProtection;
+using Models.Controllers.Firewall;
+using Models.Controllers.Service;
 using Models.Interfaces.Application;
 using Models.Interfaces.Controllers;
 using Unity;
@@ -127,6 +130,52 @@ namespace ViewModels.Application.MyZENVIVIO.Support
                     isRunningDiagnostics = value;
                     OnPropertyChanged("IsRunningDiagnostics");
                 }
+            }
+        }
+
+        /// <summary>
+        /// Whether active protection logs what it does.
+        /// </summary>
+        public bool LogActiveProtectionActivity
+        {
+            get { return ActiveProtectionModel.Instance.IsLoggingEnabled; }
+            set
+            {
+                ActiveProtectionModel.Instance.IsLoggingEnabled = value;
+                OnPropertyChanged("LogActiveProtectionActivity");
+            }
+        }
+
+        public bool LogBootTimeEvents
+        {
+            get { return FirewallModel.Instance.LogBootTimeEvents; }
+            set
+            {
+                FirewallModel.Instance.LogBootTimeEvents = value;
+                OnPropertyChanged("LogBootTimeEvents");
+            }
+        }
+
+        public bool LogFirewallDriverActivity
+        {
+            get { return FirewallModel.Instance.IsDriverLoggingEnabled; }
+            set
+            {
+                FirewallModel.Instance.IsDriverLoggingEnabled = value;
+                OnPropertyChanged("LogFirewallDriverActivity");
+            }
+        }
+
+        /// <summary>
+        /// Whether the service also writes its log to the Windows event log.
+        /// </summary>
+        public bool LogToEventLog
+        {
+            get { return ServiceModel.Instance.LogToWindowsEventLog; }
+            set
+            {
+                ServiceModel.Instance.LogToWindowsEventLog = value;
+                OnPropertyChanged("LogToEventLog");
             }
         }
 

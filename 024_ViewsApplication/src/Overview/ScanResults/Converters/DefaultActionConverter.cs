@@ -48,9 +48,9 @@ namespace Views.Application.Overview.ScanResults.Converters
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // Returns the int form of the action, not the enum, to match the int accepted by
-            // Convert.
-            return (int) mapByStringValue[value.ToString()];
+            // Returns the number of the action in the bound property's type (a threat's adviseType
+            // is a uint), as Convert accepts.
+            return System.Convert.ChangeType((int) mapByStringValue[value.ToString()], targetType, culture);
         }
     }
 }
