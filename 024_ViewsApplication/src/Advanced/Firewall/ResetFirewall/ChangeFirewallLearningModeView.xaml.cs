@@ -1,3 +1,7 @@
+using System.Windows;
+using ViewModels.Application.Advanced.Firewall;
+using Zenvivio.ObjectModel.Interop.NorveLin;
+
 namespace Views.Application.Advanced.Firewall.ResetFirewall
 {
     public partial class ChangeFirewallLearningModeView
@@ -9,6 +13,15 @@ namespace Views.Application.Advanced.Firewall.ResetFirewall
         public ChangeFirewallLearningModeView()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// A button raises Click before it runs its command, so the reset that follows puts the
+        /// firewall in learning mode.
+        /// </summary>
+        private void ResetClick(object sender, RoutedEventArgs e)
+        {
+            ((FirewallViewModel)DataContext).FirewallMode = SBFirewall_DefaultStateEnum.SBFirewall_DefaultState_Learning;
         }
     }
 }
