@@ -36,8 +36,9 @@ namespace Views.Application.MyZENVIVIO
             {
                 // The view model is wrapped rather than assigned directly so the window can show
                 // before loading finishes; bindings resolve against the provider's result once it
-                // is ready.
+                // is ready (the provider's initial load is off, so it is refreshed here).
                 this.DataContext = DataContextHelper.CreateAsyncObjectDataProvider(value);
+                ((System.Windows.Data.ObjectDataProvider)this.DataContext).Refresh();
             }
         }
 
