@@ -1,8 +1,8 @@
 // Stand-in for the [ComImport] coclass SBActiveProtectionClass of 016_ZenvivioObjectModelInteropNorveL (the
-// service's real-time protection). It holds the protection state (enabled, disabled, snoozed; starting from the
-// Enabled flag of its configuration, 007's APConfig), the logging flag and the registered process ids, and raises
-// the state callbacks on each change. Published events (APEvent XML) wait for the client's answer by their MsgID;
-// an answer is reported through APReportingCB. Buffers are checked by the plain threat engine, web sites against
+// service's real-time protection). It holds the protection state (enabled, disabled, snoozed), kept in step with the
+// Enabled flag of its configuration (007's APConfig) both ways, the logging flag and the registered process ids, and
+// raises the state callbacks on each change. Published events (APEvent XML) wait for the client's answer by their
+// MsgID; an answer is reported through APReportingCB and kept in the active protection history. Buffers are checked by the plain threat engine, web sites against
 // the bad URL list.
 using System;
 using System.Collections.Generic;
@@ -62,13 +62,14 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
         public virtual void SetConfig_WithResult(string ConfigXml, out sbyte Result)
         {
             Result = ServiceData.Flag(config.Set(ConfigXml));
-            if (Result != 0)
-                ServiceData.Raise(() =>
-                {
-                    var handler = APConfigChangeCB;
-                    if (handler != null)
-                        handler();
-                });
+            if (Result == 0)
+                return;
+            RaiseConfigChanged();
+            bool enabled = config.Read<APConfig>().Enabled;
+            lock (gate)
+                if (enabled != (state == SBActiveProtection_StateEnum.SBActiveProtection_StateDisabled))
+                    return;
+            ChangeState(enabled ? SBActiveProtection_StateEnum.SBActiveProtection_StateEnabled : SBActiveProtection_StateEnum.SBActiveProtection_StateDisabled);
         }
 
         /// <summary>
@@ -199,6 +200,7 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
 
         private void Report(string eventXml)
         {
+            History.Write(SBScanControl_HistoryTypeEnum.SBScanControl_HistoryTypeApHistory, eventXml);
             ServiceData.Raise(() =>
             {
                 var handler = APReportingCB;
@@ -221,7 +223,25 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
                 if (handler != null)
                     handler(newState);
             });
+            // A snoozed protection stays on in the configuration.
+            var apConfig = config.Read<APConfig>();
+            if (apConfig.Enabled != (newState != SBActiveProtection_StateEnum.SBActiveProtection_StateDisabled))
+            {
+                apConfig.Enabled = !apConfig.Enabled;
+                config.Set(ServiceData.Serialize(apConfig));
+                RaiseConfigChanged();
+            }
             return true;
+        }
+
+        private void RaiseConfigChanged()
+        {
+            ServiceData.Raise(() =>
+            {
+                var handler = APConfigChangeCB;
+                if (handler != null)
+                    handler();
+            });
         }
     }
 }

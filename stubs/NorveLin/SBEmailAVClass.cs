@@ -2,7 +2,8 @@
 // e-mail protection). Its configuration is 007's EmailConfig: the state bits, texts, sizes and actions are read
 // from it, and a change of the state it gives raises EmailAVStateChangeCB. Attachments and bodies are checked by
 // the plain threat engine; links in a text are checked against the bad URL list (see BadUrlList) and the bad ones
-// come back as 007's BadUrls XML. Every finding is told through EmailAVNotifyCB as 007's EmailAVEvent.
+// come back as 007's BadUrls XML. Every finding is told through EmailAVNotifyCB as 007's EmailAVEvent and kept in the
+// e-mail history.
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -254,6 +255,7 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
             if (badUrls != null)
                 emailEvent.BadUrls.AddRange(badUrls);
             var xml = ServiceData.Serialize(emailEvent);
+            History.Write(SBScanControl_HistoryTypeEnum.SBScanControl_HistoryTypeEmailHistory, xml);
             ServiceData.Raise(() =>
             {
                 var handler = EmailAVNotifyCB;

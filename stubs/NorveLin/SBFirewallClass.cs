@@ -1,10 +1,12 @@
 // Stand-in for the [ComImport] coclass SBFirewallClass of 016_ZenvivioObjectModelInteropNorveL (the service's
-// firewall, a premium part). It holds the firewall and IDS status (starting from the Enabled flags of its
-// configuration, 007's FirewallConfig), the logging flag and the IDS rules (007's FWIDSRules, kept in
-// <data>/Firewall/IDSRules.xml), and raises the status, configuration, statistics, publishing and reporting
-// callbacks as these change. It filters no traffic: statistics only start again from zero on a reset.
+// firewall, a premium part). It holds the firewall and IDS status, kept in step with the Enabled flags of its
+// configuration (007's FirewallConfig, which lists this machine's network adapters) both ways, the logging flag and
+// the IDS rules (007's FWIDSRules, kept in <data>/Firewall/IDSRules.xml), and raises the status, configuration,
+// statistics, publishing and reporting callbacks as these change. It filters no traffic: statistics only start
+// again from zero on a reset.
 using System;
 using System.Linq;
+using System.Net.NetworkInformation;
 using ZENVIVIO.Consumer.Schemas.FirewallConfig;
 using ZENVIVIO.Consumer.Schemas.FWFilterStats;
 using ZENVIVIO.Consumer.Schemas.FWIDSHourlyStats;
@@ -16,7 +18,7 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
     public class SBFirewallClass : ISBFirewall, SBFirewall, _ISBFirewallEvents_Event
     {
         private readonly object gate = new object();
-        private readonly ConfigXml config = new ConfigXml(ServiceData.Serialize(new FirewallConfig()));
+        private readonly ConfigXml config = new ConfigXml(ServiceData.Serialize(DefaultConfig()));
         private SBFirewall_StatusEnum status;
         private SBFirewall_IDSStatusEnum idsStatus;
         private bool logging;
@@ -38,6 +40,14 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
         public event _ISBFirewallEvents_FWIDSStatsCBEventHandler FWIDSStatsCB;
         public event _ISBFirewallEvents_FWFilterStatsCBEventHandler FWFilterStatsCB;
         public event _ISBFirewallEvents_FWConnectionsCBEventHandler FWConnectionsCB;
+
+        private static FirewallConfig DefaultConfig()
+        {
+            var firewallConfig = new FirewallConfig();
+            foreach (var adapter in NetworkInterface.GetAllNetworkInterfaces())
+                firewallConfig.Adapters.Adapter.Add(new FirewallConfigAdaptersAdapter { AdapterId = adapter.Id });
+            return firewallConfig;
+        }
 
         private static string IdsRulesPath
         {
@@ -78,8 +88,18 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
         public virtual void SetConfig_WithResult(string ConfigXml, out sbyte Result)
         {
             Result = ServiceData.Flag(config.Set(ConfigXml));
-            if (Result != 0)
-                RaiseConfigChanged();
+            if (Result == 0)
+                return;
+            RaiseConfigChanged();
+            var firewallConfig = config.Read<FirewallConfig>();
+            SBFirewall_StatusEnum current;
+            lock (gate)
+            {
+                idsStatus = firewallConfig.IDS != null && firewallConfig.IDS.Enabled ? SBFirewall_IDSStatusEnum.SBFirewall_IDS_RUNNING : SBFirewall_IDSStatusEnum.SBFirewall_IDS_STOPPED;
+                current = status;
+            }
+            if (firewallConfig.Enabled == (current == SBFirewall_StatusEnum.SBFirewall_StatusStopped))
+                ChangeStatus(firewallConfig.Enabled ? SBFirewall_StatusEnum.SBFirewall_StatusRunning : SBFirewall_StatusEnum.SBFirewall_StatusStopped);
         }
 
         public virtual void GetFWStatus_WithResult(out SBFirewall_StatusEnum FWStatus, out sbyte Result)
@@ -112,6 +132,7 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
             lock (gate)
                 idsStatus = SBFirewall_IDSStatusEnum.SBFirewall_IDS_RUNNING;
             ChangeStatus(SBFirewall_StatusEnum.SBFirewall_StatusRunning);
+            KeepConfigInStep();
             Result = 1;
         }
 
@@ -121,6 +142,7 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
             lock (gate)
                 idsStatus = SBFirewall_IDSStatusEnum.SBFirewall_IDS_STOPPED;
             ChangeStatus(SBFirewall_StatusEnum.SBFirewall_StatusStopped);
+            KeepConfigInStep();
             Result = 1;
         }
 
@@ -228,22 +250,19 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
 
         public virtual void FWResetToPolicyDefaults_WithResult(out sbyte Result)
         {
-            config.Set(ServiceData.Serialize(new FirewallConfig()));
-            RaiseConfigChanged();
-            Result = 1;
+            SetConfig_WithResult(ServiceData.Serialize(DefaultConfig()), out Result);
         }
 
         /// <summary>Puts the default configuration back (keeping the user's rules unless asked) in the given mode.</summary>
         public virtual void FWResetToDefaults_WithResult(SBFirewall_DefaultStateEnum fwMode, sbyte DeleteUserDefinedRules, out sbyte Result)
         {
-            var defaults = new FirewallConfig { DefaultFirewallStateOnReset = (uint)fwMode, Enabled = fwMode != SBFirewall_DefaultStateEnum.SBFirewall_DefaultState_Off };
+            var defaults = DefaultConfig();
+            defaults.DefaultFirewallStateOnReset = (uint)fwMode;
+            defaults.Enabled = fwMode != SBFirewall_DefaultStateEnum.SBFirewall_DefaultState_Off;
             var kept = DeleteUserDefinedRules != 0 ? null : ServiceData.Deserialize<FirewallConfig>(config.Get());
             if (kept != null)
                 defaults.Rules = kept.Rules;
-            config.Set(ServiceData.Serialize(defaults));
-            RaiseConfigChanged();
-            ChangeStatus(defaults.Enabled ? SBFirewall_StatusEnum.SBFirewall_StatusRunning : SBFirewall_StatusEnum.SBFirewall_StatusStopped);
-            Result = 1;
+            SetConfig_WithResult(ServiceData.Serialize(defaults), out Result);
         }
 
         /// <summary>The given configuration with its rules put back to the defaults, in the given mode; it is not stored.</summary>
@@ -334,7 +353,27 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
                 if (handler != null)
                     handler(newStatus);
             });
+            KeepConfigInStep();
             return true;
+        }
+
+        /// <summary>Writes the running state into the configuration's Enabled flags where they differ, and tells it.</summary>
+        private void KeepConfigInStep()
+        {
+            var firewallConfig = config.Read<FirewallConfig>();
+            bool running, idsRunning;
+            lock (gate)
+            {
+                running = status != SBFirewall_StatusEnum.SBFirewall_StatusStopped;
+                idsRunning = idsStatus == SBFirewall_IDSStatusEnum.SBFirewall_IDS_RUNNING;
+            }
+            if (firewallConfig.Enabled == running && (firewallConfig.IDS == null || firewallConfig.IDS.Enabled == idsRunning))
+                return;
+            firewallConfig.Enabled = running;
+            if (firewallConfig.IDS != null)
+                firewallConfig.IDS.Enabled = idsRunning;
+            config.Set(ServiceData.Serialize(firewallConfig));
+            RaiseConfigChanged();
         }
     }
 }

@@ -3,8 +3,9 @@
 // SystemUpdateScanResults XML in the file named by NORVELIN_PATCH_CATALOG, else <data>/PatchManagement/Catalog.xml
 // (none when it is missing); an update with Status 0 is missing, with Status 1 installed. A scan (on a background
 // thread) writes the catalog's updates as its results to <data>/PatchManagement; remediation marks the updates
-// asked for as installed in the catalog. Each step raises PatchManagementStateChangeCB. The configuration is 007's
-// LanGuardConfig; its HiddenUpdates count as hidden.
+// asked for (in a results file: the missing ones whose Action is Install) as installed in the catalog, keeps them as
+// a record of the patch history and scans again after it. Each step raises PatchManagementStateChangeCB. The
+// configuration is 007's LanGuardConfig; its HiddenUpdates count as hidden.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -23,6 +24,7 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
         internal const string CatalogVariable = "NORVELIN_PATCH_CATALOG";
         private const int Missing = 0;
         private const int Installed = 1;
+        private const int InstallAction = 0;
 
         private readonly object gate = new object();
         private readonly ConfigXml config = new ConfigXml(ServiceData.Serialize(new LanGuardConfig()));
@@ -127,11 +129,11 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
             Result = ServiceData.Flag(ids.Count > 0 && Start(() => Remediate(ids)));
         }
 
-        /// <summary>Installs every update a results file shows missing.</summary>
+        /// <summary>Installs the updates a results file shows missing with the action Install (0; Hide and Ignore are left).</summary>
         public virtual void RemediateScanResults_WithResult(string pathToScanResults, out sbyte Result)
         {
             var results = string.IsNullOrEmpty(pathToScanResults) ? null : ServiceData.Load<SystemUpdateScanResults>(pathToScanResults);
-            var ids = results == null ? new List<string>() : results.Updates.Update.Where(u => u.Status == Missing).Select(u => u.ID).ToList();
+            var ids = results == null ? new List<string>() : results.Updates.Update.Where(u => u.Status == Missing && u.Action == InstallAction).Select(u => u.ID).ToList();
             Result = ServiceData.Flag(results != null && Start(() => Remediate(ids)));
         }
 
@@ -253,26 +255,33 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
 
         private void Remediate(IList<string> ids)
         {
+            var start = DateTime.UtcNow;
             SetState(SBPatchManagement_StateEnum.SBPatchManagement_StateRemediationStarted);
             var catalog = Catalog();
-            int installed = 0;
+            var installed = new SystemUpdateScanResults();
             foreach (var update in catalog.Updates.Update.Where(u => u.Status == Missing && u.ID != null && ids.Contains(u.ID, StringComparer.OrdinalIgnoreCase)))
             {
                 if (stopRequested)
                     break;
                 update.Status = Installed;
-                installed++;
+                installed.Updates.Update.Add(update);
             }
-            if (installed > 0)
+            if (installed.Updates.Update.Count > 0)
             {
                 ServiceData.Save(catalog, CatalogPath);
                 lock (gate)
                     rebootRequired = true;
+                installed.Updates.dateTimeStampUTC.start = ServiceData.Timestamp(start);
+                installed.Updates.dateTimeStampUTC.end = ServiceData.Timestamp(DateTime.UtcNow);
+                History.Write(SBScanControl_HistoryTypeEnum.SBScanControl_HistoryTypePatchManagementEvents, ServiceData.Serialize(installed));
             }
             SetState(stopRequested ? SBPatchManagement_StateEnum.SBPatchManagement_StateRemediationCancelled
-                : installed == 0 ? SBPatchManagement_StateEnum.SBPatchManagement_StateRemediationFailed
+                : installed.Updates.Update.Count == 0 ? SBPatchManagement_StateEnum.SBPatchManagement_StateRemediationFailed
                 : SBPatchManagement_StateEnum.SBPatchManagement_StateRemediationComplete);
-            SetState(SBPatchManagement_StateEnum.SBPatchManagement_StateIdle);
+            if (stopRequested || installed.Updates.Update.Count == 0)
+                SetState(SBPatchManagement_StateEnum.SBPatchManagement_StateIdle);
+            else
+                Scan(SBPatchManagement_StateEnum.SBPatchManagement_StateScanPostRemediationStarted, SBPatchManagement_StateEnum.SBPatchManagement_StateScanPostRemediationComplete, SBPatchManagement_StateEnum.SBPatchManagement_StateScanPostRemediationFailed);
         }
 
         private void SetState(SBPatchManagement_StateEnum newState)

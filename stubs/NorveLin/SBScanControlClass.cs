@@ -430,9 +430,7 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
                     QuarantineStore.Purge(0);
                     break;
                 default:
-                    var folder = Path.Combine(ServiceData.SubFolder("History"), historyType.ToString());
-                    if (Directory.Exists(folder))
-                        Directory.Delete(folder, true);
+                    History.Purge(historyType);
                     break;
             }
             Result = 1;
@@ -624,7 +622,8 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
         /// <summary>
         /// Carries out the action asked for each threat of a results file (actionRequested, else the advised
         /// action): quarantine, delete or disinfect each file the threat traces, or leave it. Always ignoring a
-        /// threat adds it to the configuration's IgnoredThreats. The outcome is written back to the file.
+        /// threat adds it to the configuration's IgnoredThreats. The outcome is written back to the file, and to the
+        /// scan's results of the same name in the scan history (the client hands over a copy of them).
         /// </summary>
         private void RunCleaner(string path, GARDAZOThreatEngineResults results)
         {
@@ -678,6 +677,9 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
             results.summary.cleanerResults.dateTimeStampUTC.start = ServiceData.Timestamp(start);
             results.summary.cleanerResults.dateTimeStampUTC.end = ServiceData.Timestamp(DateTime.UtcNow);
             ServiceData.Save(results, path);
+            var kept = Path.Combine(HistoryFolder, Path.GetFileName(path));
+            if (File.Exists(kept) && kept != Path.GetFullPath(path))
+                ServiceData.Save(results, kept);
             if (ignoredAlways)
                 OnConfigChanged();
             SetState(SBScanControl_StateEnum.SBScanControl_StateCleaningComplete);

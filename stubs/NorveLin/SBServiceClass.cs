@@ -1,7 +1,7 @@
 // Stand-in for the [ComImport] coclass SBServiceClass of 016_ZenvivioObjectModelInteropNorveL (the service
 // itself). It holds the service state and error state, its configuration (007's ServiceConfig), private
-// configuration files (<data>/PrivateConfig), file transfers (<data>/Transfer) and social watch history
-// (<data>/History/SocialWatchEvents), and raises the callbacks as these change. QuerySKU reports the edition of an
+// configuration files (<data>/PrivateConfig), file transfers (<data>/Transfer), the system events and social watch
+// history (in the history, see History), and raises the callbacks as these change. QuerySKU reports the edition of an
 // install without a valid key (no firewall, no pro features) whatever any setting, date or file says. The
 // installation folder is NORVELIN_INSTALL, else the folder of this assembly; the application folder is the
 // service's data folder.
@@ -36,6 +36,19 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
         public event _ISBServiceEvents_GetLastInputTickCountEventHandler GetLastInputTickCount;
         public event _ISBServiceEvents_SocialWatchHistoryCBEventHandler SocialWatchHistoryCB;
         public event _ISBServiceEvents_DeviceControlTemporaryAccessCBEventHandler DeviceControlTemporaryAccessCB;
+
+        /// <summary>A system event any part of the service logs, told by every service object to its clients.</summary>
+        private static event Action<string> SystemEventLogged;
+
+        public SBServiceClass()
+        {
+            SystemEventLogged += xml => ServiceData.Raise(() =>
+            {
+                var handler = SystemEventNotifyCB;
+                if (handler != null)
+                    handler(xml);
+            });
+        }
 
         public virtual void SetCompanyProduct(string company, string product) { sbyte r; SetCompanyProduct_WithResult(company, product, out r); }
         public virtual void GetCompanyProduct(out string company, out string product) { sbyte r; GetCompanyProduct_WithResult(out company, out product, out r); }
@@ -209,8 +222,17 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
             Result = 1;
         }
 
-        /// <summary>Records a client's system event (007's SystemEvent) and tells it; an error sets the error state.</summary>
+        /// <summary>Records a client's system event; an error sets the error state.</summary>
         public virtual void ClientLogSystemEvent_WithResult(SBService_SubsystemEnum Subsystem, SBSystemEventTypeEnum Type, SBSystemEventDescriptionEnum Description, uint errorCode, string ErrorMessage, out sbyte Result)
+        {
+            LogSystemEvent(Subsystem, Type, Description, ErrorMessage);
+            if (Type == SBSystemEventTypeEnum.SBSystem_ERROR)
+                SetError(true);
+            Result = 1;
+        }
+
+        /// <summary>Keeps a system event (007's SystemEvent) in the system history and tells it to the clients.</summary>
+        internal static void LogSystemEvent(SBService_SubsystemEnum Subsystem, SBSystemEventTypeEnum Type, SBSystemEventDescriptionEnum Description, string ErrorMessage)
         {
             var systemEvent = new SystemEvent
             {
@@ -221,17 +243,10 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
                 DescriptionEnum = (uint)Description,
             };
             var xml = ServiceData.Serialize(systemEvent);
-            var folder = ServiceData.SubFolder(Path.Combine("History", SBScanControl_HistoryTypeEnum.SBScanControl_HistoryTypeSystemHistory.ToString()));
-            File.WriteAllText(Path.Combine(folder, DateTime.UtcNow.ToString("yyyyMMddHHmmssfff") + "_" + Guid.NewGuid().ToString("N") + ".xml"), xml);
-            ServiceData.Raise(() =>
-            {
-                var handler = SystemEventNotifyCB;
-                if (handler != null)
-                    handler(xml);
-            });
-            if (Type == SBSystemEventTypeEnum.SBSystem_ERROR)
-                SetError(true);
-            Result = 1;
+            History.Write(SBScanControl_HistoryTypeEnum.SBScanControl_HistoryTypeSystemHistory, xml);
+            var logged = SystemEventLogged;
+            if (logged != null)
+                logged(xml);
         }
 
         public virtual void FPFileTransfer_WithResult(string fileName, out string transferFileName, out sbyte Result)
@@ -298,8 +313,7 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
             Result = ServiceData.Flag(ServiceData.IsWellFormed(HistoryXml));
             if (Result == 0)
                 return;
-            var folder = ServiceData.SubFolder(Path.Combine("History", SBScanControl_HistoryTypeEnum.SBScanControl_HistoryTypeSocialWatchEvents.ToString()));
-            File.WriteAllText(Path.Combine(folder, DateTime.UtcNow.ToString("yyyyMMddHHmmssfff") + ".xml"), HistoryXml);
+            History.Write(SBScanControl_HistoryTypeEnum.SBScanControl_HistoryTypeSocialWatchEvents, HistoryXml);
             ServiceData.Raise(() =>
             {
                 var handler = SocialWatchHistoryCB;

@@ -1,8 +1,10 @@
 // Stand-in for the [ComImport] coclass SBSoftwareUpdatesClass of 016_ZenvivioObjectModelInteropNorveL (the
-// service's product updater). The local version is this assembly's version. Download now takes the newest
-// package of type "Software" in the update folder's Spurs.xml (see UpdateSource) whose PackageVersion is higher,
-// copies it to <data>/SoftwareUpdates, and reports SoftwarePreUpdateCB, then SoftwareUpdateCB while downloading
-// (bytes of size) and when done or cancelled. The configuration is 007's SoftwareUpdateConfig.
+// service's product updater). The local version is this assembly's version. Download now reports SoftwarePreUpdateCB,
+// takes the newest package of type "Software" in the update folder's Spurs.xml (see UpdateSource) whose
+// PackageVersion is higher and copies it to <data>/SoftwareUpdates as <type>-<product>-<stage>-<sku>-<version><ext>
+// (the form the clients split; the name is the update's version), reporting SoftwareUpdateCB (size, then bytes read)
+// while downloading and when done or cancelled; with nothing newer it reports done with no version. A download or its
+// failure is kept as a system event of the software update. The configuration is 007's SoftwareUpdateConfig.
 using System;
 using System.IO;
 using System.Linq;
@@ -52,7 +54,7 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
         {
             var newest = Downloaded();
             IsUpdateDownloaded = ServiceData.Flag(newest != null);
-            version = newest == null ? string.Empty : newest.Item1.ToString();
+            version = newest == null ? string.Empty : Path.GetFileName(newest.Item2);
             Result = 1;
         }
 
@@ -103,20 +105,25 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
 
         private void Download()
         {
-            var package = UpdateSource.Packages("Software")
-                .Select(p => Tuple.Create(UpdateSource.ParseVersion(p.PackageVersion), p))
-                .Where(p => p.Item1 != null && p.Item1 > LocalVersion)
-                .OrderByDescending(p => p.Item1)
-                .FirstOrDefault();
-            if (package == null)
-                return;
-            var name = package.Item1.ToString();
             ServiceData.Raise(() =>
             {
                 var handler = SoftwarePreUpdateCB;
                 if (handler != null)
                     handler();
             });
+            var package = UpdateSource.Packages("Software")
+                .Select(p => Tuple.Create(UpdateSource.ParseVersion(p.PackageVersion), p))
+                .Where(p => p.Item1 != null && p.Item1 > LocalVersion)
+                .OrderByDescending(p => p.Item1)
+                .FirstOrDefault();
+            if (package == null)
+            {
+                Report(string.Empty, SBSoftwareUpdates_StatusEnum.SBSoftwareUpdates_Done, 0, 0);
+                return;
+            }
+            var spurs = config.Read<SoftwareUpdateConfig>().SPURSConfig ?? new SPURSConfig();
+            var extension = Path.GetExtension(package.Item2.LocalFileName);
+            var name = string.Join("-", package.Item2.SpursPackageType.PackageType, spurs.ProductID, spurs.StageID, package.Item2.SKU, package.Item1) + (extension.Length == 0 ? ".msi" : extension);
             uint size = 0;
             var content = UpdateSource.Read(UpdateSource.PathOf(package.Item2), package.Item2.MD5, (read, total) =>
             {
@@ -125,11 +132,13 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
             }, () => cancelRequested);
             if (content == null)
             {
+                if (!cancelRequested)
+                    SBServiceClass.LogSystemEvent(SBService_SubsystemEnum.SBService_SubsystemSoftwareUpdate, SBSystemEventTypeEnum.SBSystem_ERROR, SBSystemEventDescriptionEnum.SBSystem_Software_Download_Failed, null);
                 Report(name, SBSoftwareUpdates_StatusEnum.SBSoftwareUpdates_Cancelled, 0, size);
                 return;
             }
-            var target = Path.Combine(DownloadFolder, name + "_" + Path.GetFileName(package.Item2.LocalFileName));
-            File.WriteAllBytes(target, content);
+            File.WriteAllBytes(Path.Combine(DownloadFolder, name), content);
+            SBServiceClass.LogSystemEvent(SBService_SubsystemEnum.SBService_SubsystemSoftwareUpdate, SBSystemEventTypeEnum.SBSystem_INFORMATION, SBSystemEventDescriptionEnum.SBSystem_Software_Downloaded_Manual, null);
             Report(name, SBSoftwareUpdates_StatusEnum.SBSoftwareUpdates_Done, (uint)content.Length, (uint)content.Length);
         }
 
@@ -137,10 +146,17 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
         private static Tuple<Version, string> Downloaded()
         {
             return Directory.GetFiles(DownloadFolder)
-                .Select(f => Tuple.Create(UpdateSource.ParseVersion(Path.GetFileName(f).Split('_')[0]), f))
+                .Select(f => Tuple.Create(VersionOf(Path.GetFileName(f)), f))
                 .Where(p => p.Item1 != null && p.Item1 > LocalVersion)
                 .OrderByDescending(p => p.Item1)
                 .FirstOrDefault();
+        }
+
+        /// <summary>The version a downloaded package's name ends with: "a-b-c-d-5.1.2.msi" gives 5.1.2.</summary>
+        private static Version VersionOf(string name)
+        {
+            var parts = name.Split('-');
+            return parts.Length == 5 ? UpdateSource.ParseVersion(Path.GetFileNameWithoutExtension(parts[4])) : null;
         }
 
         private void Report(string name, SBSoftwareUpdates_StatusEnum status, uint current, uint total)
@@ -149,7 +165,7 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
             {
                 var handler = SoftwareUpdateCB;
                 if (handler != null)
-                    handler(name, status, current, total);
+                    handler(name, status, total, current);
             });
         }
     }

@@ -3,8 +3,9 @@
 // for updates looks in the update folder (see UpdateSource) for the newest definitions: packages of type
 // "Definitions" in Spurs.xml and loose *.def files; an update from a file reads that file. Each update asks the
 // clients first (ThreatDefinitionsPreUpdateCB, which may skip it) and reports its steps through ThreatDefMergeCB:
-// Starting, Downloading (bytes read of the file's size), Applying (threat of threats), then Done, NoUpdateNeeded,
-// Cancelled or Failed. The configuration is 007's DefinitionUpdateConfig.
+// Starting, Downloading (the file's size, then the bytes read, the order the clients read), Applying (threats, then
+// threat), then Done, NoUpdateNeeded, Cancelled or Failed, each kept as a system event of the definitions update. A
+// done update's time is kept in the configuration (007's DefinitionUpdateConfig, LastUpdateDateTime).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,6 +23,15 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
         private Thread updater;
         private volatile bool cancelRequested;
         private SBThreatDefinitions_StatusEnum clientStatus = SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Undefined;
+
+        /// <summary>The system event each outcome of an update is kept as.</summary>
+        private static readonly Dictionary<SBThreatDefinitions_StatusEnum, SBSystemEventDescriptionEnum> Outcomes = new Dictionary<SBThreatDefinitions_StatusEnum, SBSystemEventDescriptionEnum>
+        {
+            { SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Done, SBSystemEventDescriptionEnum.SBSystem_Defs_Applied },
+            { SBThreatDefinitions_StatusEnum.SBThreatDefinitions_NoUpdateNeeded, SBSystemEventDescriptionEnum.SBSystem_Defs_Download_Not_Needed },
+            { SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Cancelled, SBSystemEventDescriptionEnum.SBSystem_Defs_Cancelled },
+            { SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Failed, SBSystemEventDescriptionEnum.SBSystem_Defs_Download_Failed },
+        };
 
         public event _ISBThreatDefinitionsEvents_ThreatDefMergeCBEventHandler ThreatDefMergeCB;
         public event _ISBThreatDefinitionsEvents_ThreatDefinitionsConfigChangeCBEventHandler ThreatDefinitionsConfigChangeCB;
@@ -210,6 +220,10 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
             for (int i = 0; i < package.Signatures.Count; i++)
                 Merge(package.Version, SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Applying, (uint)i + 1, (uint)package.Signatures.Count);
             ThreatEngine.Install(package);
+            var updateConfig = config.Read<DefinitionUpdateConfig>();
+            updateConfig.LastUpdateDateTime = ServiceData.Timestamp(DateTime.UtcNow);
+            sbyte stored;
+            SetConfig_WithResult(ServiceData.Serialize(updateConfig), out stored);
             return Merge(ThreatEngine.Version, SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Done, (uint)package.Signatures.Count, (uint)package.Signatures.Count);
         }
 
@@ -247,11 +261,14 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
 
         private SBThreatDefinitions_StatusEnum Merge(uint version, SBThreatDefinitions_StatusEnum status, uint current, uint total)
         {
+            SBSystemEventDescriptionEnum outcome;
+            if (Outcomes.TryGetValue(status, out outcome))
+                SBServiceClass.LogSystemEvent(SBService_SubsystemEnum.SBService_SubsystemThreatDefsUpdate, status == SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Failed ? SBSystemEventTypeEnum.SBSystem_ERROR : SBSystemEventTypeEnum.SBSystem_INFORMATION, outcome, null);
             ServiceData.Raise(() =>
             {
                 var handler = ThreatDefMergeCB;
                 if (handler != null)
-                    handler(version, status, current, total);
+                    handler(version, status, total, current);
             });
             return status;
         }
