@@ -2,8 +2,8 @@
 // service's real-time protection). It holds the protection state (enabled, disabled, snoozed), kept in step with the
 // Enabled flag of its configuration (007's APConfig) both ways, the logging flag and the registered process ids, and
 // raises the state callbacks on each change. Published events (APEvent XML) wait for the client's answer by their
-// MsgID; an answer is reported through APReportingCB and kept in the active protection history. Buffers are checked by the plain threat engine, web sites against
-// the bad URL list.
+// MsgID; an answer is reported through APReportingCB and kept in the active protection history. Buffers are checked
+// by the plain threat engine, web sites against the bad URL list.
 using System;
 using System.Collections.Generic;
 using System.Linq;
