@@ -222,10 +222,12 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
         {
             lock (gate)
             {
-                if (worker != null && worker.IsAlive)
+                // Idle takes new work at once: it waits for the last worker to return from its callbacks.
+                if (worker != null && worker.IsAlive && state != SBPatchManagement_StateEnum.SBPatchManagement_StateIdle)
                     return false;
                 stopRequested = false;
-                worker = new Thread(work) { IsBackground = true, Name = "NorveLin patch management" };
+                var previous = worker;
+                worker = new Thread(() => { if (previous != null) previous.Join(); work(); }) { IsBackground = true, Name = "NorveLin patch management" };
                 worker.Start();
             }
             return true;

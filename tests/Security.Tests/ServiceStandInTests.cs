@@ -154,7 +154,7 @@ namespace Security.Tests
             try
             {
                 patches.LaunchScan();
-                ModelHost.WaitFor(() => model.LastScanResults != null && model.LastScanResults.Updates.Update.Any(u => u.ID == "KB-IGNORE"), "the patch scan");
+                ModelHost.WaitFor(() => model.LastScanResults != null && model.LastScanResults.Updates.Update.Any(u => u.ID == "KB-IGNORE") && patches.State.State == DataModel.Controllers.PatchManagement.StateEnum.Idle, "the patch scan");
 
                 // The actions the patch screen sets on the last scan's patches (DataModel's PatchManagement.Action).
                 model.LastScanResults.Updates.Update.Single(u => u.ID == "KB-HIDE").Action = (int)DataModel.Settings.PatchManagement.Action.Hide;

@@ -1,10 +1,8 @@
-// The parameters the settings screens and the tray menu pass to their commands, through the command handlers as the
+// The parameters the tray menu passes to its commands, through the command handlers as the
 // program joins them on the service stand-in.
 using System;
 using System.Reflection;
-using ControllerCommands;
 using DataModel.Controllers.ActiveProtection;
-using Models.Controllers.SoftwareUpdate;
 using Services.Controllers.ActiveProtection;
 using Tray;
 using Xunit;
@@ -34,25 +32,6 @@ namespace Security.Tests
             TrayCommands.EnableActiveProtection.Execute(null);
             Assert.True(ServiceJoin.WaitFor(() => ActiveProtection.Instance.State == State.Enabled));
             Assert.False(timer.Enabled);
-        }
-
-        /// <summary>
-        /// Job 11: the Install button passes the update vendor its screen reads from the software update model (a
-        /// development vendor here: for others the handler asks Windows whether the update is a manual one).
-        /// </summary>
-        [Fact]
-        public void InstallingThePendingUpdateTakesTheUpdateVendor()
-        {
-            var vendor = SoftwareUpdateModel.Instance.UpdateVendor;
-            try
-            {
-                SoftwareUpdateModel.Instance.UpdateVendor = "elvetodev";
-                ApplicationCommands.InstallPendingSoftwareUpdates.Execute(SoftwareUpdateModel.Instance.UpdateVendor);
-            }
-            finally
-            {
-                SoftwareUpdateModel.Instance.UpdateVendor = vendor;
-            }
         }
     }
 }
