@@ -48,7 +48,9 @@ namespace ViewModels.Application.Overview.HealthReport
         bool isRegistrationValid;
         bool isWebFilteringOn;
         IPatchManagementModel patchManagementModel;
+        DateTime lastDefinitionCheck;
         TimeSpan lastScan;
+        DateTime lastScanTimestamp;
         TimeSpan nextScan;
         uint numberOfUpdatesAvailable;
         IRegistrationModel registrationModel;
@@ -440,6 +442,25 @@ namespace ViewModels.Application.Overview.HealthReport
             }
         }
 
+        /// <summary>
+        /// When the threat definitions were last updated; DateTime.MinValue when never.
+        /// </summary>
+        public DateTime LastDefinitionCheck
+        {
+            get
+            {
+                return lastDefinitionCheck;
+            }
+            private set
+            {
+                if (value != lastDefinitionCheck)
+                {
+                    lastDefinitionCheck = value;
+                    OnPropertyChanged("LastDefinitionCheck");
+                }
+            }
+        }
+
         public TimeSpan LastScan
         {
             get
@@ -452,6 +473,25 @@ namespace ViewModels.Application.Overview.HealthReport
                 {
                     lastScan = value;
                     OnPropertyChanged("LastScan");
+                }
+            }
+        }
+
+        /// <summary>
+        /// When the last scan ran; DateTime.MinValue when no scan has ever run.
+        /// </summary>
+        public DateTime LastScanTimestamp
+        {
+            get
+            {
+                return lastScanTimestamp;
+            }
+            private set
+            {
+                if (value != lastScanTimestamp)
+                {
+                    lastScanTimestamp = value;
+                    OnPropertyChanged("LastScanTimestamp");
                 }
             }
         }
@@ -551,6 +591,7 @@ namespace ViewModels.Application.Overview.HealthReport
             set
             {
                 threatDefinitionModel = value;
+                LastDefinitionCheck = threatDefinitionModel.LastUpdateDateTime;
 
                 SetIsInitialized();
             }
@@ -845,6 +886,9 @@ namespace ViewModels.Application.Overview.HealthReport
         void UpdateHealthData()
         {
             AreThreatDefinitionsCurrent = healthReportCheckList.IsThreatDefinitionsUpToDate;
+            LastDefinitionCheck = (null != threatDefinitionModel)
+                ? threatDefinitionModel.LastUpdateDateTime
+                : DateTime.MinValue;
             IsActiveProtectionOn = healthReportCheckList.IsActiveProtectionEnabled;
             // With no active protection model, NotSnoozed is false and the state is Unknown, even
             // though no snooze exists.
@@ -907,6 +951,7 @@ namespace ViewModels.Application.Overview.HealthReport
                 LastScan = (DateTime.MinValue != scanControlModel.LastScanDate)
                     ? now - scanControlModel.LastScanDate
                     : TimeSpan.MinValue;
+                LastScanTimestamp = scanControlModel.LastScanDate;
 
 
                 NextScan = (DateTime.MaxValue != scanControlModel.NextScanDate
