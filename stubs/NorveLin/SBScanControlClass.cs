@@ -546,6 +546,14 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
             }
             RaiseDetails(null, string.Empty, scheduleId);
             var resultsPath = SaveResults(type, started, aborted, threats);
+            if (!aborted)
+            {
+                // A finished scan's time is kept in the configuration (LastScanDateTime), which the health report reads.
+                var done = config.Read<ScanConfig>();
+                done.LastScanDateTime = ServiceData.Timestamp(DateTime.UtcNow);
+                if (config.Set(ServiceData.Serialize(done)))
+                    OnConfigChanged();
+            }
             lock (gate)
             {
                 previousSeconds = currentSeconds;

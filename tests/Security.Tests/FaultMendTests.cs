@@ -36,7 +36,7 @@ namespace Security.Tests
             this.host = host;
         }
 
-        /// <summary>Job 2: a custom scan's counts land in their own rows of the scan model.</summary>
+        /// <summary>Job 2 and 22: a custom scan's counts land in their own rows of the scan model, and its time is kept.</summary>
         [Fact]
         public void AScansCountsLandInTheirRows()
         {
@@ -50,11 +50,13 @@ namespace Security.Tests
             ModelHost.WaitFor(() => model.State == State.Idle, "the scanner to be free");
 
             var before = ScanGuid();
+            var started = DateTime.Now.AddSeconds(-1);
             ScanControl.Instance.Scan(ScanType.Custom);
             ModelHost.WaitFor(() => ScanGuid() != before && model.State == State.Idle, "the scan to end");
 
             var counts = model.ScanCounts;
             Assert.Equal(new uint[] { 2, 1, 0, 0, 0, 0 }, new[] { counts.FileCountScanned, counts.FileRisksFound, counts.CookieCountScanned, counts.CookieRisksFound, counts.ProcessCountScanned, counts.RegistryCountScanned });
+            ModelHost.WaitFor(() => model.LastScanDate > started, "the scan's time in the health report's reading");
         }
 
         /// <summary>Job 11: a cancelled program download lets the check run again.</summary>

@@ -51,6 +51,7 @@ namespace ViewModels.Application.Overview.HealthReport
         DateTime lastDefinitionCheck;
         TimeSpan lastScan;
         DateTime lastScanTimestamp;
+        DateTime nextScanTimestamp;
         TimeSpan nextScan;
         uint numberOfUpdatesAvailable;
         IRegistrationModel registrationModel;
@@ -492,6 +493,25 @@ namespace ViewModels.Application.Overview.HealthReport
                 {
                     lastScanTimestamp = value;
                     OnPropertyChanged("LastScanTimestamp");
+                }
+            }
+        }
+
+        /// <summary>
+        /// When the next scan is due; DateTime.MinValue when none is scheduled or its time has passed.
+        /// </summary>
+        public DateTime NextScanTimestamp
+        {
+            get
+            {
+                return nextScanTimestamp;
+            }
+            private set
+            {
+                if (value != nextScanTimestamp)
+                {
+                    nextScanTimestamp = value;
+                    OnPropertyChanged("NextScanTimestamp");
                 }
             }
         }
@@ -958,6 +978,7 @@ namespace ViewModels.Application.Overview.HealthReport
                     && scanControlModel.NextScanDate > now)
                     ? scanControlModel.NextScanDate - now
                     : TimeSpan.MinValue;
+                NextScanTimestamp = (TimeSpan.MinValue != NextScan) ? scanControlModel.NextScanDate : DateTime.MinValue;
             }
         }
     }
