@@ -36,9 +36,8 @@ namespace Views.Application.MyZENVIVIO
             {
                 // The view model is wrapped rather than assigned directly so the window can show
                 // before loading finishes; bindings resolve against the provider's result once it
-                // is ready (the provider's initial load is off, so it is refreshed here).
+                // is ready.
                 this.DataContext = DataContextHelper.CreateAsyncObjectDataProvider(value);
-                ((System.Windows.Data.ObjectDataProvider)this.DataContext).Refresh();
             }
         }
 

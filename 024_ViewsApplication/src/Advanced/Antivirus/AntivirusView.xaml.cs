@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Data;
 using Unity;
 using ViewModels.Interfaces.Application.Advanced.Antivirus;
 using ViewModels.Interfaces.Application.Advanced.Antivirus;
@@ -32,8 +31,6 @@ namespace Views.Application.Advanced.Antivirus
                 if (value != DataContext)
                 {
                     DataContext = DataContextHelper.CreateAsyncObjectDataProvider(value);
-                    // The provider's initial load is off: the page's bindings see the view model once it is refreshed.
-                    ((ObjectDataProvider)DataContext).Refresh();
                 }
             }
         }
