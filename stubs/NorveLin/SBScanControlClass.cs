@@ -5,6 +5,9 @@
 // that type in the configuration (007's ScanConfig); when it names none, NORVELIN_SCAN_PATH (a list split by the
 // path separator), else the temp folder for a quick scan and the user's profile for the others. The service's
 // data folder is never scanned. Results are written as 007's GARDAZOThreatEngineResults to <data>/ScanHistory.
+// Once a quick scan that found threats has been cleaned, the second layer follows: with the configuration's
+// AutoSecondLayerScan on, a full scan of the full scan's paths runs as FullAfterQuick; else RecommendDeepScan is
+// reported before Idle.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -30,6 +33,7 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
         private bool rebootRequired;
         private SBScanControl_ScanTypeEnum currentScanType = SBScanControl_ScanTypeEnum.SBScanControl_ScanTypeQuick;
         private uint currentScheduleId;
+        private bool secondLayerDue;
         private uint filesScanned, filesFound, tracesFound, currentSeconds, previousSeconds;
         private Stopwatch clock = new Stopwatch();
         private string lastResultsPath;
@@ -444,6 +448,7 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
             {
                 currentScanType = type;
                 currentScheduleId = scheduleId;
+                secondLayerDue = false;
             });
         }
 
@@ -559,6 +564,7 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
                 previousSeconds = currentSeconds;
                 lastResultsPath = resultsPath;
                 currentScheduleId = 0;
+                secondLayerDue = type == SBScanControl_ScanTypeEnum.SBScanControl_ScanTypeQuick && threats.Count > 0 && !aborted;
             }
             SetState(aborted ? SBScanControl_StateEnum.SBScanControl_StateAborted : SBScanControl_StateEnum.SBScanControl_StateScanResults);
             SetState(SBScanControl_StateEnum.SBScanControl_StateIdle);
@@ -691,6 +697,22 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
             if (ignoredAlways)
                 OnConfigChanged();
             SetState(SBScanControl_StateEnum.SBScanControl_StateCleaningComplete);
+            bool secondLayer;
+            lock (gate)
+            {
+                secondLayer = secondLayerDue && !abortRequested;
+                secondLayerDue = false;
+            }
+            var scanConfig = config.Read<ScanConfig>();
+            if (secondLayer && scanConfig.AutoSecondLayerScan)
+            {
+                lock (gate)
+                    currentScanType = SBScanControl_ScanTypeEnum.SBScanControl_ScanTypeFullAfterQuick;
+                RunScan(SBScanControl_ScanTypeEnum.SBScanControl_ScanTypeFullAfterQuick, 0, scanConfig, scanConfig.ScanSettings.FirstOrDefault(s => s.ScanType == (uint)SBScanControl_ScanTypeEnum.SBScanControl_ScanTypeFull));
+                return;
+            }
+            if (secondLayer)
+                SetState(SBScanControl_StateEnum.SBScanControl_StateRecommendDeepScan);
             SetState(SBScanControl_StateEnum.SBScanControl_StateIdle);
         }
 

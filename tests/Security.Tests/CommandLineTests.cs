@@ -61,6 +61,37 @@ namespace Security.Tests
             Assert.False(parser.ShowActiveProtectionHistory);
         }
 
+        /// <summary>Job 1: the SYSTEMHISTORY word opens the update history, through the view handlers the start creates.</summary>
+        [Fact]
+        public void SystemHistoryWordShowsTheUpdateHistory()
+        {
+            // A domain of its own: the view handlers join commands that open windows, which cannot open here.
+            var domain = System.AppDomain.CreateDomain("Views", null, new System.AppDomainSetup { ApplicationBase = System.AppDomain.CurrentDomain.BaseDirectory });
+            try
+            {
+                var views = (ViewHandlers)domain.CreateInstanceAndUnwrap(typeof(ViewHandlers).Assembly.FullName, typeof(ViewHandlers).FullName);
+                Assert.Equal(1, views.UpdateHistoryShownBy("SYSTEMHISTORY"));
+            }
+            finally
+            {
+                System.AppDomain.Unload(domain);
+            }
+        }
+
+        public sealed class ViewHandlers : System.MarshalByRefObject
+        {
+            public int UpdateHistoryShownBy(string word)
+            {
+                Views.CommandHandlers.ApplicationCommandHandlers.GetInstance();
+                var shown = 0;
+                Commands.ViewCommands.UpdateHistory.ExecuteHandler += o => shown++;
+                var arguments = new CommandLineArgumentParser();
+                arguments.Parse(new[] { word });
+                StartupCommands.Execute(arguments);
+                return shown;
+            }
+        }
+
         [Fact]
         public void NullArgumentsAreRefused()
         {

@@ -16,6 +16,7 @@ using Events.Scan;
 using Events.Service;
 using Infrastructure;
 using Microsoft.Practices.Prism.Events;
+using Models.Application.Advanced.Antivirus;
 using Models.Application.Advanced.Antivirus.Quarantine;
 using Models.Application.Advanced.Privacy.HistoryCleaner;
 using Models.Application.Advanced.Updates.UpdateHistory;
@@ -200,6 +201,53 @@ namespace Security.Tests
 
             results.Clean.Execute(null);
             ModelHost.WaitFor(() => !File.Exists(infected), "the cleaner to take the infected file");
+        }
+
+        /// <summary>
+        /// Job 3: a cleaned quick scan that found threats leads to the second layer, recommended on the card (the
+        /// second scan dialog's Yes can then run) with the switch off, run as FullAfterQuick with it on.
+        /// </summary>
+        [Fact]
+        public void ACleanedQuickScanWithThreatsRecommendsTheSecondLayerOrRunsIt()
+        {
+            var folder = host.NewFolder("second-layer");
+            var card = ViewModelJoin.BuildUpOnScanEvents(host, ScanViewModel.Instance);
+            var results = ViewModelJoin.BuildUp(host, ScanResultsViewModel.Instance);
+            bool recommended = false, scanning = false;
+            PropertyChangedEventHandler onCard = (o, e) => { recommended |= card.IsDeepScanRecommended; scanning |= card.IsScanning; };
+            var scanPath = Environment.GetEnvironmentVariable("NORVELIN_SCAN_PATH");
+            Action quickScanCleaned = () =>
+            {
+                File.WriteAllText(Path.Combine(folder, "eicar.com"), ServiceJoin.Eicar);
+                ModelHost.WaitFor(() => ControllerCommands.ScanCommands.Start.CanExecute(null), "the scanner to be free");
+                var before = ScanGuid();
+                ControllerCommands.ScanCommands.Start.Execute("Quick");
+                ModelHost.WaitFor(() => ScanGuid() != before && results.CanClean && !card.IsScanning, "the quick scan's threat");
+                scanning = false;
+                results.Clean.Execute(null);
+            };
+            card.PropertyChanged += onCard;
+            Environment.SetEnvironmentVariable("NORVELIN_SCAN_PATH", folder);
+            try
+            {
+                AntivirusModel.Instance.AutoSecondLayerScan = false;
+                quickScanCleaned();
+                ModelHost.WaitFor(() => recommended && card.State == State.Idle, "the deep scan recommended");
+                ModelHost.WaitFor(() => ControllerCommands.ApplicationCommands.ScanForProblems.CanExecute("Full"), "the dialog's Yes");
+
+                AntivirusModel.Instance.AutoSecondLayerScan = true;
+                ServiceJoin.ScanConfigurationEchoed();
+                recommended = false;
+                quickScanCleaned();
+                ModelHost.WaitFor(() => scanning && ScanControlModel.Instance.CurrentScanType.Type == ScanType.FullAfterQuick && card.State == State.Idle, "the full scan after the quick one");
+                Assert.False(recommended);
+            }
+            finally
+            {
+                card.PropertyChanged -= onCard;
+                Environment.SetEnvironmentVariable("NORVELIN_SCAN_PATH", scanPath);
+                AntivirusModel.Instance.AutoSecondLayerScan = false;
+            }
         }
 
         private static string ScanGuid()

@@ -101,6 +101,7 @@ namespace Views.CommandHandlers
             ApplicationCommands.ShowScanHistory.ExecuteHandler += o => Commands.ViewCommands.AntivirusHistory.Execute(o);
             ApplicationCommands.ShowActiveProtectionHistory.ExecuteHandler += o => Commands.ViewCommands.AntivirusHistory.Execute(o);
             ApplicationCommands.ShowEmailHistory.ExecuteHandler += o => Commands.ViewCommands.EmailHistory.Execute(o);
+            ApplicationCommands.ShowSystemHistory.ExecuteHandler += o => Commands.ViewCommands.UpdateHistory.Execute(o);
             ApplicationCommands.ManageAllowed.ExecuteHandler += o => Commands.ViewCommands.ManageAllowedItems.Execute(o);
             ApplicationCommands.ManageBlocked.ExecuteHandler += o => Commands.ViewCommands.ManageWebsites.Execute(o);
             ApplicationCommands.ShowPurchaseSubscription.ExecuteHandler += o => Commands.ViewCommands.Upgrade.Execute(o);
