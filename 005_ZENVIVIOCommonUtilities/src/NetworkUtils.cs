@@ -30,7 +30,7 @@ namespace ZENVIVIO.Common.Utilities
 
                 if (ipvRegx.IsMatch(mask))
                 {
-                    isValid = true;
+                    isValid = AreMaskBitsContiguous(mask);
                 }
                 // if a string was not passed, it may have been passed
                 // as an integer so check for that
@@ -42,6 +42,17 @@ namespace ZENVIVIO.Common.Utilities
                 }
             }
             return isValid;
+        }
+
+        private static bool AreMaskBitsContiguous(string mask)
+        {
+            uint value = 0;
+            foreach (string octet in mask.Split('.'))
+            {
+                value = (value << 8) | uint.Parse(octet);
+            }
+            uint inverted = ~value;
+            return (inverted & (inverted + 1)) == 0;
         }
 
         // overload so ipv6 can also be checked without breaking anything
