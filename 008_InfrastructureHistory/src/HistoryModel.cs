@@ -83,9 +83,9 @@ namespace Infrastructure.History
                     if (historyRecords == null)
                     {
                         historyRecords = new List<K>();
+                        _isInitialized = true;
                         new Thread(() =>
                                        {
-                                           _isInitialized = true;
                                            PopulateHistory();
                                        }).Start();
                     }
@@ -109,7 +109,7 @@ namespace Infrastructure.History
         {
             lock (_locker)
             {
-                var collection = filter == null ? historyRecords : historyRecords.Where(filter);
+                var collection = filter == null ? HistoryRecords : HistoryRecords.Where(filter);
                 foreach (var r in collection)
                 {
                     destination.Add(converter(r));
@@ -131,8 +131,8 @@ namespace Infrastructure.History
         }
 
         /// <summary>
-        /// Before initialization the record is ignored. With lockCollection false, the add takes no
-        /// lock and raises no event, for callers that already hold _locker or are loading.
+        /// Before initialization the record is ignored. With lockCollection false, the add raises
+        /// no event, for callers that already hold _locker or are loading.
         /// </summary>
         protected void AddRecord(K record, bool lockCollection = true)
         {
@@ -148,7 +148,12 @@ namespace Infrastructure.History
                                                                                     record));
                 }
                 else
-                    historyRecords.Add(record);
+                {
+                    lock (_locker)
+                    {
+                        historyRecords.Add(record);
+                    }
+                }
             }
         }
 
