@@ -209,8 +209,8 @@ namespace Models.Application.Advanced.Antivirus
             {
                 return hasHistoryItems;
             }
-            // Nothing in this class assigns this property. HasHistoryItems keeps its default of
-            // false unless code outside this file sets it.
+            // Set only through GetQuarantineData, which assigns the field directly from the
+            // history record count.
             private set
             {
                 if (value != hasHistoryItems)
@@ -594,6 +594,7 @@ namespace Models.Application.Advanced.Antivirus
         {
             // The count of history records becomes NumberOfThreatsInQuarantine.
             numberOfThreatsInQuarantine = quarantineModel.HistoryRecordCount;
+            hasHistoryItems = numberOfThreatsInQuarantine > 0;
 
             OnDataChanged();
         }
