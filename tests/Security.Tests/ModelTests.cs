@@ -535,8 +535,12 @@ namespace Security.Tests
             File.WriteAllText(Path.Combine(folder, "trace-1.tmp"), "x");
             File.WriteAllText(Path.Combine(folder, "trace-2.tmp"), "x");
             File.WriteAllText(Path.Combine(folder, "keep.txt"), "x");
+            File.WriteAllText(Path.Combine(folder, "keep-trace.tmp"), "x");
+            var cache = Directory.CreateDirectory(Path.Combine(folder, "profile", "cache")).FullName;
+            File.WriteAllText(Path.Combine(cache, "trace-3.tmp"), "x");
+            var eachProfile = Path.Combine(folder, "{SubFolders}", "cache") + Path.DirectorySeparatorChar;
             var cleaners = new Cleaners();
-            cleaners.Cleaner.Add(new CleanersCleaner { Id = 1, Name = "TestTraces", Category = "Files", Files = { new CleanerFile { Path = folder, File1 = "trace{FileNames}.tmp" } } });
+            cleaners.Cleaner.Add(new CleanersCleaner { Id = 1, Name = "TestTraces", Category = "Files", Files = { new CleanerFile { Path = folder, File1 = "trace{FileNames}.tmp" }, new CleanerFile { Path = eachProfile, File1 = "trace{FileNames}.tmp" } } });
             cleaners.Cleaner.Add(new CleanersCleaner { Id = 2, Name = "NotInstalled", Category = "Files", Files = { new CleanerFile { Path = Path.Combine(folder, "missing") } } });
             var definitions = Path.Combine(host.Install, "Definitions");
             Directory.CreateDirectory(definitions);
@@ -555,7 +559,8 @@ namespace Security.Tests
             model.Clean(new uint[] { 1 });
 
             Assert.Equal(1, finished);
-            Assert.Equal(new[] { "keep.txt" }, Directory.GetFiles(folder).Select(Path.GetFileName));
+            Assert.Equal(new[] { "keep-trace.tmp", "keep.txt" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+            Assert.Empty(Directory.GetFiles(cache));
         }
     }
 

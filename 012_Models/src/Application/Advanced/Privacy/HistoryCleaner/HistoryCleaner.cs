@@ -240,7 +240,7 @@ namespace Models.Application.Advanced.Privacy.HistoryCleaner
                             string[] dirs = Directory.GetDirectories(rootpath);
                             foreach (string dir in dirs)
                             {
-                                if (TestFile(dir, name))
+                                if (TestFile(dir + Path.DirectorySeparatorChar + path.Substring(start + 12).TrimStart(Path.DirectorySeparatorChar), name))
                                 {
                                     return true;
                                 }
@@ -290,13 +290,13 @@ namespace Models.Application.Advanced.Privacy.HistoryCleaner
                             string[] files = Directory.GetFiles(path);
                             foreach (string file in files)
                             {
-                                string filename = file.ToLower();
+                                string filename = Path.GetFileName(file).ToLower();
 
                                 // Check prefix is with limits of string
-                                if (string.IsNullOrEmpty(prefix) || filename.Contains(prefix))
+                                if (string.IsNullOrEmpty(prefix) || filename.StartsWith(prefix))
                                 {
                                     // Check suffix is within limits of string
-                                    if (string.IsNullOrEmpty(suffix) || filename.Contains(suffix))
+                                    if (string.IsNullOrEmpty(suffix) || filename.EndsWith(suffix))
                                     {
                                         return true;
                                     }
@@ -642,7 +642,7 @@ namespace Models.Application.Advanced.Privacy.HistoryCleaner
                             string[] dirs = Directory.GetDirectories(rootpath);
                             foreach (string dir in dirs)
                             {
-                                CleanFile(dir, name);
+                                CleanFile(dir + Path.DirectorySeparatorChar + path.Substring(start + 12).TrimStart(Path.DirectorySeparatorChar), name);
                             }
                         }
                         catch
@@ -676,13 +676,13 @@ namespace Models.Application.Advanced.Privacy.HistoryCleaner
                             string[] files = Directory.GetFiles(path);
                             foreach (string file in files)
                             {
-                                string filename = file.ToLower();
+                                string filename = Path.GetFileName(file).ToLower();
 
                                 // Check prefix is with limits of string
-                                if (string.IsNullOrEmpty(prefix) || filename.Contains(prefix))
+                                if (string.IsNullOrEmpty(prefix) || filename.StartsWith(prefix))
                                 {
                                     // Check suffix is within limits of string
-                                    if (string.IsNullOrEmpty(suffix) || filename.Contains(suffix))
+                                    if (string.IsNullOrEmpty(suffix) || filename.EndsWith(suffix))
                                     {
                                         // File exists
                                         if (System.IO.File.Exists(file))
