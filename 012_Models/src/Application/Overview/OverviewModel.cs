@@ -134,9 +134,8 @@ namespace Models.Application.Overview
 			bool test6 = healthReportCheckList.IsThreatDefinitionsUpdateEnabled
 			             && !healthReportCheckList.IsThreatDefinitionsUpdateInError
 			             && healthReportCheckList.IsThreatDefinitionsUpToDate;
-			// Gated on firewall presence, not web filter presence. If a firewall exists while the
-			// web filter flag is null, .Value throws.
-			bool test7 = healthReportCheckList.IsFirewallEnabled.HasValue ? healthReportCheckList.IsWebFilterEnabled.Value : true;
+			// Gated on web filter presence; a null web filter flag counts as OK.
+			bool test7 = healthReportCheckList.IsWebFilterEnabled.HasValue ? healthReportCheckList.IsWebFilterEnabled.Value : true;
 
 			return test1
 				&& test3
