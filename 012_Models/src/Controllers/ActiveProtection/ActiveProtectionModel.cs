@@ -74,7 +74,7 @@ namespace Models.Controllers.ActiveProtection
             {
                 // Saving and raising the change notification happen only when the value actually
                 // differs.
-                if (value != configuration.Enabled)
+                if (configuration != null && value != configuration.Enabled)
                 {
                     // We are currently snoozed so lets eliminate that state because they
                     // have now seen this workflow.
@@ -145,6 +145,8 @@ namespace Models.Controllers.ActiveProtection
             }
             set
             {
+                if (configuration == null) return;
+
                 // Creates the container on the first set so the list has a parent element.
                 if (configuration.UserExtensions == null)
                 {
