@@ -391,7 +391,7 @@ namespace Models.Controllers.Firewall
             // This query is lazy and reads IdsRules, which is parsed from the firewall's rule XML
             // on first use and then cached. It is evaluated again for each disabled entry during
             // RemoveAll.
-            var priorityIDSRules = from r in IdsRules where r.RuleLevelEnum == (uint)level select r;
+            var priorityIDSRules = from r in (IdsRules ?? new List<ZENVIVIO.Consumer.Schemas.FWIDSRules.FWIDSRule>()) where r.RuleLevelEnum == (uint)level select r;
             if (disableRules)
             {
                 foreach (var rule in priorityIDSRules)
@@ -564,9 +564,11 @@ namespace Models.Controllers.Firewall
                 {
                     // A new rule gets one more than the highest existing AppRuleId, with 0 used as
                     // the maximum when the list is empty. For example, ids 3, 7 and 5 give 8, and
-                    // an empty list gives 1. This does not use or advance NextRuleId, unlike
-                    // AddApplicationException.
+                    // an empty list gives 1. This does not take its id from NextRuleId, unlike
+                    // AddApplicationException, but moves NextRuleId past the id it assigns.
                     rule.AppRuleId = configuration.Rules.AppRules.AppRule.Select(a => a.AppRuleId).DefaultIfEmpty().Max() + 1;
+                    if (configuration.Rules.NextRuleId <= rule.AppRuleId)
+                        configuration.Rules.NextRuleId = rule.AppRuleId + 1;
                     configuration.Rules.AppRules.AppRule.Add(rule);
                     isDirty = true;
                 }
