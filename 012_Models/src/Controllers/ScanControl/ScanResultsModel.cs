@@ -185,12 +185,23 @@ namespace Models.Controllers.ScanControl
             // With no results file, the previous results stay in place and no change is raised.
             if (File.Exists(path))
             {
-                var doc = new XmlDocument();
-                // External resources referenced by the document are not resolved while loading.
-                doc.XmlResolver = null;
-                doc.Load(path);
+                DM.GARDAZOThreatEngineResults loaded;
+                try
+                {
+                    var doc = new XmlDocument();
+                    // External resources referenced by the document are not resolved while loading.
+                    doc.XmlResolver = null;
+                    doc.Load(path);
 
-                scanResults = XmlUtils.Deserialize<DM.GARDAZOThreatEngineResults>(doc.OuterXml);
+                    loaded = XmlUtils.Deserialize<DM.GARDAZOThreatEngineResults>(doc.OuterXml);
+                }
+                catch (Exception)
+                {
+                    // The file could not be read or parsed; the previous results stay in place.
+                    return;
+                }
+
+                scanResults = loaded;
                 OnScanResultsChanged();
             }
         }
