@@ -77,9 +77,10 @@ namespace Models.Controllers.ThreatDefinition
             {
                 if ((configuration != null) && (value != configuration.Enabled))
                 {
-                    // Enabled is never set here directly. The UpdateInterval setter derives it
-                    // from the interval, so enabling sets 130 and disabling sets 0.
-                    UpdateInterval = (uint)(value ? 130 : 0);
+                    // The interval and the enabled flag are set together, so enabling sets 130
+                    // and disabling sets 0.
+                    configuration.UpdateInterval = (uint)(value ? 130 : 0);
+                    configuration.Enabled = value;
                     SaveConfiguration();
                     OnConfigurationChanged();
                 }
