@@ -97,7 +97,7 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                if (this.connected == null || this.connected.GetInvocationList().Contains(value.Target))
+                if (this.connected == null || !this.connected.GetInvocationList().Contains(value))
                 {
                     this.connected += value;
                 }
@@ -116,7 +116,7 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                if (this.configurationChanged == null || this.configurationChanged.GetInvocationList().Contains(value.Target))
+                if (this.configurationChanged == null || !this.configurationChanged.GetInvocationList().Contains(value))
                 {
                     this.configurationChanged += value;
                 }
@@ -135,7 +135,7 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                if (this.filterStatisticsChanged == null || this.filterStatisticsChanged.GetInvocationList().Contains(value.Target))
+                if (this.filterStatisticsChanged == null || !this.filterStatisticsChanged.GetInvocationList().Contains(value))
                 {
                     this.filterStatisticsChanged += value;
                 }
@@ -154,7 +154,7 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                if (this.idsStatisticsChanged == null || this.idsStatisticsChanged.GetInvocationList().Contains(value.Target))
+                if (this.idsStatisticsChanged == null || !this.idsStatisticsChanged.GetInvocationList().Contains(value))
                 {
                     this.idsStatisticsChanged += value;
                 }
@@ -173,7 +173,7 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                if (this.networkStatisticsChanged == null || this.networkStatisticsChanged.GetInvocationList().Contains(value.Target))
+                if (this.networkStatisticsChanged == null || !this.networkStatisticsChanged.GetInvocationList().Contains(value))
                 {
                     this.networkStatisticsChanged += value;
                 }
@@ -192,7 +192,7 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                if (this.publishing == null || this.publishing.GetInvocationList().Contains(value.Target))
+                if (this.publishing == null || !this.publishing.GetInvocationList().Contains(value))
                 {
                     this.publishing += value;
                 }
@@ -211,7 +211,7 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                if (this.reporting == null || this.reporting.GetInvocationList().Contains(value.Target))
+                if (this.reporting == null || !this.reporting.GetInvocationList().Contains(value))
                 {
                     this.reporting += value;
                 }
@@ -227,7 +227,7 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                if (this.statusChanged == null || this.statusChanged.GetInvocationList().Contains(value.Target))
+                if (this.statusChanged == null || !this.statusChanged.GetInvocationList().Contains(value))
                 {
                     this.statusChanged += value;
                 }
