@@ -82,7 +82,7 @@ namespace Services.Controllers.Firewall.Hips
         {
             add
             {
-                if (this.configurationChanged == null || this.configurationChanged.GetInvocationList().Contains(value.Target))
+                if (this.configurationChanged == null || !this.configurationChanged.GetInvocationList().Contains(value))
                 {
                     this.configurationChanged += value;
                 }
@@ -101,7 +101,7 @@ namespace Services.Controllers.Firewall.Hips
         {
             add
             {
-                if (this.publishing == null || this.publishing.GetInvocationList().Contains(value.Target))
+                if (this.publishing == null || !this.publishing.GetInvocationList().Contains(value))
                 {
                     this.publishing += value;
                 }
@@ -120,7 +120,7 @@ namespace Services.Controllers.Firewall.Hips
         {
             add
             {
-                if (this.reporting == null || this.reporting.GetInvocationList().Contains(value.Target))
+                if (this.reporting == null || !this.reporting.GetInvocationList().Contains(value))
                 {
                     this.reporting += value;
                 }
@@ -139,7 +139,7 @@ namespace Services.Controllers.Firewall.Hips
         {
             add
             {
-                if (this.stateChanged == null || this.stateChanged.GetInvocationList().Contains(value.Target))
+                if (this.stateChanged == null || !this.stateChanged.GetInvocationList().Contains(value))
                 {
                     this.stateChanged += value;
                 }
@@ -158,7 +158,7 @@ namespace Services.Controllers.Firewall.Hips
         {
             add
             {
-                if (this.statisticsChanged == null || this.statisticsChanged.GetInvocationList().Contains(value.Target))
+                if (this.statisticsChanged == null || !this.statisticsChanged.GetInvocationList().Contains(value))
                 {
                     this.statisticsChanged += value;
                 }
