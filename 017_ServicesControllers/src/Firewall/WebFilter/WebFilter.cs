@@ -93,11 +93,10 @@ namespace Services.Controllers.Firewall.WebFilter
         {
             add
             {
-                if (configurationChanged == null || configurationChanged.GetInvocationList().Contains(value.Target))
+                if (configurationChanged == null || !configurationChanged.GetInvocationList().Contains(value))
                 {
                     configurationChanged += value;
                 }
-                configurationChanged += value;
             }
             remove
             {
@@ -109,7 +108,7 @@ namespace Services.Controllers.Firewall.WebFilter
         {
             add
             {
-                if (publishing == null || publishing.GetInvocationList().Contains(value.Target))
+                if (publishing == null || !publishing.GetInvocationList().Contains(value))
                 {
                     publishing += value;
                 }
@@ -124,7 +123,7 @@ namespace Services.Controllers.Firewall.WebFilter
         {
             add
             {
-                if (reporting == null || reporting.GetInvocationList().Contains(value.Target))
+                if (reporting == null || !reporting.GetInvocationList().Contains(value))
                 {
                     reporting += value;
                 }
@@ -139,7 +138,7 @@ namespace Services.Controllers.Firewall.WebFilter
         {
             add
             {
-                if (stateChanged == null || stateChanged.GetInvocationList().Contains(value.Target))
+                if (stateChanged == null || !stateChanged.GetInvocationList().Contains(value))
                 {
                     stateChanged += value;
                 }
@@ -154,7 +153,7 @@ namespace Services.Controllers.Firewall.WebFilter
         {
             add
             {
-                if (statisticsChanged == null || statisticsChanged.GetInvocationList().Contains(value.Target))
+                if (statisticsChanged == null || !statisticsChanged.GetInvocationList().Contains(value))
                 {
                     statisticsChanged += value;
                 }
