@@ -75,7 +75,7 @@ namespace Security.Tests
         {
             int raised = 0, directly = 0;
             ServiceJoin.Aggregator.GetEvent<Events.Scan.ConfigurationChangedEvent>().Subscribe(o => raised++);
-            // The aggregator is the controller's one subscriber: a second handler is not added.
+            // A second handler is added beside the aggregator's and hears the same echo.
             ScanControl.Instance.ConfigurationChanged += (s, e) => directly++;
             var configuration = ScanControl.Instance.Configuration;
             Assert.Contains("ScanConfig", configuration);
@@ -85,9 +85,9 @@ namespace Security.Tests
 
             ScanControl.Instance.AllowToRaiseConfigurationChangedEvent = true;
             ScanControl.Instance.Configuration = configuration.Replace("</ScanConfig>", "<!-- two --></ScanConfig>");
-            Assert.True(ServiceJoin.WaitFor(() => raised > 0));
+            Assert.True(ServiceJoin.WaitFor(() => raised > 0 && directly > 0));
             Assert.Equal(1, raised);
-            Assert.Equal(0, directly);
+            Assert.Equal(1, directly);
         }
 
         [Fact]

@@ -127,9 +127,9 @@ namespace Services.Controllers.ScanControl
         {
             add
             {
-                // A handler is added only when the list is empty or when the guard's Contains test
-                // matches. Removal always goes through.
-                if (configurationChanged == null || configurationChanged.GetInvocationList().Contains(value.Target))
+                // A handler is added only when the list is empty or does not already contain it.
+                // Removal always goes through.
+                if (configurationChanged == null || !configurationChanged.GetInvocationList().Contains(value))
                 {
                     configurationChanged += value;
                 }
@@ -149,7 +149,7 @@ namespace Services.Controllers.ScanControl
         {
             add
             {
-                if (cleanerProgressChanged == null || cleanerProgressChanged.GetInvocationList().Contains(value.Target))
+                if (cleanerProgressChanged == null || !cleanerProgressChanged.GetInvocationList().Contains(value))
                 {
                     cleanerProgressChanged += value;
                 }
@@ -312,8 +312,8 @@ namespace Services.Controllers.ScanControl
         {
             get
             {
-                // This value is refreshed only when State performs its first COM read. Later state
-                // callbacks do not change it.
+                // This value is refreshed when State performs its first COM read and by every
+                // state callback.
                 return isRebootRequired;
             }
         }
@@ -341,7 +341,7 @@ namespace Services.Controllers.ScanControl
             add
             {
                 if (scanProgressChanged == null ||
-                    scanProgressChanged.GetInvocationList().Contains(value.Target))
+                    !scanProgressChanged.GetInvocationList().Contains(value))
                 {
                     scanProgressChanged += value;
                 }
@@ -359,7 +359,7 @@ namespace Services.Controllers.ScanControl
         {
             add
             {
-                if (scanProgressStateChanged == null || scanProgressStateChanged.GetInvocationList().Contains(value.Target))
+                if (scanProgressStateChanged == null || !scanProgressStateChanged.GetInvocationList().Contains(value))
                 {
                     scanProgressStateChanged += value;
                 }
@@ -722,6 +722,8 @@ namespace Services.Controllers.ScanControl
             global::Zenvivio.ObjectModel.Interop.NorveLin.SBScanControl_StateEnum scannerState,
             sbyte rebootRequired)
         {
+            isRebootRequired = 0 == rebootRequired ? false : true;
+
             // Callbacks that repeat the cached state are dropped, so subscribers see only
             // transitions.
             if (State != scannerState)
