@@ -265,9 +265,9 @@ namespace Services.Controllers.Service
         {
             add
             {
-                // A handler is added only when the list is empty or when the Contains guard
-                // matches. The same pattern is used for every event below.
-                if (serviceConfigChanged == null || serviceConfigChanged.GetInvocationList().Contains(value.Target))
+                // A handler is added only when the list is empty or does not already contain
+                // it. The same pattern is used for every event below.
+                if (serviceConfigChanged == null || !serviceConfigChanged.GetInvocationList().Contains(value))
                 {
                     serviceConfigChanged += value;
                 }
@@ -289,7 +289,7 @@ namespace Services.Controllers.Service
         {
             add
             {
-                if (privateConfigChanged == null || privateConfigChanged.GetInvocationList().Contains(value.Target))
+                if (privateConfigChanged == null || !privateConfigChanged.GetInvocationList().Contains(value))
                 {
                     privateConfigChanged += value;
                 }
@@ -307,7 +307,7 @@ namespace Services.Controllers.Service
         {
             add
             {
-                if (sentMessageToClients == null || sentMessageToClients.GetInvocationList().Contains(value.Target))
+                if (sentMessageToClients == null || !sentMessageToClients.GetInvocationList().Contains(value))
                 {
                     sentMessageToClients += value;
                 }
@@ -325,7 +325,7 @@ namespace Services.Controllers.Service
         {
             add
             {
-                if (serviceStateChanged == null || serviceStateChanged.GetInvocationList().Contains(value.Target))
+                if (serviceStateChanged == null || !serviceStateChanged.GetInvocationList().Contains(value))
                 {
                     serviceStateChanged += value;
                 }
@@ -343,7 +343,7 @@ namespace Services.Controllers.Service
         {
             add
             {
-                if (socialWatchHistoryChanged == null || socialWatchHistoryChanged.GetInvocationList().Contains(value.Target))
+                if (socialWatchHistoryChanged == null || !socialWatchHistoryChanged.GetInvocationList().Contains(value))
                 {
                     socialWatchHistoryChanged += value;
                 }
@@ -361,7 +361,7 @@ namespace Services.Controllers.Service
         {
             add
             {
-                if (systemErrorStateChanged == null || systemErrorStateChanged.GetInvocationList().Contains(value.Target))
+                if (systemErrorStateChanged == null || !systemErrorStateChanged.GetInvocationList().Contains(value))
                 {
                     systemErrorStateChanged += value;
                 }
@@ -379,7 +379,7 @@ namespace Services.Controllers.Service
         {
             add
             {
-                if (systemEvent == null || systemEvent.GetInvocationList().Contains(value.Target))
+                if (systemEvent == null || !systemEvent.GetInvocationList().Contains(value))
                 {
                     systemEvent += value;
                 }
