@@ -103,7 +103,7 @@ namespace Services.Controllers.SoftwareUpdate
         {
             add
             {
-                if (configurationChanged == null || configurationChanged.GetInvocationList().Contains(value.Target))
+                if (configurationChanged == null || !configurationChanged.GetInvocationList().Contains(value))
                 {
                     configurationChanged += value;
                 }
@@ -144,7 +144,7 @@ namespace Services.Controllers.SoftwareUpdate
         {
             add
             {
-                if (preUpdate == null || preUpdate.GetInvocationList().Contains(value.Target))
+                if (preUpdate == null || !preUpdate.GetInvocationList().Contains(value))
                 {
                     preUpdate += value;
                 }
@@ -159,7 +159,7 @@ namespace Services.Controllers.SoftwareUpdate
         {
             add
             {
-                if (update == null || update.GetInvocationList().Contains(value.Target))
+                if (update == null || !update.GetInvocationList().Contains(value))
                 {
                     update += value;
                 }
