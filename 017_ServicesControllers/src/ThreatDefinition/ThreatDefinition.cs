@@ -96,7 +96,7 @@ namespace Services.Controllers.ThreatDefinition
         {
             add
             {
-                if (configurationChanged == null || configurationChanged.GetInvocationList().Contains(value.Target))
+                if (configurationChanged == null || !configurationChanged.GetInvocationList().Contains(value))
                 {
                     configurationChanged += value;
                 }
@@ -111,7 +111,7 @@ namespace Services.Controllers.ThreatDefinition
         {
             add
             {
-                if (merge == null || merge.GetInvocationList().Contains(value.Target))
+                if (merge == null || !merge.GetInvocationList().Contains(value))
                 {
                     merge += value;
                 }
@@ -126,7 +126,7 @@ namespace Services.Controllers.ThreatDefinition
         {
             add
             {
-                if (preUpdate == null || preUpdate.GetInvocationList().Contains(value.Target))
+                if (preUpdate == null || !preUpdate.GetInvocationList().Contains(value))
                 {
                     preUpdate += value;
                 }
