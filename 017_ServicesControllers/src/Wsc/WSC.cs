@@ -59,7 +59,7 @@ namespace Services.Controllers.Wsc
         {
             add
             {
-                if (configurationChanged == null || configurationChanged.GetInvocationList().Contains(value.Target))
+                if (configurationChanged == null || !configurationChanged.GetInvocationList().Contains(value))
                 {
                     configurationChanged += value;
                 }
