@@ -963,6 +963,11 @@ namespace SocialWatch.Scanner.Providers.Facebook
 			{
 				postsFound++;
 				badPosts.Add(obj);
+
+				if (allowRemidiate)
+				{
+					Remediate(obj.Id);
+				}
 			}
 
 			return postsFound;
