@@ -2,6 +2,7 @@
 
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using Commanding;
 using Models.Interfaces.Controllers;
@@ -90,12 +91,12 @@ namespace ViewModels.Application.Advanced.Antivirus.AlwaysAllowed
 		private void ExecutePerformActionsCommand(object parameter)
 		{
 			// Writes back only the rows still marked KeepAllowed, which removes every unticked
-			// threat from the ignored list. DateAdded goes back as text through ToString in the
-			// current culture.
+			// threat from the ignored list. DateAdded goes back as culture-independent round-trip
+			// text.
 			scanControlModel.IgnoredThreats = _items.Where(r => r.KeepAllowed == true)
 				.Select(s => new ScanConfigIgnoredThreatsIgnoredThreat
 				{
-					DateTimeAdded = s.DateAdded.ToString(),
+					DateTimeAdded = s.DateAdded.ToString("o", CultureInfo.InvariantCulture),
 					Id = s.Id,
 					Source = s.Source,
 					ThreatName = s.Name,
