@@ -642,12 +642,13 @@ namespace ViewModels.Application.Advanced.Antivirus
             get { return this.numberOfThreatsInQuarantine; }
             private set
             {
-                // Raises no PropertyChanged, and the delete command's CanExecute is not
-                // re-evaluated here, so bindings to the count update only when they are refreshed
-                // some other way.
+                // Raises PropertyChanged and asks for the delete command's CanExecute to be
+                // re-evaluated.
                 if (value != this.numberOfThreatsInQuarantine)
                 {
                     this.numberOfThreatsInQuarantine = value;
+                    OnPropertyChanged("NumberOfThreatsInQuarantine");
+                    CommandUtils.UpdateCanExecute();
                 }
             }
         }
@@ -875,7 +876,7 @@ namespace ViewModels.Application.Advanced.Antivirus
         #region Fields
 
         /// <summary>
-        /// Starts at High and is never loaded from the model in GetAntivirusModelData.
+        /// Starts at High until it is loaded from the model in GetAntivirusModelData.
         /// </summary>
         private AvcAggressivenessLevel avcAggressivenessLevel = AvcAggressivenessLevel.MostSecure;
         private bool autoSecondLayerScan;
