@@ -222,6 +222,7 @@ namespace ViewModels.Application.Advanced.Antivirus.Quarantine
             bool unquarantineItemIsEmail = Items.Cast<RiskViewModel>()
                                                 .Any(qi => (qi.AdviseType != RecommendedAction.Quarantine
                                                         && qi.AdviseType != RecommendedAction.Quarantine)
+                                                        && null != qi.Traces
                                                         && qi.Traces.Any(t => t.isTransient || 
                                                                             (!FolderToUnquarantineExists(t.dispValue))));
 
@@ -252,7 +253,7 @@ namespace ViewModels.Application.Advanced.Antivirus.Quarantine
                         // Unlike the test above, this one also covers rows whose action is
                         // Quarantine. Such a row gets a folder only when another row opened the
                         // dialog, and an empty one otherwise.
-                        var path = qi.Traces.Any(t => t.isTransient ||
+                        var path = null != qi.Traces && qi.Traces.Any(t => t.isTransient ||
                                                     !FolderToUnquarantineExists(t.dispValue))
                                                     ? unquarantineFolder
                                                     : string.Empty;
