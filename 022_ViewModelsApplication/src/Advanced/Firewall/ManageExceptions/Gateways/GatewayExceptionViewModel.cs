@@ -104,7 +104,8 @@ namespace ViewModels.Application.Advanced.Firewall.ManageExceptions.Gateways
             // record.
             var item = FirewallModel.GatewayExceptions.Where(g => g.Address == Address.Address).FirstOrDefault();
             //it could be an existing address in which case we need to check if anything changed
-            return item != null && (item.Address != macAddress || item.Description != description || item.Name != name);
+            return item != null && (item.Address != macAddress || item.Description != description || item.Name != name)
+                && (item.Address == macAddress || (IsMACAddressValid(macAddress) && IsMACAddressUnique(macAddress)));
         }
 
         public string Description
