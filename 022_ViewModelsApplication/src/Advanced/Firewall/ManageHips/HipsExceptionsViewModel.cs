@@ -50,7 +50,7 @@ namespace ViewModels.Application.Advanced.Firewall.ManageHips
             {
                 // Duplicates are found by exact path string comparison, so the same file under a
                 // different case or path form is added again.
-                if ( !_hipsModel.Exceptions.Any( he => he.ProgramName == dlg.FileName ) )
+                if ( _hipsModel.Exceptions == null || !_hipsModel.Exceptions.Any( he => he.ProgramName == dlg.FileName ) )
                 {
                     _items.Add( new ProgramViewModel( dlg.FileName ) );
                     
