@@ -350,7 +350,8 @@ namespace ViewModels.Application.Advanced.Firewall.ManageIds
         {
             // The lists are rebuilt on the calling thread. Only the rebinding of view sources goes
             // through the UI dispatcher, and Invoke blocks until it has run.
-            ReadConfiguration();
+            lock( _syncRoot )
+                ReadConfiguration();
             System.Windows.Application.Current.Dispatcher.Invoke( new Action( () =>
             {
                 // A view source that was never asked for is skipped. Its getter will bind to the
