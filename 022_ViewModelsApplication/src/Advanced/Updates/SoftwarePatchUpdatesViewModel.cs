@@ -353,9 +353,8 @@ namespace ViewModels.Application.Advanced.Updates
         {
             if (0 < this.numberOfHiddenPatches)
             {
-                // Hidden rows carry Action Hide, set by MovePatch, so this count is normally zero
-                // unless a hidden row was set back to Install.
-                return 0 < this.hiddenPatches.Where(p => (int)DataModel.Settings.PatchManagement.Action.Install == p.Action).Count();
+                // Hidden rows carry Action Hide, set by MovePatch, so any hidden row can be restored.
+                return 0 < this.hiddenPatches.Count;
             }
 
             return false;
@@ -518,9 +517,14 @@ namespace ViewModels.Application.Advanced.Updates
         [Obfuscation(Exclude = false)]
         private void PopulatePatchLists()
         {
-            // The new hidden list replaces the bound one without a property change event. The view
-            // sees it only through a later ResetBindings or a property refresh.
-            this.hiddenPatches = new SortableBindingList<UpdateItem>();
+            if (null != this.availablePatches)
+            {
+                this.availablePatches.ListChanged -= AvailablePatchesListChanged;
+            }
+
+            // The new hidden list replaces the bound one and raises a property change event, so
+            // the view binds to it.
+            this.HiddenPatches = new SortableBindingList<UpdateItem>();
             this.hiddenPatches.ResetBindings();
             this.availablePatches = new SortableBindingList<UpdateItem>();
             this.availablePatches.ResetBindings();
@@ -534,7 +538,7 @@ namespace ViewModels.Application.Advanced.Updates
                 this.availablePatches.ListChanged -= AvailablePatchesListChanged;
             }
 
-            this.availablePatches = PopulatePatchList(update => 0 == update.Status);
+            this.AvailablePatches = PopulatePatchList(update => 0 == update.Status);
 
             // Iterates over a copy, because MovePatch removes items from availablePatches during
             // the loop.
@@ -556,7 +560,7 @@ namespace ViewModels.Application.Advanced.Updates
             // through AvailablePatchesListChanged.
             this.availablePatches.ListChanged += AvailablePatchesListChanged;
 
-            this.pendingPatches = PopulatePatchList(update => 3 == update.Status || 2 == update.Status);
+            this.PendingPatches = PopulatePatchList(update => 3 == update.Status || 2 == update.Status);
 
             this.UpdatePatchCounts();
         }
