@@ -275,10 +275,11 @@ namespace ViewModels.Application.Advanced.Updates
 		{
 			DefinitionVersion definitionVersion = threatDefinitionModel.Version;
 
-			// An empty release date gives MinValue; otherwise the parsed date is converted to
-			// local time. DefinitionsDate below keeps the parsed value unconverted, and falls to
-			// MinValue when parsing fails.
-			ReleaseDate = string.IsNullOrEmpty(definitionVersion.ReleaseDate) ? DateTime.MinValue : DateTime.Parse(definitionVersion.ReleaseDate).ToLocalTime(); 
+			// An empty or unparseable release date gives MinValue; otherwise the parsed date is
+			// converted to local time. DefinitionsDate below keeps the parsed value unconverted, and
+			// falls to MinValue when parsing fails.
+			DateTime parsedReleaseDate;
+			ReleaseDate = !DateTime.TryParse(definitionVersion.ReleaseDate, out parsedReleaseDate) ? DateTime.MinValue : parsedReleaseDate.ToLocalTime(); 
 			Age = DateTime.Now - threatDefinitionModel.LastUpdateDateTime;
 			Version = definitionVersion.Version;
 			var result = DateTime.MinValue;
