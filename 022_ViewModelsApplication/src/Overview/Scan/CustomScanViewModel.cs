@@ -370,7 +370,7 @@ namespace ViewModels.Application.Overview.Scan
 				{
 					using (FolderBrowserDialog fbd = new FolderBrowserDialog())
 					{
-						fbd.RootFolder = System.Environment.SpecialFolder.DesktopDirectory;
+						fbd.RootFolder = System.Environment.SpecialFolder.Desktop;
 						// When editing, the fallback folder browser starts at the path being
 						// edited.
 						fbd.SelectedPath = (parameterIndex == -1) ? System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory) : _paths[parameterIndex];
