@@ -31,7 +31,7 @@ namespace Views.Application.Advanced.Antivirus.Converters
 
             // Reached for a plain number of days, and for an enum value missing from map; any
             // other non-int type throws on this cast.
-            if (-1 == (int)data)
+            if (-1 == (int)data || !(value is DaysToKeepThreatsInQuarantine))
             {
                 int intValue = (int)value;
 
