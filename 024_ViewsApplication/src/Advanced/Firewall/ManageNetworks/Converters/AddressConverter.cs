@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
+using System.Windows;
 using System.Windows.Data;
 using Views.Properties;
 
@@ -22,7 +23,7 @@ namespace Views.Application.Advanced.Firewall.ManageNetworks.Converters
         {
             // Binding.DoNothing leaves the target unchanged when no values arrive.
             object result = Binding.DoNothing;
-            if (values != null)
+            if (values != null && Array.IndexOf(values, DependencyProperty.UnsetValue) < 0)
             {
                 // values[0] is the address and values[1] the mask or port; they go into the {0}
                 // and {1} slots of the chosen format.
