@@ -44,9 +44,13 @@ namespace Views.Application.Behaviors.DataGrid
         [Obfuscation(Exclude = false)]
         void WindowClosed(object sender, EventArgs e)
         {
-            // Items must be an IEditableCollectionView when the window closes, because the result
-            // of the cast is used without a null check.
+            // Items may be unset or not an IEditableCollectionView, in which case there is
+            // nothing to cancel.
             var items = Items as IEditableCollectionView;
+            if (items == null)
+            {
+                return;
+            }
             // A pending new item takes precedence. Only one of CancelNew or CancelEdit runs per
             // close.
             if (items.IsAddingNew)
