@@ -255,16 +255,27 @@ namespace Views.Application.Overview.Behaviors
 		catch (FileNotFoundException)
 		{
 		    MessageBox.Show("The device or directory is not ready.");
+		    RestorePlaceholder(item);
 		}
 		catch (ArgumentException)
 		{
 		    MessageBox.Show("The directory is currently not accessible.");
+		    RestorePlaceholder(item);
 		}
 		catch (UnauthorizedAccessException)
 		{
 		    MessageBox.Show("You don't currently have permission to access this folder.");
+		    RestorePlaceholder(item);
 		}
 	    }
+	}
+
+	// Puts the placeholder back so a later expansion lists the folder again.
+	void RestorePlaceholder(TreeViewItem item)
+	{
+	    item.Items.Clear();
+	    item.Items.Add(EllipsesString);
+	    item.IsExpanded = false;
 	}
 
         [Obfuscation(Exclude = false)]
@@ -321,7 +332,10 @@ namespace Views.Application.Overview.Behaviors
 	    }
 	    if (ListChangedType.ItemDeleted == e.ListChangedType)
 	    {
-		searchItems.Remove(AssociatedObject.SelectedItem);
+		foreach (var stale in searchItems.Cast<TreeViewItem>().Where(i => !SelectedItems.Contains(((ShellObject) i.Header).GetDisplayName(DisplayNameType.RelativeToDesktop))).ToList())
+		{
+		    searchItems.Remove(stale);
+		}
 	    }
 	}
 
