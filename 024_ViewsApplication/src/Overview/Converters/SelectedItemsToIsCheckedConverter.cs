@@ -36,9 +36,9 @@ namespace Views.Application.Overview.Converters
             if (System.Windows.DependencyProperty.UnsetValue != values[0] && System.Windows.DependencyProperty.UnsetValue != values[1])
             {
                 ShellObject shellObject = values[0] as ShellObject;
-                // The as-cast above gives null for a non-ShellObject, so values[0] must be a
-                // ShellObject here.
-                if (shellObject.IsFileSystemObject)        // Selection of the onscreen object, such as Computer/My Computer is not allowed.
+                // The as-cast above gives null for a non-ShellObject, which is left
+                // unchecked.
+                if (null != shellObject && shellObject.IsFileSystemObject)        // Selection of the onscreen object, such as Computer/My Computer is not allowed.
                 {
                     string shellObjectPathName = shellObject.GetDisplayName(DisplayNameType.FileSystemPath);
                     // A selected parent folder also checks this item, but only one level up; a
