@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 
 using Models.Interfaces.Controllers;
@@ -95,7 +96,7 @@ namespace ViewModels.Application.Advanced.Antivirus.IgnoredItems
                 if (!String.IsNullOrWhiteSpace(ignoredItemViewModel.Name))
                 {
                     ScanConfigKnownAppsKnownApp app = new ScanConfigKnownAppsKnownApp();
-                    app.DateTimeAdded = ignoredItemViewModel.DateAdded.ToString();
+                    app.DateTimeAdded = ignoredItemViewModel.DateAdded.ToString("o", CultureInfo.InvariantCulture);
 
                     // Folder trees are stored with a trailing backslash, which is how
                     // GetRecordsCollection tells them apart when reading back. For example
