@@ -1,8 +1,6 @@
-using System.Xml.Serialization;
-
-#pragma warning disable 1591
-
 namespace ZENVIVIO.Consumer.Schemas.ThreatNetTransfer {
+    using System.Xml.Serialization;
+    using GARDAZOThreatEngineResults = ZENVIVIO.Consumer.Schemas.ScanResults.GARDAZOThreatEngineResults;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.0.0.285")]
@@ -10,91 +8,770 @@ namespace ZENVIVIO.Consumer.Schemas.ThreatNetTransfer {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
-    public class APEvent {
+    public class GARDAZOThreatEngineResultsScannerOptions {
         
-        private APEventParentProcess _parentProcess;
+        private System.Collections.Generic.List<path> _userIncludedPaths;
         
-        private APEventLaunchMonitor _launchMonitor;
+        private System.Collections.Generic.List<path> _userExcludedPaths;
         
-        private APEventRegistryMonitor _registryMonitor;
+        private System.Collections.Generic.List<GARDAZOThreatEngineResultsScannerOptionsThreat> _ignoredThreats;
         
-        private APEventFileMonitor _fileMonitor;
+        private bool _scanAllLocalDrives;
         
-        private APEventFinalDispositionInfo _finalDispositionInfo;
+        private bool _excludeRemovableDrives;
         
-        private string _sSD;
+        private bool _scanFiles;
         
-        private string _schemaVersion;
+        private bool _scanCookies;
         
-        private bool _defaultConfig;
+        private bool _scanProcesses;
         
-        private uint _eventTypeEnum;
+        private bool _scanProcessThread;
         
-        private uint _timeoutInSeconds;
+        private bool _scanRegistry;
         
-        private uint _monitorID;
+        private bool _scanProcessesDeep;
         
-        private string _msgID;
+        private bool _suspendActiveThreats;
         
-        private uint _monitorTypeEnum;
+        private bool _scanAllUsers;
         
-        private bool _recommendScan;
+        private bool _useFileNameAndCRC8;
         
-        private string _sDKVersion;
+        private bool _dontCalcCRC8;
         
-        private string _threatDefVersion;
+        private bool _scanCommonTactics;
         
-        private string _aPEventID;
+        private bool _scanArchives;
         
-        private bool _isAllowOk;
+        private bool _scanKnownFileTypes;
         
-        private bool _isAllowAlwaysOk;
+        private bool _recursiveFileScan;
         
-        private bool _isBlockOk;
+        private bool _findLowRiskThreats;
         
-        private bool _isBlockAlwaysOk;
+        private bool _keepScanRecord;
         
-        private bool _isQuarantineOk;
+        private uint _maxCheckFileLen;
         
-        private uint _eventActorEnum;
+        private uint _minCheckFileLen;
         
-        private string _eventDateTime;
+        private bool _scanZenvivioSuspicious;
         
-        private string _transactionID;
+        private bool _scanDerivatives;
         
-        private string _remoteClientAddress;
+        private bool _scanRootkits;
         
-        public APEvent() {
-            this._finalDispositionInfo = new APEventFinalDispositionInfo();
-            this._fileMonitor = new APEventFileMonitor();
-            this._registryMonitor = new APEventRegistryMonitor();
-            this._launchMonitor = new APEventLaunchMonitor();
-            this._parentProcess = new APEventParentProcess();
-            this._schemaVersion = "4.0.0";
-            this._defaultConfig = true;
-            this._eventTypeEnum = 0;
-            this._timeoutInSeconds = 0;
-            this._monitorID = 0;
-            this._msgID = "";
-            this._monitorTypeEnum = 0;
-            this._recommendScan = false;
-            this._sDKVersion = "";
-            this._threatDefVersion = "";
-            this._aPEventID = "";
-            this._isAllowOk = true;
-            this._isAllowAlwaysOk = true;
-            this._isBlockOk = true;
-            this._isBlockAlwaysOk = true;
-            this._isQuarantineOk = true;
-            this._eventActorEnum = 0;
-            this._eventDateTime = "";
-            this._transactionID = "";
-            this._remoteClientAddress = "";
+        private bool _scanProcessMemory;
+        
+        private bool _scanSystemModule;
+        
+        private bool _ssdt;
+        
+        private bool _ntdllExport;
+        
+        private bool _ntosExport;
+        
+        private bool _hookIAT;
+        
+        private bool _scanIDT;
+        
+        private bool _scanSysEnter;
+        
+        private bool _scanDevice;
+        
+        private bool _scanCodeSectionRing0;
+        
+        private bool _scanCodeSectionRing3;
+        
+        private bool _scanMBR;
+        
+        public GARDAZOThreatEngineResultsScannerOptions() {
+            this._ignoredThreats = new System.Collections.Generic.List<GARDAZOThreatEngineResultsScannerOptionsThreat>();
+            this._userExcludedPaths = new System.Collections.Generic.List<path>();
+            this._userIncludedPaths = new System.Collections.Generic.List<path>();
+            this._scanAllLocalDrives = false;
+            this._excludeRemovableDrives = false;
+            this._scanFiles = false;
+            this._scanCookies = false;
+            this._scanProcesses = false;
+            this._scanProcessThread = false;
+            this._scanRegistry = false;
+            this._scanProcessesDeep = false;
+            this._suspendActiveThreats = false;
+            this._scanAllUsers = false;
+            this._useFileNameAndCRC8 = false;
+            this._dontCalcCRC8 = false;
+            this._scanCommonTactics = false;
+            this._scanArchives = false;
+            this._scanKnownFileTypes = false;
+            this._recursiveFileScan = false;
+            this._findLowRiskThreats = false;
+            this._keepScanRecord = false;
+            this._maxCheckFileLen = ((uint)(0));
+            this._minCheckFileLen = ((uint)(0));
+            this._scanZenvivioSuspicious = false;
+            this._scanDerivatives = false;
+            this._scanRootkits = false;
+            this._scanProcessMemory = false;
+            this._scanSystemModule = false;
+            this._ssdt = false;
+            this._ntdllExport = false;
+            this._ntosExport = false;
+            this._hookIAT = false;
+            this._scanIDT = false;
+            this._scanSysEnter = false;
+            this._scanDevice = false;
+            this._scanCodeSectionRing0 = false;
+            this._scanCodeSectionRing3 = false;
+            this._scanMBR = false;
         }
         
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public APEventParentProcess ParentProcess {
+        [System.Xml.Serialization.XmlArrayAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlArrayItemAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        public System.Collections.Generic.List<path> userIncludedPaths {
+            get {
+                return this._userIncludedPaths;
+            }
+            set {
+                this._userIncludedPaths = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlArrayAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlArrayItemAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        public System.Collections.Generic.List<path> userExcludedPaths {
+            get {
+                return this._userExcludedPaths;
+            }
+            set {
+                this._userExcludedPaths = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlArrayAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("threat", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        public System.Collections.Generic.List<GARDAZOThreatEngineResultsScannerOptionsThreat> ignoredThreats {
+            get {
+                return this._ignoredThreats;
+            }
+            set {
+                this._ignoredThreats = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanAllLocalDrives {
+            get {
+                return this._scanAllLocalDrives;
+            }
+            set {
+                this._scanAllLocalDrives = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool excludeRemovableDrives {
+            get {
+                return this._excludeRemovableDrives;
+            }
+            set {
+                this._excludeRemovableDrives = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanFiles {
+            get {
+                return this._scanFiles;
+            }
+            set {
+                this._scanFiles = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanCookies {
+            get {
+                return this._scanCookies;
+            }
+            set {
+                this._scanCookies = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanProcesses {
+            get {
+                return this._scanProcesses;
+            }
+            set {
+                this._scanProcesses = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanProcessThread {
+            get {
+                return this._scanProcessThread;
+            }
+            set {
+                this._scanProcessThread = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanRegistry {
+            get {
+                return this._scanRegistry;
+            }
+            set {
+                this._scanRegistry = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanProcessesDeep {
+            get {
+                return this._scanProcessesDeep;
+            }
+            set {
+                this._scanProcessesDeep = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool suspendActiveThreats {
+            get {
+                return this._suspendActiveThreats;
+            }
+            set {
+                this._suspendActiveThreats = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanAllUsers {
+            get {
+                return this._scanAllUsers;
+            }
+            set {
+                this._scanAllUsers = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool useFileNameAndCRC8 {
+            get {
+                return this._useFileNameAndCRC8;
+            }
+            set {
+                this._useFileNameAndCRC8 = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool dontCalcCRC8 {
+            get {
+                return this._dontCalcCRC8;
+            }
+            set {
+                this._dontCalcCRC8 = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanCommonTactics {
+            get {
+                return this._scanCommonTactics;
+            }
+            set {
+                this._scanCommonTactics = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanArchives {
+            get {
+                return this._scanArchives;
+            }
+            set {
+                this._scanArchives = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanKnownFileTypes {
+            get {
+                return this._scanKnownFileTypes;
+            }
+            set {
+                this._scanKnownFileTypes = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool recursiveFileScan {
+            get {
+                return this._recursiveFileScan;
+            }
+            set {
+                this._recursiveFileScan = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool findLowRiskThreats {
+            get {
+                return this._findLowRiskThreats;
+            }
+            set {
+                this._findLowRiskThreats = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool keepScanRecord {
+            get {
+                return this._keepScanRecord;
+            }
+            set {
+                this._keepScanRecord = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
+        public uint maxCheckFileLen {
+            get {
+                return this._maxCheckFileLen;
+            }
+            set {
+                this._maxCheckFileLen = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
+        public uint minCheckFileLen {
+            get {
+                return this._minCheckFileLen;
+            }
+            set {
+                this._minCheckFileLen = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanZenvivioSuspicious {
+            get {
+                return this._scanZenvivioSuspicious;
+            }
+            set {
+                this._scanZenvivioSuspicious = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanDerivatives {
+            get {
+                return this._scanDerivatives;
+            }
+            set {
+                this._scanDerivatives = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanRootkits {
+            get {
+                return this._scanRootkits;
+            }
+            set {
+                this._scanRootkits = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanProcessMemory {
+            get {
+                return this._scanProcessMemory;
+            }
+            set {
+                this._scanProcessMemory = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanSystemModule {
+            get {
+                return this._scanSystemModule;
+            }
+            set {
+                this._scanSystemModule = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool ssdt {
+            get {
+                return this._ssdt;
+            }
+            set {
+                this._ssdt = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool ntdllExport {
+            get {
+                return this._ntdllExport;
+            }
+            set {
+                this._ntdllExport = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool ntosExport {
+            get {
+                return this._ntosExport;
+            }
+            set {
+                this._ntosExport = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool hookIAT {
+            get {
+                return this._hookIAT;
+            }
+            set {
+                this._hookIAT = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanIDT {
+            get {
+                return this._scanIDT;
+            }
+            set {
+                this._scanIDT = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanSysEnter {
+            get {
+                return this._scanSysEnter;
+            }
+            set {
+                this._scanSysEnter = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanDevice {
+            get {
+                return this._scanDevice;
+            }
+            set {
+                this._scanDevice = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanCodeSectionRing0 {
+            get {
+                return this._scanCodeSectionRing0;
+            }
+            set {
+                this._scanCodeSectionRing0 = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanCodeSectionRing3 {
+            get {
+                return this._scanCodeSectionRing3;
+            }
+            set {
+                this._scanCodeSectionRing3 = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool scanMBR {
+            get {
+                return this._scanMBR;
+            }
+            set {
+                this._scanMBR = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.0.0.285")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class path {
+        
+        private string _value;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string value {
+            get {
+                return this._value;
+            }
+            set {
+                this._value = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.0.0.285")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public class GARDAZOThreatEngineResultsScannerOptionsThreat {
+        
+        private uint _id;
+        
+        private string _threatName;
+        
+        public GARDAZOThreatEngineResultsScannerOptionsThreat() {
+            this._id = ((uint)(0));
+            this._threatName = "";
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
+        public uint id {
+            get {
+                return this._id;
+            }
+            set {
+                this._id = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("")]
+        public string ThreatName {
+            get {
+                return this._threatName;
+            }
+            set {
+                this._threatName = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.0.0.285")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public class GARDAZOThreatEngineResultsThreatCategoryActions {
+        
+        private string _name;
+        
+        private uint _action;
+        
+        private uint _id;
+        
+        public GARDAZOThreatEngineResultsThreatCategoryActions() {
+            this._action = ((uint)(0));
+            this._id = ((uint)(0));
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string name {
+            get {
+                return this._name;
+            }
+            set {
+                this._name = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
+        public uint action {
+            get {
+                return this._action;
+            }
+            set {
+                this._action = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
+        public uint id {
+            get {
+                return this._id;
+            }
+            set {
+                this._id = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.0.0.285")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    public class ThreatNetItem {
+        
+        private string _filePath;
+        
+        private bool _downloadedFile;
+        
+        private string _fileCreationDate;
+        
+        private string _fileModificationDate;
+        
+        private bool _protectedFile;
+        
+        private bool _autorun;
+        
+        private bool _childProcess;
+        
+        private string _parentProcess;
+        
+        private string _source;
+        
+        private string _mD5;
+        
+        private ulong _fileSize;
+        
+        private uint _mIMEtype;
+        
+        public ThreatNetItem() {
+            this._downloadedFile = false;
+            this._protectedFile = false;
+            this._autorun = false;
+            this._childProcess = false;
+            this._fileSize = ((ulong)(0));
+            this._mIMEtype = ((uint)(0));
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string FilePath {
+            get {
+                return this._filePath;
+            }
+            set {
+                this._filePath = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool DownloadedFile {
+            get {
+                return this._downloadedFile;
+            }
+            set {
+                this._downloadedFile = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string FileCreationDate {
+            get {
+                return this._fileCreationDate;
+            }
+            set {
+                this._fileCreationDate = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string FileModificationDate {
+            get {
+                return this._fileModificationDate;
+            }
+            set {
+                this._fileModificationDate = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool ProtectedFile {
+            get {
+                return this._protectedFile;
+            }
+            set {
+                this._protectedFile = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool Autorun {
+            get {
+                return this._autorun;
+            }
+            set {
+                this._autorun = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool ChildProcess {
+            get {
+                return this._childProcess;
+            }
+            set {
+                this._childProcess = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ParentProcess {
             get {
                 return this._parentProcess;
             }
@@ -103,363 +780,23 @@ namespace ZENVIVIO.Consumer.Schemas.ThreatNetTransfer {
             }
         }
         
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public APEventLaunchMonitor LaunchMonitor {
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Source {
             get {
-                return this._launchMonitor;
+                return this._source;
             }
             set {
-                this._launchMonitor = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public APEventRegistryMonitor RegistryMonitor {
-            get {
-                return this._registryMonitor;
-            }
-            set {
-                this._registryMonitor = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public APEventFileMonitor FileMonitor {
-            get {
-                return this._fileMonitor;
-            }
-            set {
-                this._fileMonitor = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public APEventFinalDispositionInfo FinalDispositionInfo {
-            get {
-                return this._finalDispositionInfo;
-            }
-            set {
-                this._finalDispositionInfo = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public string SSD {
-            get {
-                return this._sSD;
-            }
-            set {
-                this._sSD = value;
+                this._source = value;
             }
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("4.0.0")]
-        public string SchemaVersion {
+        public string MD5 {
             get {
-                return this._schemaVersion;
+                return this._mD5;
             }
             set {
-                this._schemaVersion = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(true)]
-        public bool DefaultConfig {
-            get {
-                return this._defaultConfig;
-            }
-            set {
-                this._defaultConfig = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint EventTypeEnum {
-            get {
-                return this._eventTypeEnum;
-            }
-            set {
-                this._eventTypeEnum = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint TimeoutInSeconds {
-            get {
-                return this._timeoutInSeconds;
-            }
-            set {
-                this._timeoutInSeconds = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint MonitorID {
-            get {
-                return this._monitorID;
-            }
-            set {
-                this._monitorID = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string MsgID {
-            get {
-                return this._msgID;
-            }
-            set {
-                this._msgID = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint MonitorTypeEnum {
-            get {
-                return this._monitorTypeEnum;
-            }
-            set {
-                this._monitorTypeEnum = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(false)]
-        public bool RecommendScan {
-            get {
-                return this._recommendScan;
-            }
-            set {
-                this._recommendScan = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string SDKVersion {
-            get {
-                return this._sDKVersion;
-            }
-            set {
-                this._sDKVersion = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string ThreatDefVersion {
-            get {
-                return this._threatDefVersion;
-            }
-            set {
-                this._threatDefVersion = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string APEventID {
-            get {
-                return this._aPEventID;
-            }
-            set {
-                this._aPEventID = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(true)]
-        public bool IsAllowOk {
-            get {
-                return this._isAllowOk;
-            }
-            set {
-                this._isAllowOk = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(true)]
-        public bool IsAllowAlwaysOk {
-            get {
-                return this._isAllowAlwaysOk;
-            }
-            set {
-                this._isAllowAlwaysOk = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(true)]
-        public bool IsBlockOk {
-            get {
-                return this._isBlockOk;
-            }
-            set {
-                this._isBlockOk = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(true)]
-        public bool IsBlockAlwaysOk {
-            get {
-                return this._isBlockAlwaysOk;
-            }
-            set {
-                this._isBlockAlwaysOk = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(true)]
-        public bool IsQuarantineOk {
-            get {
-                return this._isQuarantineOk;
-            }
-            set {
-                this._isQuarantineOk = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint EventActorEnum {
-            get {
-                return this._eventActorEnum;
-            }
-            set {
-                this._eventActorEnum = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string EventDateTime {
-            get {
-                return this._eventDateTime;
-            }
-            set {
-                this._eventDateTime = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string TransactionID {
-            get {
-                return this._transactionID;
-            }
-            set {
-                this._transactionID = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string RemoteClientAddress {
-            get {
-                return this._remoteClientAddress;
-            }
-            set {
-                this._remoteClientAddress = value;
-            }
-        }
-    }
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.0.0.285")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    public class APEventParentProcess {
-        
-        private string _filePath;
-        
-        private uint _pID;
-        
-        private ulong _fileSize;
-        
-        private string _mD5;
-        
-        private string _cRC8;
-        
-        private string _cobraPackHash;
-        
-        private uint _knownAsEnum;
-        
-        private uint _threatID;
-        
-        private string _threatName;
-        
-        private int _threatLevel;
-        
-        private uint _categoryID;
-        
-        private string _categoryName;
-        
-        private bool _addedToUserKnown;
-        
-        private string _company;
-        
-        private string _fileVersion;
-        
-        private string _productName;
-        
-        private string _productVersion;
-        
-        private string _description;
-        
-        private string _copyright;
-        
-        public APEventParentProcess() {
-            this._filePath = "";
-            this._pID = 0;
-            this._fileSize = 0;
-            this._mD5 = "";
-            this._cRC8 = "";
-            this._cobraPackHash = "";
-            this._knownAsEnum = 0;
-            this._threatID = 0;
-            this._threatName = "";
-            this._threatLevel = 0;
-            this._categoryID = 0;
-            this._categoryName = "";
-            this._addedToUserKnown = false;
-            this._company = "";
-            this._fileVersion = "";
-            this._productName = "";
-            this._productVersion = "";
-            this._description = "";
-            this._copyright = "";
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string FilePath {
-            get {
-                return this._filePath;
-            }
-            set {
-                this._filePath = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint PID {
-            get {
-                return this._pID;
-            }
-            set {
-                this._pID = value;
+                this._mD5 = value;
             }
         }
         
@@ -475,178 +812,13 @@ namespace ZENVIVIO.Consumer.Schemas.ThreatNetTransfer {
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string MD5 {
-            get {
-                return this._mD5;
-            }
-            set {
-                this._mD5 = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string CRC8 {
-            get {
-                return this._cRC8;
-            }
-            set {
-                this._cRC8 = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string CobraPackHash {
-            get {
-                return this._cobraPackHash;
-            }
-            set {
-                this._cobraPackHash = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
         [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint KnownAsEnum {
+        public uint MIMEtype {
             get {
-                return this._knownAsEnum;
+                return this._mIMEtype;
             }
             set {
-                this._knownAsEnum = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint ThreatID {
-            get {
-                return this._threatID;
-            }
-            set {
-                this._threatID = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string ThreatName {
-            get {
-                return this._threatName;
-            }
-            set {
-                this._threatName = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(0)]
-        public int ThreatLevel {
-            get {
-                return this._threatLevel;
-            }
-            set {
-                this._threatLevel = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint CategoryID {
-            get {
-                return this._categoryID;
-            }
-            set {
-                this._categoryID = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string CategoryName {
-            get {
-                return this._categoryName;
-            }
-            set {
-                this._categoryName = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(false)]
-        public bool AddedToUserKnown {
-            get {
-                return this._addedToUserKnown;
-            }
-            set {
-                this._addedToUserKnown = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string Company {
-            get {
-                return this._company;
-            }
-            set {
-                this._company = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string FileVersion {
-            get {
-                return this._fileVersion;
-            }
-            set {
-                this._fileVersion = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string ProductName {
-            get {
-                return this._productName;
-            }
-            set {
-                this._productName = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string ProductVersion {
-            get {
-                return this._productVersion;
-            }
-            set {
-                this._productVersion = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string Description {
-            get {
-                return this._description;
-            }
-            set {
-                this._description = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string Copyright {
-            get {
-                return this._copyright;
-            }
-            set {
-                this._copyright = value;
+                this._mIMEtype = value;
             }
         }
     }
@@ -656,260 +828,82 @@ namespace ZENVIVIO.Consumer.Schemas.ThreatNetTransfer {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    public class APEventLaunchMonitor {
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    public class Telemetry {
         
-        private string _filePath;
+        private System.Collections.Generic.List<TelemetryItem> _items;
         
-        private ulong _fileSize;
+        private string _processName;
         
-        private string _mD5;
+        private string _siteID;
         
-        private string _cRC8;
+        private string _sessionID;
         
-        private string _cobraPackHash;
+        private string _registrationKey;
         
-        private uint _knownAsEnum;
+        private string _component;
         
-        private uint _threatID;
-        
-        private string _threatName;
-        
-        private int _threatLevel;
-        
-        private uint _categoryID;
-        
-        private string _categoryName;
-        
-        private bool _addedToUserKnown;
-        
-        private string _company;
-        
-        private string _fileVersion;
-        
-        private string _productName;
-        
-        private string _productVersion;
-        
-        private string _description;
-        
-        private string _copyright;
-        
-        public APEventLaunchMonitor() {
-            this._filePath = "";
-            this._fileSize = 0;
-            this._mD5 = "";
-            this._cRC8 = "";
-            this._cobraPackHash = "";
-            this._knownAsEnum = 0;
-            this._threatID = 0;
-            this._threatName = "";
-            this._threatLevel = 0;
-            this._categoryID = 0;
-            this._categoryName = "";
-            this._addedToUserKnown = false;
-            this._company = "";
-            this._fileVersion = "";
-            this._productName = "";
-            this._productVersion = "";
-            this._description = "";
-            this._copyright = "";
+        public Telemetry() {
+            this._items = new System.Collections.Generic.List<TelemetryItem>();
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string FilePath {
+        [System.Xml.Serialization.XmlArrayItemAttribute("Item", IsNullable=false)]
+        public System.Collections.Generic.List<TelemetryItem> Items {
             get {
-                return this._filePath;
+                return this._items;
             }
             set {
-                this._filePath = value;
+                this._items = value;
             }
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(ulong), "0")]
-        public ulong FileSize {
+        public string ProcessName {
             get {
-                return this._fileSize;
+                return this._processName;
             }
             set {
-                this._fileSize = value;
+                this._processName = value;
             }
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string MD5 {
+        public string SiteID {
             get {
-                return this._mD5;
+                return this._siteID;
             }
             set {
-                this._mD5 = value;
+                this._siteID = value;
             }
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string CRC8 {
+        public string SessionID {
             get {
-                return this._cRC8;
+                return this._sessionID;
             }
             set {
-                this._cRC8 = value;
+                this._sessionID = value;
             }
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string CobraPackHash {
+        public string RegistrationKey {
             get {
-                return this._cobraPackHash;
+                return this._registrationKey;
             }
             set {
-                this._cobraPackHash = value;
+                this._registrationKey = value;
             }
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint KnownAsEnum {
+        public string Component {
             get {
-                return this._knownAsEnum;
+                return this._component;
             }
             set {
-                this._knownAsEnum = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint ThreatID {
-            get {
-                return this._threatID;
-            }
-            set {
-                this._threatID = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string ThreatName {
-            get {
-                return this._threatName;
-            }
-            set {
-                this._threatName = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(0)]
-        public int ThreatLevel {
-            get {
-                return this._threatLevel;
-            }
-            set {
-                this._threatLevel = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint CategoryID {
-            get {
-                return this._categoryID;
-            }
-            set {
-                this._categoryID = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string CategoryName {
-            get {
-                return this._categoryName;
-            }
-            set {
-                this._categoryName = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(false)]
-        public bool AddedToUserKnown {
-            get {
-                return this._addedToUserKnown;
-            }
-            set {
-                this._addedToUserKnown = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string Company {
-            get {
-                return this._company;
-            }
-            set {
-                this._company = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string FileVersion {
-            get {
-                return this._fileVersion;
-            }
-            set {
-                this._fileVersion = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string ProductName {
-            get {
-                return this._productName;
-            }
-            set {
-                this._productName = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string ProductVersion {
-            get {
-                return this._productVersion;
-            }
-            set {
-                this._productVersion = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string Description {
-            get {
-                return this._description;
-            }
-            set {
-                this._description = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string Copyright {
-            get {
-                return this._copyright;
-            }
-            set {
-                this._copyright = value;
+                this._component = value;
             }
         }
     }
@@ -919,134 +913,70 @@ namespace ZENVIVIO.Consumer.Schemas.ThreatNetTransfer {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    public class APEventRegistryMonitor {
+    public class TelemetryItem {
         
-        private string _regKey;
+        private string _name;
         
-        private string _valueName;
+        private string _value;
         
-        private string _valueData;
+        private string _timeStamp;
         
-        private uint _knownAsEnum;
-        
-        private uint _threatID;
-        
-        private string _threatName;
-        
-        private int _threatLevel;
-        
-        private uint _categoryID;
-        
-        private string _categoryName;
-        
-        public APEventRegistryMonitor() {
-            this._regKey = "";
-            this._valueName = "";
-            this._valueData = "";
-            this._knownAsEnum = 0;
-            this._threatID = 0;
-            this._threatName = "";
-            this._threatLevel = 0;
-            this._categoryID = 0;
-            this._categoryName = "";
-        }
+        private System.Nullable<uint> _sequence;
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string RegKey {
+        public string Name {
             get {
-                return this._regKey;
+                return this._name;
             }
             set {
-                this._regKey = value;
+                this._name = value;
             }
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string ValueName {
+        public string Value {
             get {
-                return this._valueName;
+                return this._value;
             }
             set {
-                this._valueName = value;
+                this._value = value;
             }
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string ValueData {
+        public string TimeStamp {
             get {
-                return this._valueData;
+                return this._timeStamp;
             }
             set {
-                this._valueData = value;
+                this._timeStamp = value;
             }
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint KnownAsEnum {
+        public uint Sequence {
             get {
-                return this._knownAsEnum;
+                if ((this._sequence.HasValue == true)) {
+                    return this._sequence.Value;
+                }
+                else {
+                    return ((uint)(0));
+                }
             }
             set {
-                this._knownAsEnum = value;
+                this._sequence = value;
             }
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint ThreatID {
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool SequenceSpecified {
             get {
-                return this._threatID;
+                return this._sequence.HasValue;
             }
             set {
-                this._threatID = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string ThreatName {
-            get {
-                return this._threatName;
-            }
-            set {
-                this._threatName = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(0)]
-        public int ThreatLevel {
-            get {
-                return this._threatLevel;
-            }
-            set {
-                this._threatLevel = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint CategoryID {
-            get {
-                return this._categoryID;
-            }
-            set {
-                this._categoryID = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string CategoryName {
-            get {
-                return this._categoryName;
-            }
-            set {
-                this._categoryName = value;
+                if ((value == false)) {
+                    this._sequence = null;
+                }
             }
         }
     }
@@ -1056,330 +986,49 @@ namespace ZENVIVIO.Consumer.Schemas.ThreatNetTransfer {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    public class APEventFileMonitor {
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    public class ThreatNetTransfer {
         
-        private string _filePath;
+        private int _identifier;
         
-        private string _mD5;
+        private byte[] _fileData;
         
-        private string _cRC8;
+        private object _item;
         
-        private string _cobraPackHash;
-        
-        private uint _knownAsEnum;
-        
-        private uint _threatID;
-        
-        private string _threatName;
-        
-        private int _threatLevel;
-        
-        private uint _categoryID;
-        
-        private string _categoryName;
-        
-        private string _company;
-        
-        private string _fileVersion;
-        
-        private string _productName;
-        
-        private string _productVersion;
-        
-        private string _description;
-        
-        private string _copyright;
-        
-        public APEventFileMonitor() {
-            this._filePath = "";
-            this._mD5 = "";
-            this._cRC8 = "";
-            this._cobraPackHash = "";
-            this._knownAsEnum = 0;
-            this._threatID = 0;
-            this._threatName = "";
-            this._threatLevel = 0;
-            this._categoryID = 0;
-            this._categoryName = "";
-            this._company = "";
-            this._fileVersion = "";
-            this._productName = "";
-            this._productVersion = "";
-            this._description = "";
-            this._copyright = "";
+        public ThreatNetTransfer() {
+            this._identifier = 1;
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string FilePath {
+        public int Identifier {
             get {
-                return this._filePath;
+                return this._identifier;
             }
             set {
-                this._filePath = value;
+                this._identifier = value;
             }
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string MD5 {
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
+        public byte[] FileData {
             get {
-                return this._mD5;
+                return this._fileData;
             }
             set {
-                this._mD5 = value;
+                this._fileData = value;
             }
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string CRC8 {
+        [System.Xml.Serialization.XmlElementAttribute("APEvent", typeof(APEvent))]
+        [System.Xml.Serialization.XmlElementAttribute("GARDAZOThreatEngineResults", typeof(GARDAZOThreatEngineResults))]
+        [System.Xml.Serialization.XmlElementAttribute("Telemetry", typeof(Telemetry))]
+        [System.Xml.Serialization.XmlElementAttribute("ThreatNetItem", typeof(ThreatNetItem))]
+        public object Item {
             get {
-                return this._cRC8;
+                return this._item;
             }
             set {
-                this._cRC8 = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string CobraPackHash {
-            get {
-                return this._cobraPackHash;
-            }
-            set {
-                this._cobraPackHash = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint KnownAsEnum {
-            get {
-                return this._knownAsEnum;
-            }
-            set {
-                this._knownAsEnum = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint ThreatID {
-            get {
-                return this._threatID;
-            }
-            set {
-                this._threatID = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string ThreatName {
-            get {
-                return this._threatName;
-            }
-            set {
-                this._threatName = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(0)]
-        public int ThreatLevel {
-            get {
-                return this._threatLevel;
-            }
-            set {
-                this._threatLevel = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint CategoryID {
-            get {
-                return this._categoryID;
-            }
-            set {
-                this._categoryID = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string CategoryName {
-            get {
-                return this._categoryName;
-            }
-            set {
-                this._categoryName = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string Company {
-            get {
-                return this._company;
-            }
-            set {
-                this._company = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string FileVersion {
-            get {
-                return this._fileVersion;
-            }
-            set {
-                this._fileVersion = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string ProductName {
-            get {
-                return this._productName;
-            }
-            set {
-                this._productName = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string ProductVersion {
-            get {
-                return this._productVersion;
-            }
-            set {
-                this._productVersion = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string Description {
-            get {
-                return this._description;
-            }
-            set {
-                this._description = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string Copyright {
-            get {
-                return this._copyright;
-            }
-            set {
-                this._copyright = value;
-            }
-        }
-    }
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "4.0.0.285")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    public class APEventFinalDispositionInfo {
-        
-        private uint _dispositionEnum;
-        
-        private uint _authorityEnum;
-        
-        private uint _quarantineStatusCode;
-        
-        private string _qID;
-        
-        private string _userName;
-        
-        private uint _errorEnum;
-
-        public APEventFinalDispositionInfo() {
-            this._dispositionEnum = 0;
-            this._authorityEnum = 0;
-            this._quarantineStatusCode = 0;
-            this._qID = "";
-            this._userName = "";
-            this._errorEnum = 0;
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint DispositionEnum {
-            get {
-                return this._dispositionEnum;
-            }
-            set {
-                this._dispositionEnum = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint AuthorityEnum {
-            get {
-                return this._authorityEnum;
-            }
-            set {
-                this._authorityEnum = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint QuarantineStatusCode {
-            get {
-                return this._quarantineStatusCode;
-            }
-            set {
-                this._quarantineStatusCode = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string QID {
-            get {
-                return this._qID;
-            }
-            set {
-                this._qID = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("")]
-        public string UserName {
-            get {
-                return this._userName;
-            }
-            set {
-                this._userName = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(typeof(uint), "0")]
-        public uint ErrorEnum {
-            get {
-                return this._errorEnum;
-            }
-            set {
-                this._errorEnum = value;
+                this._item = value;
             }
         }
     }
 }
-
-#pragma warning restore 1591
