@@ -61,7 +61,7 @@ namespace Security.Tests
             Assert.False(parser.ShowActiveProtectionHistory);
         }
 
-        /// <summary>Job 1: the SYSTEMHISTORY word opens the update history, through the view handlers the start creates.</summary>
+        /// <summary>The SYSTEMHISTORY word opens the update history, through the view handlers the start creates.</summary>
         [Fact]
         public void SystemHistoryWordShowsTheUpdateHistory()
         {

@@ -1,4 +1,4 @@
-// Issue 17, items 1-6: each fault's job followed through the program's own joining on the service stand-in (ModelHost,
+// Each fault's job followed through the program's own joining on the service stand-in (ModelHost,
 // ViewModelJoin, the command handlers of ServiceJoin, the social watch plug-ins of SocialWatchTests).
 using System;
 using System.Collections.Concurrent;
@@ -36,7 +36,7 @@ namespace Security.Tests
             this.host = host;
         }
 
-        /// <summary>Job 2 and 22: a custom scan's counts land in their own rows of the scan model, and its time is kept.</summary>
+        /// <summary>A custom scan's counts land in their own rows of the scan model, and its time is kept.</summary>
         [Fact]
         public void AScansCountsLandInTheirRows()
         {
@@ -59,7 +59,7 @@ namespace Security.Tests
             ModelHost.WaitFor(() => model.LastScanDate > started, "the scan's time in the health report's reading");
         }
 
-        /// <summary>Job 11: a cancelled program download lets the check run again.</summary>
+        /// <summary>A cancelled program download lets the check run again.</summary>
         [Fact]
         public void AProgramDownloadCancelledOnItsWayLetsTheCheckRunAgain()
         {
@@ -94,7 +94,7 @@ namespace Security.Tests
             Assert.False(ApplicationCommands.CancelSoftwareUpdates.CanExecute(null));
         }
 
-        /// <summary>Job 10: the updates page shows the version of an applied definitions update.</summary>
+        /// <summary>The updates page shows the version of an applied definitions update.</summary>
         [Fact]
         public void TheUpdatesPageShowsTheVersionOfAnAppliedUpdate()
         {
@@ -108,7 +108,7 @@ namespace Security.Tests
             ModelHost.WaitFor(() => page.DefinitionsVersion == version + 1, "the new version on the updates page");
         }
 
-        /// <summary>Job 22: the licence the stand-in refuses reads as not valid on the health report.</summary>
+        /// <summary>The licence the stand-in refuses reads as not valid on the health report.</summary>
         [Fact]
         public void TheHealthReportReadsTheRefusedLicenceAsNotValid()
         {
@@ -128,7 +128,7 @@ namespace Security.Tests
     [Collection("Service")]
     public sealed class SocialWatchFaultTests
     {
-        /// <summary>Job 19: the history keeps a found post's links; a scan after signing out saves nothing.</summary>
+        /// <summary>The history keeps a found post's links; a scan after signing out saves nothing.</summary>
         [Fact]
         public void TheHistoryKeepsTheBadLinksAndAScanAfterSigningOutSavesNothing()
         {

@@ -1,4 +1,4 @@
-// The firewall screens' windows joined to their view models (jobs 13 and 14): what the reset and learning-mode
+// The firewall screens' windows joined to their view models: what the reset and learning-mode
 // windows' reset button and the add or edit network window hand to the view models, down to the firewall's own
 // controller on the service stand-in. The edition stays without a key, so the premium models are built up on the
 // controllers in a child container, as the other firewall tests do.
@@ -32,7 +32,7 @@ namespace Security.Tests
         }
 
         /// <summary>
-        /// Job 13: the reset button runs FirewallResetToDefaults with its check box's value (none does nothing), in
+        /// The reset button runs FirewallResetToDefaults with its check box's value (none does nothing), in
         /// the mode the learning-mode window sets; the check box says whether the custom rules go.
         /// </summary>
         [Fact]
@@ -61,7 +61,7 @@ namespace Security.Tests
             Assert.DoesNotContain(Stored().Rules.FilterRules.FilterRule, r => r.Name == "custom");
         }
 
-        /// <summary>Job 14: the adapter and address type chosen in the add or edit network window are saved with the zone.</summary>
+        /// <summary>The adapter and address type chosen in the add or edit network window are saved with the zone.</summary>
         [Fact]
         public void TheNetworkWindowSavesTheChosenAdapterAndAddressType()
         {

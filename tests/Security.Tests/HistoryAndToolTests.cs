@@ -42,7 +42,7 @@ namespace Security.Tests
             get { return Directory.CreateDirectory(Path.Combine(Service.Instance.ApplicationFolder, "History")).FullName; }
         }
 
-        /// <summary>Job 16: the web exploit history shows when, where and what each stopped exploit was.</summary>
+        /// <summary>The web exploit history shows when, where and what each stopped exploit was.</summary>
         [Fact]
         public void TheWebExploitHistoryShowsTheDateAddressAndThreatOfEachReport()
         {
@@ -56,7 +56,7 @@ namespace Security.Tests
             Assert.Equal(new[] { "2026-12-13 10:00:00", "http://exploit.example.com/kit", "Exploit.Test" }, new[] { row.EventDateTime, row.Url, row.ThreatName });
         }
 
-        /// <summary>Job 6: the active protection tab of the antivirus history lists the events the service kept.</summary>
+        /// <summary>The active protection tab of the antivirus history lists the events the service kept.</summary>
         [Fact]
         public void TheActiveProtectionHistoryListsTheEventsTheServiceKept()
         {
@@ -73,7 +73,7 @@ namespace Security.Tests
             Assert.Equal("Trojan.Test", row.FileMonitor.ThreatName);
         }
 
-        /// <summary>Job 18: the eraser program in the program's folder erases the chosen file and folder.</summary>
+        /// <summary>The eraser program in the program's folder erases the chosen file and folder.</summary>
         [Fact]
         public void TheSecureFileEraserErasesTheChosenFileAndFolder()
         {
@@ -97,7 +97,7 @@ namespace Security.Tests
 
     public sealed class TelemetryTests
     {
-        /// <summary>Job 24: the framework composes the telemetry part from the program's folder, saves two events, and the log holds both.</summary>
+        /// <summary>The framework composes the telemetry part from the program's folder, saves two events, and the log holds both.</summary>
         [Fact]
         public void TheComposedTelemetryLogWritesTheEventsItIsGiven()
         {

@@ -1,4 +1,4 @@
-// Issue 13b: the overview's idle card reads the last definitions update's time from its view model.
+// The overview's idle card reads the last definitions update's time from its view model.
 using System;
 using System.IO;
 using Models.Controllers.ThreatDefinition;

@@ -1,4 +1,4 @@
-// The screens of issue 13 joined to their view models: what a screen's control sets reaches the service stand-in.
+// The overview's screens joined to their view models: what a screen's control sets reaches the service stand-in.
 using Infrastructure;
 using Services.Controllers.ActiveProtection;
 using Services.Controllers.Service;
@@ -15,7 +15,7 @@ namespace Security.Tests
         {
         }
 
-        /// <summary>Job 21: the support tools' logging check boxes set the service's event log and active protection's logging.</summary>
+        /// <summary>The support tools' logging check boxes set the service's event log and active protection's logging.</summary>
         [Fact]
         public void SupportToolsLoggingChoicesReachTheService()
         {

@@ -1,4 +1,4 @@
-// What the program reads of the service's answers (issue 16): download progress and versions in the order and form
+// What the program reads of the service's answers: download progress and versions in the order and form
 // the update pages read them, the histories kept where the history models read them (read back by a model as the
 // next start builds it, and purged there), patches installed by their action, and the protection and firewall
 // switches in step with their configuration. Through the program's controllers and models on the service stand-in

@@ -16,7 +16,7 @@ namespace Security.Tests
         {
         }
 
-        /// <summary>Job 6 and 23: the tray menu's snooze passes its minutes (15); enabling ends the snooze.</summary>
+        /// <summary>The tray menu's snooze passes its minutes (15); enabling ends the snooze.</summary>
         [Fact]
         public void TheTraySnoozeSnoozesProtectionForTheMinutesItPasses()
         {

@@ -1,4 +1,4 @@
-// Social watch (issue 6): the Facebook scanner as the program loads it (Plugins.PluginHelper over the program's
+// Social watch: the Facebook scanner as the program loads it (Plugins.PluginHelper over the program's
 // folder), signed in through the sign-in plug-in, reading the account from the Facebook stand-in, checking links
 // with the e-mail controller and saving its history through the service controller on the service stand-in.
 using System;

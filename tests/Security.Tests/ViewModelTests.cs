@@ -151,7 +151,7 @@ namespace Security.Tests
             this.host = host;
         }
 
-        /// <summary>Job 2 and 3: a custom scan from the custom scan screen, seen on the scan card, then its results.</summary>
+        /// <summary>A custom scan from the custom scan screen, seen on the scan card, then its results.</summary>
         [Fact]
         public void ACustomScanFromItsScreenRunsOnTheCardAndItsThreatsCanBeCleaned()
         {
@@ -204,7 +204,7 @@ namespace Security.Tests
         }
 
         /// <summary>
-        /// Job 3: a cleaned quick scan that found threats leads to the second layer, recommended on the card (the
+        /// A cleaned quick scan that found threats leads to the second layer, recommended on the card (the
         /// second scan dialog's Yes can then run) with the switch off, run as FullAfterQuick with it on.
         /// </summary>
         [Fact]
@@ -256,7 +256,7 @@ namespace Security.Tests
             return last == null ? null : last.summary.scanGUID;
         }
 
-        /// <summary>Job 2: without paths a custom scan needs something else to look at.</summary>
+        /// <summary>Without paths a custom scan needs something else to look at.</summary>
         [Fact]
         public void ACustomScanWithoutLocationsNeedsCookiesRegistryOrProgramsToRun()
         {
@@ -274,7 +274,7 @@ namespace Security.Tests
             Assert.True(XmlUtils.Deserialize<ScanConfig>(ScanControl.Instance.Configuration).ScanSettings.Single(s => s.ScanType == (uint)ScanType.Custom).GARDAZO_OPT_SCAN_REGISTRY);
         }
 
-        /// <summary>Job 4: a scheduled scan added and removed through the list of scheduled scans.</summary>
+        /// <summary>A scheduled scan added and removed through the list of scheduled scans.</summary>
         [Fact]
         public void AScheduledScanIsAddedEditedAndRemovedThroughItsList()
         {
@@ -323,7 +323,7 @@ namespace Security.Tests
             this.host = host;
         }
 
-        /// <summary>Job 5: quarantined items listed, and deleted through the chosen action.</summary>
+        /// <summary>Quarantined items listed, and deleted through the chosen action.</summary>
         [Fact]
         public void QuarantinedItemsAreListedAndTheChosenActionIsCarriedOut()
         {
@@ -345,7 +345,7 @@ namespace Security.Tests
             Assert.False(QuarantineModel.Instance.HasRecords(r => r.quarantineId == id));
         }
 
-        /// <summary>Job 6: file types to watch: the user's own types are saved, blank and repeated ones are not.</summary>
+        /// <summary>File types to watch: the user's own types are saved, blank and repeated ones are not.</summary>
         [Fact]
         public void FileTypesToWatchKeepTheUsersTypesAndRefuseBlankAndRepeatedOnes()
         {
@@ -372,7 +372,7 @@ namespace Security.Tests
             Assert.DoesNotContain(Stored(), e => e.Extension == "ZVT");
         }
 
-        /// <summary>Job 7: ignored items added and removed; always-allowed threats removed when unticked.</summary>
+        /// <summary>Ignored items added and removed; always-allowed threats removed when unticked.</summary>
         [Fact]
         public void IgnoredAndAlwaysAllowedItemsAreKeptInTheScannerSettings()
         {
@@ -405,7 +405,7 @@ namespace Security.Tests
         }
 
         /// <summary>
-        /// Job 8: the antivirus page's scanner and web filter settings (its antivirus model reads the battery through
+        /// The antivirus page's scanner and web filter settings (its antivirus model reads the battery through
         /// WMI, which Mono lacks; the other dependencies are set as the container sets them).
         /// </summary>
         [Fact]
@@ -450,7 +450,7 @@ namespace Security.Tests
             this.host = host;
         }
 
-        /// <summary>Job 9: e-mail settings and filters; a filter row with a blank address is not saved.</summary>
+        /// <summary>E-mail settings and filters; a filter row with a blank address is not saved.</summary>
         [Fact]
         public void EmailSettingsAndFiltersAreSavedAndABlankAddressIsLeftOut()
         {
@@ -483,7 +483,7 @@ namespace Security.Tests
             Assert.Equal(before, Addresses().Count);
         }
 
-        /// <summary>Job 10 and 11: automatic definition updates switched off and on from the updates page.</summary>
+        /// <summary>Automatic definition updates switched off and on from the updates page.</summary>
         [Fact]
         public void AutomaticUpdatesSwitchTheDefinitionUpdateInterval()
         {
@@ -501,7 +501,7 @@ namespace Security.Tests
             Assert.False(page.CanEnableSoftwarePatchUpdates);
         }
 
-        /// <summary>Job 10: the definition update page follows an applied update and sets the update interval.</summary>
+        /// <summary>The definition update page follows an applied update and sets the update interval.</summary>
         [Fact]
         public void TheDefinitionUpdatePageFollowsAnAppliedUpdate()
         {
@@ -523,7 +523,7 @@ namespace Security.Tests
             Assert.True(ThreatDefinitionModel().CheckDefinitionsOnStartup);
         }
 
-        /// <summary>Job 16: websites the web filter lets through; malformed and repeated ones are not saved.</summary>
+        /// <summary>Websites the web filter lets through; malformed and repeated ones are not saved.</summary>
         [Fact]
         public void ManagedWebsitesAreSavedAsDomainsAndMalformedOrRepeatedOnesAreRefused()
         {
@@ -575,7 +575,7 @@ namespace Security.Tests
             this.host = host;
         }
 
-        /// <summary>Job 17: the history cleaner cleans the programs chosen on its screen only.</summary>
+        /// <summary>The history cleaner cleans the programs chosen on its screen only.</summary>
         [Fact]
         public void TheHistoryCleanerCleansTheChosenProgramsOnly()
         {
@@ -604,7 +604,7 @@ namespace Security.Tests
             Assert.Equal(new[] { "keep.txt" }, Directory.GetFiles(folder).Select(Path.GetFileName));
         }
 
-        /// <summary>Job 18: the secure file eraser lists what exists, once (erasing: HistoryAndToolTests).</summary>
+        /// <summary>The secure file eraser lists what exists, once (erasing: HistoryAndToolTests).</summary>
         [Fact]
         public void TheSecureFileEraserListsExistingPathsOnce()
         {
@@ -622,7 +622,7 @@ namespace Security.Tests
             Assert.Empty(screen.Files);
         }
 
-        /// <summary>Job 20: the account page and the change product key window with the refused key.</summary>
+        /// <summary>The account page and the change product key window with the refused key.</summary>
         [Fact]
         public void TheAccountShowsTheRefusedKeyAndANewKeyCannotBeSaved()
         {
@@ -645,7 +645,7 @@ namespace Security.Tests
             Assert.Equal(RegistrationStatus.Invalid, RegistrationModel.Instance.RegistrationStatus);
         }
 
-        /// <summary>Job 21: support tools set the service's log level and pack a diagnostics file; the theme is kept.</summary>
+        /// <summary>Support tools set the service's log level and pack a diagnostics file; the theme is kept.</summary>
         [Fact]
         public void SupportToolsSetTheLogLevelAndPackTheLogsAndTheThemeIsKept()
         {
@@ -690,7 +690,7 @@ namespace Security.Tests
             this.host = host;
         }
 
-        /// <summary>Job 22: the health report follows the check list; the main window names the most pressing problem.</summary>
+        /// <summary>The health report follows the check list; the main window names the most pressing problem.</summary>
         [Fact]
         public void TheHealthReportAndTheMainWindowFollowTheCheckList()
         {
@@ -720,7 +720,7 @@ namespace Security.Tests
             Assert.False(space.IsAvailable);
         }
 
-        /// <summary>Job 22: the timeline totals come from the service's count files and follow their changes.</summary>
+        /// <summary>The timeline totals come from the service's count files and follow their changes.</summary>
         [Fact]
         public void TheTimelineTotalsFollowTheServicesCountFiles()
         {
@@ -768,7 +768,7 @@ namespace Security.Tests
             this.host = host;
         }
 
-        /// <summary>Jobs 13 to 15: the edition without a valid key stays behind the gate that keeps the premium screens out.</summary>
+        /// <summary>The edition without a valid key stays behind the gate that keeps the premium screens out.</summary>
         [Fact]
         public void ThePremiumScreensStayBehindTheEditionGate()
         {
@@ -777,7 +777,7 @@ namespace Security.Tests
             Assert.IsType<Services.Controllers.Firewall.NullFirewall>(host.Unity.Resolve<Interfaces.Firewall.IFirewall>());
         }
 
-        /// <summary>Job 14: networks and gateways edited through their screens on the firewall's own controller.</summary>
+        /// <summary>Networks and gateways edited through their screens on the firewall's own controller.</summary>
         [Fact]
         public void NetworkZonesAndGatewaysAreEditedThroughTheirScreens()
         {
