@@ -7,9 +7,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using DataModel.Controllers.ScanControl;
 using DataModel.Settings.ScanControl;
 using Events.Scan;
@@ -391,15 +393,31 @@ namespace Security.Tests
             ServiceJoin.ScanConfigurationEchoed();
             ModelHost.WaitFor(() => !Known().Any(a => a.FilePath.StartsWith(folder)), "the ignored folder gone from the settings");
 
+            var added = new DateTime(2026, 12, 13, 20, 0, 0);
             ScanControlModel.Instance.IgnoredThreats = new List<ScanConfigIgnoredThreatsIgnoredThreat>
             {
-                new ScanConfigIgnoredThreatsIgnoredThreat { Id = ModelHost.ThreatId, ThreatName = "Test.ModelThreat", CategoryName = "Test File", DateTimeAdded = DateTime.Now.ToString(), Source = 1 }
+                new ScanConfigIgnoredThreatsIgnoredThreat { Id = ModelHost.ThreatId, ThreatName = "Test.ModelThreat", CategoryName = "Test File", DateTimeAdded = added.ToString(CultureInfo.InvariantCulture), Source = 1 },
+                new ScanConfigIgnoredThreatsIgnoredThreat { Id = ModelHost.ThreatId, ThreatName = "Test.ModelThreat", CategoryName = "Test File", DateTimeAdded = DateTime.Now.ToString(), Source = 2 }
             };
             var allowed = ViewModelJoin.BuildUp(host, AlwaysAllowedViewModel.Instance);
-            var threat = allowed.Items.Cast<AlwaysAllowRiskViewModel>().Single(t => t.Id == ModelHost.ThreatId);
             Assert.False(allowed.PerformActions.CanExecute(null));
-            threat.KeepAllowed = false;
+            allowed.Items.Cast<AlwaysAllowRiskViewModel>().Single(t => t.Source == 2).KeepAllowed = false;
             Assert.True(allowed.PerformActions.CanExecute(null));
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
+            try
+            {
+                allowed.PerformActions.Execute(null);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            // The kept threat's date reads back under another date format.
+            var kept = ScanControlModel.Instance.IgnoredThreats.Single();
+            Assert.Equal(added, DateTime.Parse(kept.DateTimeAdded, CultureInfo.GetCultureInfo("de-DE")));
+
+            allowed.Items.Cast<AlwaysAllowRiskViewModel>().Single().KeepAllowed = false;
             allowed.PerformActions.Execute(null);
             Assert.Empty(XmlUtils.Deserialize<ScanConfig>(ScanControl.Instance.Configuration).IgnoredThreats.IgnoredThreat);
         }
