@@ -148,7 +148,7 @@ namespace ViewModels.Application.Advanced.Antivirus.IgnoredItems
                         // back.
                         if (record.FilePath.EndsWith(@"\") && record.FilePathType == 3)
                         {
-                            fileType = 6; // DataModel.Settings.ScanControl.UserKnownEntity.Folder
+                            fileType = (int)DataModel.Settings.ScanControl.UserKnownEntity.Folder;
                         }
 
                         records.Add(new IgnoredItemViewModel(record.Source, record.DateTimeAdded, record.FilePath.TrimEnd(new char[] { '\\' }), fileType));
