@@ -157,7 +157,7 @@ namespace Models.Controllers.PatchManagement
             {
                 var results = LastScanResults;
                 return results != null && results.Updates != null && results.Updates.Update != null
-                    ? results.Updates.Update.Where(u => 0 == u.Status)
+                    ? results.Updates.Update.Where(u => (int)Status.None == u.Status)
                     : Enumerable.Empty<SystemUpdateScanResultsUpdatesUpdate>();
             }
         }

@@ -99,7 +99,7 @@ namespace TrayNotifications.Views.Firewall.NetworkEvents
                     message = string.Format(Properties.Resources.PromptApplicationIsOutboundToUntrustedMessage, Application);
                 }
             }
-            else if ((int)RuleType == 0)
+            else if (RuleType == SBFirewall_NetworkEventRuleTypeEnum.SBFirewall_NetworkEventRuleType_Network)
             {
                 if (IsInboundFromTrusted)
                 {

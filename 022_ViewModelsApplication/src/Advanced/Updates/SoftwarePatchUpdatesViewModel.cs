@@ -538,7 +538,7 @@ namespace ViewModels.Application.Advanced.Updates
                 this.availablePatches.ListChanged -= AvailablePatchesListChanged;
             }
 
-            this.AvailablePatches = PopulatePatchList(update => 0 == update.Status);
+            this.AvailablePatches = PopulatePatchList(update => (int)DataModel.Controllers.PatchManagement.Status.None == update.Status);
 
             // Iterates over a copy, because MovePatch removes items from availablePatches during
             // the loop.
@@ -560,7 +560,7 @@ namespace ViewModels.Application.Advanced.Updates
             // through AvailablePatchesListChanged.
             this.availablePatches.ListChanged += AvailablePatchesListChanged;
 
-            this.PendingPatches = PopulatePatchList(update => 3 == update.Status || 2 == update.Status);
+            this.PendingPatches = PopulatePatchList(update => (int)DataModel.Controllers.PatchManagement.Status.Error == update.Status || (int)DataModel.Controllers.PatchManagement.Status.RestartNeeded == update.Status);
 
             this.UpdatePatchCounts();
         }
@@ -579,7 +579,7 @@ namespace ViewModels.Application.Advanced.Updates
 
             // Status holds the state number. Zero takes the idle branch, 1 to 7 mean checking, and
             // 8 or above mean applying.
-            if (0 == this.Status)
+            if ((uint)StateEnum.Idle == this.Status)
             {
                 // A scan interval of 0 or less is shown as patching off. With the interval on and
                 // no patches, the line is left empty.
@@ -597,7 +597,7 @@ namespace ViewModels.Application.Advanced.Updates
                     status = StringResources.PatchUpdatesAreOff;
                 }
             }
-            else if (0 < this.Status && 8 > this.Status)
+            else if ((uint)StateEnum.Idle < this.Status && (uint)StateEnum.RemediationStarted > this.Status)
             {
                 status = StringResources.CheckingForNewPatches;
             }

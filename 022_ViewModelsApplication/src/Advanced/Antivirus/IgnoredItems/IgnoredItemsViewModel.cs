@@ -102,14 +102,14 @@ namespace ViewModels.Application.Advanced.Antivirus.IgnoredItems
                     // GetRecordsCollection tells them apart when reading back. For example
                     // "C:\Data" of type PathTree is stored as "C:\Data\".
                     app.FilePath = ignoredItemViewModel.Name + ((ignoredItemViewModel.Type == DataModel.Settings.ScanControl.UserKnownEntity.Folder && !ignoredItemViewModel.Name.EndsWith("\\")) ? @"\" : String.Empty);
-                    app.Source = 1;
+                    app.Source = (int)DataModel.Settings.ScanControl.KnownAppSource.UserManual;
                     app.KnownTypeEnum = (uint)DataModel.Settings.ScanControl.UserKnown.UserKnownGood;
 
                     // Names containing "?\" get a fixed path type: 5 for registry entries and 3
                     // otherwise, in place of the row's own type.
                     if (ignoredItemViewModel.Name.Contains(@"?\"))
                     {
-                        app.FilePathType = ignoredItemViewModel.Type == DataModel.Settings.ScanControl.UserKnownEntity.FileNamePattern ? 5 : 3;
+                        app.FilePathType = ignoredItemViewModel.Type == DataModel.Settings.ScanControl.UserKnownEntity.FileNamePattern ? (int)DataModel.Settings.ScanControl.UserKnownEntity.FileNamePattern : (int)DataModel.Settings.ScanControl.UserKnownEntity.PathPattern;
                     }
                     else
                     {
@@ -137,7 +137,7 @@ namespace ViewModels.Application.Advanced.Antivirus.IgnoredItems
                     // Only user-known entries from source 0 or 1 are shown; other known apps stay
                     // in the settings but are not listed or rewritten here.
                     var apps = from ka in scanControlModel.KnownApps
-                               where (ka.KnownTypeEnum == ((uint)DataModel.Settings.ScanControl.UserKnown.UserKnownGood) && (ka.Source == 0 || ka.Source == 1))
+                               where (ka.KnownTypeEnum == ((uint)DataModel.Settings.ScanControl.UserKnown.UserKnownGood) && (ka.Source == (int)DataModel.Settings.ScanControl.KnownAppSource.User || ka.Source == (int)DataModel.Settings.ScanControl.KnownAppSource.UserManual))
                                select ka;
 
                     foreach (ScanConfigKnownAppsKnownApp record in apps)
@@ -146,7 +146,7 @@ namespace ViewModels.Application.Advanced.Antivirus.IgnoredItems
                         // A path of type 3 that ends in a backslash is shown as a folder tree. The
                         // trailing backslash is then trimmed for display, and UpdateModel adds it
                         // back.
-                        if (record.FilePath.EndsWith(@"\") && record.FilePathType == 3)
+                        if (record.FilePath.EndsWith(@"\") && record.FilePathType == (int)DataModel.Settings.ScanControl.UserKnownEntity.PathPattern)
                         {
                             fileType = (int)DataModel.Settings.ScanControl.UserKnownEntity.Folder;
                         }

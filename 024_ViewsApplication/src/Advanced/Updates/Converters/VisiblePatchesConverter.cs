@@ -28,7 +28,7 @@ namespace Views.Application.Advanced.Updates.Converters
 			// Returns a new list, so adding to or removing from the source list later does not
 			// show up here until the binding converts again. The UpdateItem objects themselves are
 			// shared with the source, not copied.
-			return new BindingList<UpdateItem>(items.Where(i => i.Action != 2).ToList());
+			return new BindingList<UpdateItem>(items.Where(i => i.Action != (int)DataModel.Settings.PatchManagement.Action.Hide).ToList());
 		}
 
 		/// <inheritdoc/>

@@ -28,10 +28,10 @@ namespace Views.Application.Advanced.Updates.UpdateHistory.Converters
                 // value leaves the label empty.
                 switch (hideStatus)
                 {
-                    case -1:
+                    case (int)DataModel.Settings.PatchManagement.Action.Unassigned:
                         actionTaken = Properties.Resources.AutoPatchActionTakenUnassigned;
                         break;
-                    case 0:
+                    case (int)DataModel.Settings.PatchManagement.Action.Install:
                         // A status not listed here also leaves the label empty.
                         switch (patchStauts)
                         {
@@ -51,10 +51,10 @@ namespace Views.Application.Advanced.Updates.UpdateHistory.Converters
                                 break;
                         }
                         break;
-                    case 1:
+                    case (int)DataModel.Settings.PatchManagement.Action.Ignore:
                         actionTaken = Properties.Resources.AutoPatchActionTakenIgnored;
                         break;
-                    case 2:
+                    case (int)DataModel.Settings.PatchManagement.Action.Hide:
                         actionTaken = Properties.Resources.AutoPatchActionTakenHidden;
                         break;
                     default:
