@@ -91,29 +91,25 @@ namespace CommandHandlers.Infrastructure
         [Obfuscation(Exclude = false)]
         private bool CanExecuteCleanCommand(object parameter)
         {
-            bool result = !isScanning;
-            return result;
+            return !isScanning;
         }
 
         [Obfuscation(Exclude = false)]
         private bool CanExecutePauseScanCommand(object parameter)
         {
-            bool result = isScanning && !isPaused;
-            return result;
+            return isScanning && !isPaused;
         }
 
         [Obfuscation(Exclude = false)]
         private bool CanExecuteResumeScanCommand(object parameter)
         {
-            bool result = isPaused;
-            return result;
+            return isPaused;
         }
 
         [Obfuscation(Exclude = false)]
         private bool CanExecuteStartScanCommand(object parameter)
         {
-            bool result = !isScanning;
-            return result;
+            return !isScanning;
         }
 
         [Obfuscation(Exclude = false)]
@@ -121,8 +117,7 @@ namespace CommandHandlers.Infrastructure
         {
             // Stop stays enabled during cleaning, even though cleaning has already cleared
             // isScanning.
-            bool result = isScanning || isCleaning;
-            return result;
+            return isScanning || isCleaning;
         }
 
         [Obfuscation(Exclude = false)]

@@ -81,19 +81,17 @@ namespace ZENVIVIO.Common.Utilities
 
         public static string BuildThreatsUrl(string tid)
         {
-            string cs = CreateElvetoUrlDigest(tid);
-            String url = "http://www.threatinfo.example/ThreatDisplay.aspx?&tid=" + tid + "&cs=" + cs;
-            return url;
+            string checksum = CreateElvetoUrlDigest(tid);
+            return "http://www.threatinfo.example/ThreatDisplay.aspx?&tid=" + tid + "&cs=" + checksum;
         }
 
         public static string BuildThreatsUrl(string tid, string threatName, string threatInfo)
         {
             string nameTid = GetBeetleThreatID(tid, threatInfo);
-            string cs = CreateElvetoUrlDigest(nameTid);
+            string checksum = CreateElvetoUrlDigest(nameTid);
             // The checksum covers only the tid; the name is appended as given, without URL
             // encoding.
-            string url = "http://www.threatinfo.example/ThreatDisplay.aspx?name=" + threatName + "&tid=" + nameTid + "&cs=" + cs;
-            return url;
+            return "http://www.threatinfo.example/ThreatDisplay.aspx?name=" + threatName + "&tid=" + nameTid + "&cs=" + checksum;
         }
     }
 }

@@ -33,9 +33,7 @@ namespace TrayNotifications.Views
         {
             get
             {
-                Visual root = Infrastructure.UserInterface.Utils.Utils.FindDescendantOfType<MinHeightGrid>(this, true);
-                MinHeightGrid layoutRoot = (MinHeightGrid) root;
-                return layoutRoot;
+                return Infrastructure.UserInterface.Utils.Utils.FindDescendantOfType<MinHeightGrid>(this, true);
             }
         }
         public MinHeightGrid ContentPanel

@@ -365,8 +365,7 @@ namespace ViewModels.Application.Advanced.Updates
 		[Obfuscation(Exclude = false)]
 		private void UpdateDaysUntilExpiration()
 		{
-			// The model value is cast to uint before it is stored.
-			DaysUntilExpiration = (uint)registrationModel.DaysUntilExpiration;
+			DaysUntilExpiration = registrationModel.DaysUntilExpiration;
 		}
 
 		[Obfuscation(Exclude = false)]
