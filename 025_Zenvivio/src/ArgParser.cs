@@ -19,14 +19,14 @@ namespace Zenvivio
         private string[] switchChars;
         private string[] flagSymbols;
         private string[] dataSymbols;
-        private bool caseSensitiveSwitches;
+        private bool caseInsensitiveSwitches;
 
-        protected ArgParser(string[] flagSymbols, string[] dataSymbols, bool caseSensitiveSwitches) :
-            this(flagSymbols, dataSymbols, caseSensitiveSwitches, new string[] { "/", "-" })
+        protected ArgParser(string[] flagSymbols, string[] dataSymbols, bool caseInsensitiveSwitches) :
+            this(flagSymbols, dataSymbols, caseInsensitiveSwitches, new string[] { "/", "-" })
         {
         }
 
-        protected ArgParser(string[] flagSymbols, string[] dataSymbols, bool caseSensitiveSwitches, string[] switchChars)
+        protected ArgParser(string[] flagSymbols, string[] dataSymbols, bool caseInsensitiveSwitches, string[] switchChars)
         {
             // flagSymbols and switchChars must be non-empty. dataSymbols may be null, which turns
             // data switches off.
@@ -42,7 +42,7 @@ namespace Zenvivio
 
             this.flagSymbols = flagSymbols;
             this.dataSymbols = dataSymbols;
-            this.caseSensitiveSwitches = caseSensitiveSwitches;
+            this.caseInsensitiveSwitches = caseInsensitiveSwitches;
             this.switchChars = switchChars;
         }
 
@@ -84,13 +84,13 @@ namespace Zenvivio
                     var value = args[i].Substring(1);
 
                     // Try to find a flag symbol that fits
-                    var index = IsSwitchInArray(flagSymbols, value);
+                    var index = IndexOfSwitch(flagSymbols, value);
                     // If the symbol wasn't found in flag symbols, try data symbols
                     if (-1 == index && dataSymbols != null)
                     {
                         // Flag symbols are searched first, so a name that is in both lists is
                         // always treated as a flag.
-                        index = IsSwitchInArray(dataSymbols, value);
+                        index = IndexOfSwitch(dataSymbols, value);
                         isDataSwitch = true;
                     }
 
@@ -139,7 +139,7 @@ namespace Zenvivio
                     var splitData = value.Split('=');
                     // Exactly one '=' is required. "/a=b=c" splits into three parts and is an
                     // error, while "/a=" gives an empty value. The key is upper-cased whatever
-                    // caseSensitiveSwitches says.
+                    // caseInsensitiveSwitches says.
                     if (splitData.Length == 2)
                     {
                         status = OnSwitch(splitData[0].ToUpperInvariant(), splitData[1]);
@@ -199,12 +199,12 @@ namespace Zenvivio
             return SwitchStatus.Error;
         }
 
-        private int IsSwitchInArray(string[] switchArray, string value)
+        private int IndexOfSwitch(string[] switchArray, string value)
         {
             var arrayValue = value;
             // When this flag is true both sides are upper-cased, so matching ignores case. When it
             // is false the ordinal match is exact.
-            if (caseSensitiveSwitches)
+            if (caseInsensitiveSwitches)
             {
                 arrayValue = value.ToUpperInvariant();
             }
@@ -216,7 +216,7 @@ namespace Zenvivio
                 // Copy the flag 
                 var flag = switchArray[i];
                 // Convert to upper if we should
-                if (caseSensitiveSwitches)
+                if (caseInsensitiveSwitches)
                 {
                     flag = flag.ToUpperInvariant();
                 }

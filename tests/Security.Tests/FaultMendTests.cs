@@ -1,4 +1,4 @@
-// Each fault's job followed through the program's own joining on the service stand-in (ModelHost,
+// Each mended fault followed through the program's own joining on the service stand-in (ModelHost,
 // ViewModelJoin, the command handlers of ServiceJoin, the social watch plug-ins of SocialWatchTests).
 using System;
 using System.Collections.Concurrent;

@@ -45,8 +45,8 @@ namespace Security.Tests
             var call = ShowOne(r => r.ShowFirewallEvent(ReportedByTheStandIn(
                 NetworkEvent(SBFirewall_FilterDirectionEnum.SBFirewall_Filter_Direction_In, SBFirewall_EventResultEnum.SBFirewall_Result_Block, SBFirewall_ClientRuleTypeEnum.SBFirewall_ClientRuleType_Network))));
 
-            var a = call.Arguments;
-            var viewModel = new FWNetworkEventViewModel((bool)a[0], (bool)a[1], (bool)a[2], (string)a[3], (string)a[4], (string)a[5], (string)a[6], (string)a[7], (int)a[8], (string)a[9]);
+            var args = call.Arguments;
+            var viewModel = new FWNetworkEventViewModel((bool)args[0], (bool)args[1], (bool)args[2], (string)args[3], (string)args[4], (string)args[5], (string)args[6], (string)args[7], (int)args[8], (string)args[9]);
 
             Assert.Equal(TrayString("InboundFromUntrustedTitle"), viewModel.Title);
             Assert.Equal("Blocked", viewModel.NotificationResult);

@@ -103,47 +103,47 @@ namespace Models.Application.Overview
 
 		bool IsStatusAlert()
 		{
-			bool test1 = healthReportCheckList.IsActiveProtectionInError;
-			bool test2 = false;													// email in error
-			bool test3 = healthReportCheckList.IsScanInError;
+			bool activeProtectionInError = healthReportCheckList.IsActiveProtectionInError;
+			bool emailInError = false;
+			bool scanInError = healthReportCheckList.IsScanInError;
 			// A missing model counts as stale. Days truncates the age, so 2 days 23 hours is not
 			// yet an alert.
-			bool test4 = null == threatDefinitionModel || 3 <= ((DateTime.Now) - threatDefinitionModel.LastUpdateDateTime).Days;
+			bool definitionsStale = null == threatDefinitionModel || 3 <= ((DateTime.Now) - threatDefinitionModel.LastUpdateDateTime).Days;
 
-			return test1
-				   || test2
-				   || test3
+			return activeProtectionInError
+				   || emailInError
+				   || scanInError
 				   || true == healthReportCheckList.IsPatchManagementUpdateInError
-				   || test4;
+				   || definitionsStale;
 		}
 
 
 		bool IsStatusOK()
 		{
-			bool test1 = healthReportCheckList.IsActiveProtectionEnabled && !healthReportCheckList.IsActiveProtectionInError;
-			bool test3 = healthReportCheckList.IsFirewallEnabled.HasValue ? healthReportCheckList.IsFirewallEnabled.Value : true;
+			bool activeProtectionOk = healthReportCheckList.IsActiveProtectionEnabled && !healthReportCheckList.IsActiveProtectionInError;
+			bool firewallOk = healthReportCheckList.IsFirewallEnabled.HasValue ? healthReportCheckList.IsFirewallEnabled.Value : true;
 			// Patch flags are either all null or all set, so .Value is reached only when every
 			// flag has a value.
-			bool test4 = healthReportCheckList.IsPatchManagementUpdateEnabled.HasValue
+			bool patchesOk = healthReportCheckList.IsPatchManagementUpdateEnabled.HasValue
 			             ? healthReportCheckList.IsPatchManagementUpdateEnabled.Value
 			               && !healthReportCheckList.IsPatchManagementUpdateInError.Value
 			               && !healthReportCheckList.IsPatchManagementUpdateReviewPending.Value
 			               && healthReportCheckList.IsPatchManagementUpToDate.Value
 			             : true;
-			bool test5 = !healthReportCheckList.IsScanInError && !healthReportCheckList.IsScanResultsReviewPending;
-			bool test6 = healthReportCheckList.IsThreatDefinitionsUpdateEnabled
+			bool scanOk = !healthReportCheckList.IsScanInError && !healthReportCheckList.IsScanResultsReviewPending;
+			bool definitionsOk = healthReportCheckList.IsThreatDefinitionsUpdateEnabled
 			             && !healthReportCheckList.IsThreatDefinitionsUpdateInError
 			             && healthReportCheckList.IsThreatDefinitionsUpToDate;
 			// Gated on web filter presence; a null web filter flag counts as OK.
-			bool test7 = healthReportCheckList.IsWebFilterEnabled.HasValue ? healthReportCheckList.IsWebFilterEnabled.Value : true;
+			bool webFilterOk = healthReportCheckList.IsWebFilterEnabled.HasValue ? healthReportCheckList.IsWebFilterEnabled.Value : true;
 
-			return test1
-				&& test3
-				&& test4
+			return activeProtectionOk
+				&& firewallOk
+				&& patchesOk
 				&& healthReportCheckList.IsSoftwareUpToDate
-				&& test5
-				&& test6
-				&& test7
+				&& scanOk
+				&& definitionsOk
+				&& webFilterOk
 				;
 		}
 

@@ -39,11 +39,11 @@ namespace Models.Controllers.ActiveProtection
             {
                 if(value != activeProtection)
                 {
-                    var tmp = activeProtection;
+                    var previous = activeProtection;
                     activeProtection = value;
 
                     // Save our self some wasted worked if this is a pre-existing instance.
-                    if (tmp == null) ReadConfiguration();
+                    if (previous == null) ReadConfiguration();
                 }
             }
         }
@@ -55,11 +55,11 @@ namespace Models.Controllers.ActiveProtection
             {
                 if (value != eventAggregator)
                 {
-                    var tmp = eventAggregator;
+                    var previous = eventAggregator;
                     eventAggregator = value;
 
                     // Save ourselves some wasted effort if this is a new instance.
-                    if (tmp == null) eventAggregator.GetEvent<ConfigurationChangedEvent>().Subscribe(o => ReadConfiguration());
+                    if (previous == null) eventAggregator.GetEvent<ConfigurationChangedEvent>().Subscribe(o => ReadConfiguration());
                 }
             }
         }
@@ -176,11 +176,11 @@ namespace Models.Controllers.ActiveProtection
                 {
                     // Only these two responses are ever written. Any other stored value reads as
                     // false.
-                    var tmp = value ? (uint)KnownBadApplicationResponseEnum.QuietMode : (uint)KnownBadApplicationResponseEnum.InterceptNotification;
+                    var newResponse = value ? (uint)KnownBadApplicationResponseEnum.QuietMode : (uint)KnownBadApplicationResponseEnum.InterceptNotification;
 
-                    if (tmp != configuration.KnownBadApplicationResponseEnum)
+                    if (newResponse != configuration.KnownBadApplicationResponseEnum)
                     {
-                        configuration.KnownBadApplicationResponseEnum = tmp;
+                        configuration.KnownBadApplicationResponseEnum = newResponse;
                         SaveConfiguration();
                     }
                 }

@@ -43,10 +43,10 @@ namespace Models.Controllers.PatchManagement
             {
                 if (value != eventAggregator)
                 {
-                    var tmp = eventAggregator;
+                    var previous = eventAggregator;
                     eventAggregator = value;
 
-                    if (tmp == null)
+                    if (previous == null)
                     {
                         eventAggregator.GetEvent<ConfigurationChangedEvent>().Subscribe(o => ReadConfiguration());
                         eventAggregator.GetEvent<StateChangedEvent>().Subscribe(o => lastScanResults = null);
@@ -94,10 +94,10 @@ namespace Models.Controllers.PatchManagement
             {
                 if (value != patchManagement)
                 {
-                    var tmp = patchManagement;
+                    var previous = patchManagement;
                     patchManagement = value;
 
-                    if (tmp == null) ReadConfiguration();
+                    if (previous == null) ReadConfiguration();
                 }
             }
         }

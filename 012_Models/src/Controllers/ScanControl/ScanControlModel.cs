@@ -109,11 +109,11 @@ namespace Models.Controllers.ScanControl
             {
                 if (value != eventAggregator)
                 {
-                    var tmp = eventAggregator;
+                    var previous = eventAggregator;
                     eventAggregator = value;
 
                     // Only the first aggregator subscribes.
-                    if (tmp == null)
+                    if (previous == null)
                     {
                         eventAggregator.GetEvent<ConfigurationChangedEvent>().Subscribe(o => ReadConfiguration());
                         eventAggregator.GetEvent<ScanProgressStateEvent>().Subscribe(o => OnDataChanged());
@@ -199,10 +199,10 @@ namespace Models.Controllers.ScanControl
             {
                 if (value != scanControl)
                 {
-                    var tmp = scanControl;
+                    var previous = scanControl;
                     scanControl = value;
 
-                    if (tmp == null) ReadConfiguration();
+                    if (previous == null) ReadConfiguration();
                 }
             }
         }

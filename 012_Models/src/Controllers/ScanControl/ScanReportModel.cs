@@ -32,10 +32,10 @@ namespace Models.Controllers.ScanControl
             {
                 if (value != eventAggregator)
                 {
-                    var tmp = eventAggregator;
+                    var previous = eventAggregator;
                     eventAggregator = value;
 
-                    if (tmp == null)
+                    if (previous == null)
                         eventAggregator.GetEvent<ScanProgressStateEvent>().Subscribe(e => CheckState(e.State));
                 }
             }
@@ -57,10 +57,10 @@ namespace Models.Controllers.ScanControl
             {
                 if (value != scanControl)
                 {
-                    var tmp = scanControl;
+                    var previous = scanControl;
                     scanControl = value;
 
-                    if (tmp == null) PopulateReport();
+                    if (previous == null) PopulateReport();
                 }
             }
         }

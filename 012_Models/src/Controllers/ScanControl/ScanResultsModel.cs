@@ -26,7 +26,7 @@ namespace Models.Controllers.ScanControl
         /// Backing delegate for ScanResultsChanged. It is replaced only through the
         /// compare-exchange loops in add and remove.
         /// </summary>
-        private EventHandler cl;
+        private EventHandler scanResultsChanged;
         private IEventAggregator eventAggregator;
         private IScanControl scanControl;
         private DM.GARDAZOThreatEngineResults scanResults;
@@ -42,11 +42,11 @@ namespace Models.Controllers.ScanControl
             {
                 if (value != eventAggregator)
                 {
-                    var tmp = eventAggregator;
+                    var previous = eventAggregator;
                     eventAggregator = value;
 
                     // Save our selves some wasted effort if this is a new instance.
-                    if (tmp == null)
+                    if (previous == null)
                     {
                         // Subscriptions are made only when the first aggregator is injected.
                         // Replacing the aggregator later does not move them.
@@ -73,11 +73,11 @@ namespace Models.Controllers.ScanControl
             {
                 if (value != scanControl)
                 {
-                    var tmp = scanControl;
+                    var previous = scanControl;
                     scanControl = value;
                     // The first injection loads any existing results file on the calling thread,
                     // so Results can be filled before any scan event arrives.
-                    if (tmp == null) PopulateScanResults(null);
+                    if (previous == null) PopulateScanResults(null);
                 }
             }
         }
@@ -120,32 +120,32 @@ namespace Models.Controllers.ScanControl
         {
             add
             {
-                var p = cl;
-                EventHandler q;
-                EventHandler r;
+                var current = scanResultsChanged;
+                EventHandler expected;
+                EventHandler updated;
                 // Lock-free add: retry until no other thread swapped the delegate between the read
                 // and the exchange. Combine always builds a new delegate, so a failed attempt
                 // leaves nothing to undo.
                 do
                 {
-                    q = p;
-                    r = (EventHandler)Delegate.Combine(q, value);
-                    p = System.Threading.Interlocked.CompareExchange(ref cl, r, q);
-                } while (p != q);
+                    expected = current;
+                    updated = (EventHandler)Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref scanResultsChanged, updated, expected);
+                } while (current != expected);
             }
             remove
             {
-                var p = cl;
-                EventHandler q;
-                EventHandler r;
+                var current = scanResultsChanged;
+                EventHandler expected;
+                EventHandler updated;
                 // Same retry pattern as add. Removing a handler that was never added leaves the
                 // list unchanged.
                 do
                 {
-                    q = p;
-                    r = (EventHandler)Delegate.Remove(q, value);
-                    p = System.Threading.Interlocked.CompareExchange(ref cl, r, q);
-                } while (p != q);
+                    expected = current;
+                    updated = (EventHandler)Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref scanResultsChanged, updated, expected);
+                } while (current != expected);
             }
         }
 
@@ -175,7 +175,7 @@ namespace Models.Controllers.ScanControl
 
         private void OnScanResultsChanged()
         {
-            if (cl != null) cl(this, EventArgs.Empty);
+            if (scanResultsChanged != null) scanResultsChanged(this, EventArgs.Empty);
         }
 
         private void PopulateScanResults(object stateInfo)

@@ -29,10 +29,10 @@ namespace Models.Controllers.Service
             {
                 if (value != eventAggregator)
                 {
-                    var tmp = eventAggregator;
+                    var previous = eventAggregator;
                     eventAggregator = value;
 
-                    if (tmp == null) eventAggregator.GetEvent<ServiceConfigChangedEvent>().Subscribe(o => ReadConfiguration());
+                    if (previous == null) eventAggregator.GetEvent<ServiceConfigChangedEvent>().Subscribe(o => ReadConfiguration());
                 }
             }
         }
@@ -211,10 +211,10 @@ namespace Models.Controllers.Service
             {
                 if (value != service)
                 {
-                    var tmp = service;
+                    var previous = service;
                     service = value;
 
-                    if (tmp == null) ReadConfiguration();
+                    if (previous == null) ReadConfiguration();
                 }
             }
         }

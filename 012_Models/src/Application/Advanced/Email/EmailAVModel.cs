@@ -66,11 +66,11 @@ namespace Models.Application.Advanced.Email
                 if (value != emailAV)
                 {
                     // Save our self some wasted worked if this is a pre-existing instance.
-                    var tmp = emailAV;
+                    var previous = emailAV;
                     emailAV = value;
                     // Only the first injection reads the configuration. Later replacements keep
                     // the one already parsed.
-                    if (tmp == null) ReadConfiguration();
+                    if (previous == null) ReadConfiguration();
                 }
             }
         }
@@ -83,11 +83,11 @@ namespace Models.Application.Advanced.Email
                 if (value != eventAggregator)
                 {
                     // Save ourselves some wasted effort if this is a new instance.
-                    var tmp = eventAggregator;
+                    var previous = eventAggregator;
                     eventAggregator = value;
                     // Every ConfigurationChangedEvent re-reads the configuration and re-selects
                     // both monitors.
-                    if (tmp == null) eventAggregator.GetEvent<ConfigurationChangedEvent>().Subscribe(o => ReadConfiguration());
+                    if (previous == null) eventAggregator.GetEvent<ConfigurationChangedEvent>().Subscribe(o => ReadConfiguration());
                 }
             }
         }
@@ -254,11 +254,11 @@ namespace Models.Application.Advanced.Email
                 {
                     // Only Quarantine or Delete is ever written. Any other stored value reads as
                     // false.
-                    var tmp = value ? (uint)BadUrlAction.Quarantine : (uint)BadUrlAction.Delete;
+                    var newAction = value ? (uint)BadUrlAction.Quarantine : (uint)BadUrlAction.Delete;
 
-                    if (tmp != configuration.BadUrlActionEnum)
+                    if (newAction != configuration.BadUrlActionEnum)
                     {
-                        configuration.BadUrlActionEnum = tmp;
+                        configuration.BadUrlActionEnum = newAction;
                         SaveConfiguration();
                     }
                 }
