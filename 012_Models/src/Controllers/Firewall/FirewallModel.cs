@@ -272,7 +272,7 @@ namespace Models.Controllers.Firewall
             }
             set
             {
-                if (value != configuration.Enabled)
+                if (configuration != null && value != configuration.Enabled)
                 {
                     configuration.Enabled = value;
                     SaveConfiguration();

@@ -46,8 +46,7 @@ namespace Models.Controllers.ThreatDefinition
             get { return configuration != null ? configuration.CheckDefsOnStartup : false; }
             set 
             { 
-                // Unlike the getter, this requires the configuration to be loaded.
-                if (value != configuration.CheckDefsOnStartup)
+                if (configuration != null && value != configuration.CheckDefsOnStartup)
                 {
                     configuration.CheckDefsOnStartup = value;
                     SaveConfiguration();
