@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media;
 using Controls;
 using Infrastructure.UserInterface.Utils;
 
