@@ -64,6 +64,7 @@ using ZENVIVIO.Consumer.Schemas.QuarantineFile;
 using ZENVIVIO.Consumer.Schemas.ScanConfig;
 using ZENVIVIO.Consumer.Schemas.ScanResults;
 using ZENVIVIO.Consumer.Schemas.ServiceConfig;
+using ZENVIVIO.Consumer.Schemas.ThreatDefinitionsConfig;
 using ZENVIVIO.Consumer.Schemas.SystemUpdateScanResults;
 using ZENVIVIO.Consumer.Schemas.WebFilterConfig;
 using Zenvivio.ObjectModel.Interop.NorveLin;
@@ -504,6 +505,15 @@ namespace Security.Tests
             model.IsEnabled = true;
             Assert.Equal(130u, model.UpdateInterval);
             Assert.Equal(130u, UpdatesModel.Instance.DefinitionsUpdateInterval);
+
+            // Stored switched off with its interval kept, the switch still turns updates on.
+            var stored = XmlUtils.Deserialize<DefinitionUpdateConfig>(ThreatDefinition.Instance.Configuration);
+            stored.Enabled = false;
+            ThreatDefinition.Instance.Configuration = XmlUtils.Serialize(stored);
+            host.Aggregator.GetEvent<Events.ThreatDefinition.ConfigurationChangedEvent>().Publish(null);
+            Assert.False(model.IsEnabled);
+            model.IsEnabled = true;
+            Assert.True(model.IsEnabled);
         }
 
         [Fact]
