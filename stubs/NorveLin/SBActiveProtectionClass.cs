@@ -1,6 +1,6 @@
-// Stand-in for the [ComImport] coclass SBActiveProtectionClass of 016_ZenvivioObjectModelInteropNorveL (the
+// Stand-in for the [ComImport] coclass SBActiveProtectionClass of Zenvivio.ObjectModel.Interop.NorveLin (the
 // service's real-time protection). It holds the protection state (enabled, disabled, snoozed), kept in step with the
-// Enabled flag of its configuration (007's APConfig) both ways, the logging flag and the registered process ids, and
+// Enabled flag of its configuration (ZENVIVIO.Consumer.Schemas' APConfig) both ways, the logging flag and the registered process ids, and
 // raises the state callbacks on each change. Published events (APEvent XML) wait for the client's answer by their
 // MsgID; an answer is reported through APReportingCB and kept in the active protection history. Buffers are checked
 // by the plain threat engine, web sites against the bad URL list.

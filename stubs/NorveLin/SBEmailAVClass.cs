@@ -1,8 +1,8 @@
-// Stand-in for the [ComImport] coclass SBEmailAVClass of 016_ZenvivioObjectModelInteropNorveL (the service's
-// e-mail protection). Its configuration is 007's EmailConfig: the state bits, texts, sizes and actions are read
+// Stand-in for the [ComImport] coclass SBEmailAVClass of Zenvivio.ObjectModel.Interop.NorveLin (the service's
+// e-mail protection). Its configuration is ZENVIVIO.Consumer.Schemas' EmailConfig: the state bits, texts, sizes and actions are read
 // from it, and a change of the state it gives raises EmailAVStateChangeCB. Attachments and bodies are checked by
 // the plain threat engine; links in a text are checked against the bad URL list (see BadUrlList) and the bad ones
-// come back as 007's BadUrls XML. Every finding is told through EmailAVNotifyCB as 007's EmailAVEvent and kept in the
+// come back as ZENVIVIO.Consumer.Schemas' BadUrls XML. Every finding is told through EmailAVNotifyCB as ZENVIVIO.Consumer.Schemas' EmailAVEvent and kept in the
 // e-mail history.
 using System;
 using System.Linq;
@@ -209,7 +209,7 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
             Result = 1;
         }
 
-        /// <summary>The links of the text that the bad URL list names, as 007's BadUrls XML (empty when none).</summary>
+        /// <summary>The links of the text that the bad URL list names, as ZENVIVIO.Consumer.Schemas' BadUrls XML (empty when none).</summary>
         public virtual void ScanTextForBadUrls_WithResult(SBEmailAV_TextEnum TextType, string Text, out string BadUrlsXml, out sbyte Result)
         {
             var bad = BadUrlList.Find(Text);

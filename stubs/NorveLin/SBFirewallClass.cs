@@ -1,7 +1,7 @@
-// Stand-in for the [ComImport] coclass SBFirewallClass of 016_ZenvivioObjectModelInteropNorveL (the service's
+// Stand-in for the [ComImport] coclass SBFirewallClass of Zenvivio.ObjectModel.Interop.NorveLin (the service's
 // firewall, a premium part). It holds the firewall and IDS status, kept in step with the Enabled flags of its
-// configuration (007's FirewallConfig, which lists this machine's network adapters) both ways, the logging flag and
-// the IDS rules (007's FWIDSRules, kept in <data>/Firewall/IDSRules.xml), and raises the status, configuration,
+// configuration (ZENVIVIO.Consumer.Schemas' FirewallConfig, which lists this machine's network adapters) both ways, the logging flag and
+// the IDS rules (ZENVIVIO.Consumer.Schemas' FWIDSRules, kept in <data>/Firewall/IDSRules.xml), and raises the status, configuration,
 // statistics, publishing and reporting callbacks as these change. It filters no traffic: statistics only start
 // again from zero on a reset.
 using System;

@@ -1,6 +1,6 @@
-// Stand-in for the [ComImport] coclass SBHIPSClass of 016_ZenvivioObjectModelInteropNorveL (the service's host
+// Stand-in for the [ComImport] coclass SBHIPSClass of Zenvivio.ObjectModel.Interop.NorveLin (the service's host
 // intrusion prevention, a premium part). It holds its state (starting from the Enabled flag of its configuration,
-// 007's HipsConfig) and raises the state, configuration, statistics and publishing callbacks as these change.
+// ZENVIVIO.Consumer.Schemas' HipsConfig) and raises the state, configuration, statistics and publishing callbacks as these change.
 using ZENVIVIO.Consumer.Schemas.HipsConfig;
 
 namespace Zenvivio.ObjectModel.Interop.NorveLin

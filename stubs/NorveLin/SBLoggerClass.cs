@@ -1,7 +1,7 @@
-// Stand-in for the [ComImport] coclass SBLoggerClass of 016_ZenvivioObjectModelInteropNorveL (the service's log):
+// Stand-in for the [ComImport] coclass SBLoggerClass of Zenvivio.ObjectModel.Interop.NorveLin (the service's log):
 // entries at or under the logger level go to <data>/Logs/NorveLin.log, which rolls over to NorveLin.1.log ...
 // past the rollover size, keeping the rollover count of files. Level, size and count start from the defaults of
-// 007's ServiceConfig.
+// ZENVIVIO.Consumer.Schemas' ServiceConfig.
 using System;
 using System.Globalization;
 using System.IO;

@@ -1,11 +1,11 @@
-// Stand-in for the [ComImport] coclass SBPatchManagementClass of 016_ZenvivioObjectModelInteropNorveL (the
-// service's patch management, a premium part). The updates this computer could take are the catalog: 007's
+// Stand-in for the [ComImport] coclass SBPatchManagementClass of Zenvivio.ObjectModel.Interop.NorveLin (the
+// service's patch management, a premium part). The updates this computer could take are the catalog: ZENVIVIO.Consumer.Schemas'
 // SystemUpdateScanResults XML in the file named by NORVELIN_PATCH_CATALOG, else <data>/PatchManagement/Catalog.xml
 // (none when it is missing); an update with Status 0 is missing, with Status 1 installed. A scan (on a background
 // thread) writes the catalog's updates as its results to <data>/PatchManagement; remediation marks the updates
 // asked for (in a results file: the missing ones whose Action is Install) as installed in the catalog, keeps them as
 // a record of the patch history and scans again after it. Each step raises PatchManagementStateChangeCB. The
-// configuration is 007's LanGuardConfig; its HiddenUpdates count as hidden.
+// configuration is ZENVIVIO.Consumer.Schemas' LanGuardConfig; its HiddenUpdates count as hidden.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,4 @@
-// Stand-in for the [ComImport] coclass SBQuarantineClass of 016_ZenvivioObjectModelInteropNorveL (the service's
+// Stand-in for the [ComImport] coclass SBQuarantineClass of Zenvivio.ObjectModel.Interop.NorveLin (the service's
 // quarantine). Items live in the shared vault under <data>/Quarantine (see QuarantineStore), so what the scanner's
 // cleaner or e-mail protection quarantines shows here too; every change, whoever made it, raises
 // QuarantineStateChangeCB.

@@ -1,7 +1,7 @@
-// Stand-in for the [ComImport] coclass SBRegistrationClass of 016_ZenvivioObjectModelInteropNorveL (the service's
+// Stand-in for the [ComImport] coclass SBRegistrationClass of Zenvivio.ObjectModel.Interop.NorveLin (the service's
 // registration, i.e. the licence server). It accepts no key: every registration code is refused, the code status
 // is always Invalid whatever the configuration, date or any file says, and only the actions of the edition
-// without a valid key are allowed. The configuration (007's RegistrationConfig) round-trips like any other.
+// without a valid key are allowed. The configuration (ZENVIVIO.Consumer.Schemas' RegistrationConfig) round-trips like any other.
 using System;
 using ZENVIVIO.Consumer.Schemas.RegistrationConfig;
 

@@ -1,10 +1,10 @@
-// Stand-in for the [ComImport] coclass SBScanControlClass of 016_ZenvivioObjectModelInteropNorveL (the service's
+// Stand-in for the [ComImport] coclass SBScanControlClass of Zenvivio.ObjectModel.Interop.NorveLin (the service's
 // scan engine). A scan walks its paths on a background thread and reads every file through the plain threat
 // engine (a file holding the EICAR test string is a threat), raising the state and progress callbacks; pause,
 // resume and abort work on the running scan. The paths of a scan type are the PathsToScan of the ScanSetting of
-// that type in the configuration (007's ScanConfig); when it names none, NORVELIN_SCAN_PATH (a list split by the
+// that type in the configuration (ZENVIVIO.Consumer.Schemas' ScanConfig); when it names none, NORVELIN_SCAN_PATH (a list split by the
 // path separator), else the temp folder for a quick scan and the user's profile for the others. The service's
-// data folder is never scanned. Results are written as 007's GARDAZOThreatEngineResults to <data>/ScanHistory.
+// data folder is never scanned. Results are written as ZENVIVIO.Consumer.Schemas' GARDAZOThreatEngineResults to <data>/ScanHistory.
 // Once a quick scan that found threats has been cleaned, the second layer follows: with the configuration's
 // AutoSecondLayerScan on, a full scan of the full scan's paths runs as FullAfterQuick; else RecommendDeepScan is
 // reported before Idle.

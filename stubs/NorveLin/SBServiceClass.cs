@@ -1,5 +1,5 @@
-// Stand-in for the [ComImport] coclass SBServiceClass of 016_ZenvivioObjectModelInteropNorveL (the service
-// itself). It holds the service state and error state, its configuration (007's ServiceConfig), private
+// Stand-in for the [ComImport] coclass SBServiceClass of Zenvivio.ObjectModel.Interop.NorveLin (the service
+// itself). It holds the service state and error state, its configuration (ZENVIVIO.Consumer.Schemas' ServiceConfig), private
 // configuration files (<data>/PrivateConfig), file transfers (<data>/Transfer), the system events and social watch
 // history (in the history, see History), and raises the callbacks as these change. QuerySKU reports the edition of an
 // install without a valid key (no firewall, no pro features) whatever any setting, date or file says. The
@@ -231,7 +231,7 @@ namespace Zenvivio.ObjectModel.Interop.NorveLin
             Result = 1;
         }
 
-        /// <summary>Keeps a system event (007's SystemEvent) in the system history and tells it to the clients.</summary>
+        /// <summary>Keeps a system event (ZENVIVIO.Consumer.Schemas' SystemEvent) in the system history and tells it to the clients.</summary>
         internal static void LogSystemEvent(SBService_SubsystemEnum Subsystem, SBSystemEventTypeEnum Type, SBSystemEventDescriptionEnum Description, string ErrorMessage)
         {
             var systemEvent = new SystemEvent

@@ -1,10 +1,10 @@
-// Stand-in for the [ComImport] coclass SBSoftwareUpdatesClass of 016_ZenvivioObjectModelInteropNorveL (the
+// Stand-in for the [ComImport] coclass SBSoftwareUpdatesClass of Zenvivio.ObjectModel.Interop.NorveLin (the
 // service's product updater). The local version is this assembly's version. Download now reports SoftwarePreUpdateCB,
 // takes the newest package of type "Software" in the update folder's Spurs.xml (see UpdateSource) whose
 // PackageVersion is higher and copies it to <data>/SoftwareUpdates as <type>-<product>-<stage>-<sku>-<version><ext>
 // (the form the clients split; the name is the update's version), reporting SoftwareUpdateCB (size, then bytes read)
 // while downloading and when done or cancelled; with nothing newer it reports done with no version. A download or its
-// failure is kept as a system event of the software update. The configuration is 007's SoftwareUpdateConfig.
+// failure is kept as a system event of the software update. The configuration is ZENVIVIO.Consumer.Schemas' SoftwareUpdateConfig.
 using System;
 using System.IO;
 using System.Linq;

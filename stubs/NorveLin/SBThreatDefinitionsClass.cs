@@ -1,11 +1,11 @@
-// Stand-in for the [ComImport] coclass SBThreatDefinitionsClass of 016_ZenvivioObjectModelInteropNorveL (the
+// Stand-in for the [ComImport] coclass SBThreatDefinitionsClass of Zenvivio.ObjectModel.Interop.NorveLin (the
 // service's threat definitions). The definitions are those of the plain threat engine (see ThreatEngine). A check
 // for updates looks in the update folder (see UpdateSource) for the newest definitions: packages of type
 // "Definitions" in Spurs.xml and loose *.def files; an update from a file reads that file. Each update asks the
 // clients first (ThreatDefinitionsPreUpdateCB, which may skip it) and reports its steps through ThreatDefMergeCB:
 // Starting, Downloading (the file's size, then the bytes read, the order the clients read), Applying (threats, then
 // threat), then Done, NoUpdateNeeded, Cancelled or Failed, each kept as a system event of the definitions update. A
-// done update's time is kept in the configuration (007's DefinitionUpdateConfig, LastUpdateDateTime).
+// done update's time is kept in the configuration (ZENVIVIO.Consumer.Schemas' DefinitionUpdateConfig, LastUpdateDateTime).
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,5 +1,5 @@
-// Stand-in for the [ComImport] coclass SBWSCClass of 016_ZenvivioObjectModelInteropNorveL (the service's link to
-// the Windows Security Center): it holds its configuration (007's WSCConfig) and tells each change through
+// Stand-in for the [ComImport] coclass SBWSCClass of Zenvivio.ObjectModel.Interop.NorveLin (the service's link to
+// the Windows Security Center): it holds its configuration (ZENVIVIO.Consumer.Schemas' WSCConfig) and tells each change through
 // ConfigChangeCB.
 using ZENVIVIO.Consumer.Schemas.WSCConfig;
 

@@ -1,5 +1,5 @@
-// Stand-in for the [ComImport] coclass SBWebFilterClass of 016_ZenvivioObjectModelInteropNorveL (the service's web
-// filter). It holds its status (starting from the Enabled flag of its configuration, 007's WebConfig) and raises
+// Stand-in for the [ComImport] coclass SBWebFilterClass of Zenvivio.ObjectModel.Interop.NorveLin (the service's web
+// filter). It holds its status (starting from the Enabled flag of its configuration, ZENVIVIO.Consumer.Schemas' WebConfig) and raises
 // the state, configuration and statistics callbacks as these change. It filters no traffic: statistics only
 // start again from zero on a reset.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the [ComImport] coclass SBZenvivioClass of 016_ZenvivioObjectModelInteropNorveL (the service's
+// Stand-in for the [ComImport] coclass SBZenvivioClass of Zenvivio.ObjectModel.Interop.NorveLin (the service's
 // version information): the service's version is this assembly's version, the engine's that of the plain threat
 // engine the stand-in scans with.
 using System.Reflection;

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Security.Tests
 {
-    /// <summary>The controllers (017) on the service stand-in.</summary>
+    /// <summary>The controllers (Services) on the service stand-in.</summary>
     [Collection("Service")]
     public class ControllerTests
     {

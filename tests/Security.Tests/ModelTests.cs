@@ -1,4 +1,4 @@
-// The jobs' models (012, 013) built up as the program does (ModelHost, as CompositionRoot: the controllers over the
+// The jobs' models (Models, Models.Application.Advanced) built up as the program does (ModelHost, as CompositionRoot: the controllers over the
 // service stand-in registered under their interfaces, the controller event aggregator built up and subscribed, then
 // the models registered and built up), each driven through its job's path down to the stand-in, then the rules and
 // error paths they hold. The stand-in keeps its data in a folder of this run (NORVELIN_DATA) and its install in

@@ -1,4 +1,4 @@
-// The jobs whose screen is a view model (022), each view model built up as the program builds it (CompositionRoot:
+// The jobs whose screen is a view model (ViewModels.Application), each view model built up as the program builds it (CompositionRoot:
 // the view model's [Dependency] properties filled from the container that holds ModelHost's models and controllers
 // over the service stand-in), then driven through its commands and properties down to the stand-in, with the rules
 // and error paths it holds. WPF does not run here: a handler that marshals onto the WPF dispatcher, reads the

@@ -1,5 +1,5 @@
-// Part of the stand-in for the suite's background service (016's [ComImport] coclasses): the list of bad URLs
-// that e-mail protection and active protection check links against. It is 007's BadUrls XML in the file named by
+// Part of the stand-in for the suite's background service (the interop's [ComImport] coclasses): the list of bad URLs
+// that e-mail protection and active protection check links against. It is ZENVIVIO.Consumer.Schemas' BadUrls XML in the file named by
 // NORVELIN_BADURLS, else <data>/BadUrls.xml; an entry is a host (which also covers its subdomains) or a URL
 // (which covers every URL starting with it).
 using System;

@@ -1,4 +1,4 @@
-// Part of the stand-in for the suite's background service (016's [ComImport] coclasses): the history it keeps, one
+// Part of the stand-in for the suite's background service (the interop's [ComImport] coclasses): the history it keeps, one
 // XML file a record named <prefix>_<time>_<id>.xml, in the folder of the data folder and with the prefix the
 // program's history models read for each history type (<data>/History; firewall, web filter and HIPS records and
 // the hourly statistics in <data>/FirewallHistory). A purge deletes the files of its type there.

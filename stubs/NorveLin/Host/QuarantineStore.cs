@@ -1,6 +1,6 @@
-// Part of the stand-in for the suite's background service (016's [ComImport] coclasses): the quarantine
+// Part of the stand-in for the suite's background service (the interop's [ComImport] coclasses): the quarantine
 // vault shared by the scanner, e-mail and active protection. Each item is two files in <data>/Quarantine:
-// <id>.xml, its record (007's GARDAZOQuarantineRecordXML), and <id>.bin, the content taken away.
+// <id>.xml, its record (ZENVIVIO.Consumer.Schemas' GARDAZOQuarantineRecordXML), and <id>.bin, the content taken away.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,5 +1,5 @@
 // Part of the stand-in for the suite's background service (the [ComImport] coclasses of
-// 016_ZenvivioObjectModelInteropNorveL): where the service keeps its files, XML conversion of 007's schema
+// Zenvivio.ObjectModel.Interop.NorveLin): where the service keeps its files, XML conversion of ZENVIVIO.Consumer.Schemas' schema
 // classes, a component's configuration text, and the callback helper. Data lives under the folder named by
 // NORVELIN_DATA, else under <temp>/NorveLin.
 using System;

@@ -1,4 +1,4 @@
-// Part of the stand-in for the suite's background service (016's [ComImport] coclasses): the plain threat
+// Part of the stand-in for the suite's background service (the interop's [ComImport] coclasses): the plain threat
 // engine behind scans, e-mail and active protection. It knows the EICAR test string from the start and the
 // threats of every definitions file installed into <data>/Definitions. A definitions file is text:
 //   version=<number>        date=<yyyy-MM-dd>        threat=<id>|<name>|<category>|<text the content holds>

@@ -1,5 +1,5 @@
-// Part of the stand-in for the suite's background service (016's [ComImport] coclasses): where definition and
-// software updates come from. The update folder is NORVELIN_UPDATES, else <data>/Updates. Its Spurs.xml (007's
+// Part of the stand-in for the suite's background service (the interop's [ComImport] coclasses): where definition and
+// software updates come from. The update folder is NORVELIN_UPDATES, else <data>/Updates. Its Spurs.xml (ZENVIVIO.Consumer.Schemas'
 // SpursManifest) lists the packages: PackageType "Definitions" or "Software" (on SpursPackageType), PackageVersion,
 // LocalFileName (in the update folder), and MD5 when the content is to be checked.
 using System;
