@@ -12,10 +12,12 @@ using Infrastructure;
 using Models.Controllers.Registration;
 using Models.Controllers.ScanControl;
 using Models.Controllers.ThreatDefinition;
+using Models.Controllers.Wsc;
 using Services.Controllers.ScanControl;
 using Services.Controllers.ThreatDefinition;
 using ViewModels.Application.Advanced.Updates;
 using ViewModels.Application.Overview.HealthReport;
+using Unity;
 using Xunit;
 using ZENVIVIO.Consumer.Schemas.ScanConfig;
 using ZENVIVIO.Consumer.Schemas.ScanResults;
@@ -116,6 +118,18 @@ namespace Security.Tests
 
             Assert.Equal(DataModel.Controllers.Registration.Status.Invalid, RegistrationModel.Instance.RegistrationStatus);
             Assert.False(report.IsRegistrationValid);
+        }
+
+        /// <summary>The Security Center model, built up as the container builds it, reads its configuration once its controller is in.</summary>
+        [Fact]
+        public void TheSecurityCenterModelReadsItsConfigurationWhenItsControllerIsInjected()
+        {
+            var model = WindowsSecurityCenterConfigurationModel.Instance;
+            var read = 0;
+            model.ConfigurationChanged += (o, e) => read++;
+
+            host.Unity.BuildUp(model);
+            Assert.Equal(1, read);
         }
 
         private static string ScanGuid()

@@ -634,6 +634,23 @@ namespace Security.Tests
             Assert.True(stored.Enabled);
             Assert.Equal((uint)SBHIPS_ActionEnum.SBHIPS_ActionBlock, stored.CodeInjectionAction);
             Assert.Equal(@"C:\Apps\Tool.exe", Assert.Single(stored.Programs.Program).ProgramName);
+
+            // A text the service refuses is not kept, and the service's next change is still told.
+            var kept = hips.Configuration;
+            var changed = 0;
+            EventHandler onChanged = (o, e) => changed++;
+            hips.ConfigurationChanged += onChanged;
+            try
+            {
+                hips.Configuration = "<HipsConfig>";
+                Assert.Equal(kept, hips.Configuration);
+                hips.ResetToDefaults(DefaultState.Simple, false);
+                Assert.Equal(1, changed);
+            }
+            finally
+            {
+                hips.ConfigurationChanged -= onChanged;
+            }
         }
 
         [Fact]

@@ -8,17 +8,27 @@ namespace Models.Controllers.Wsc
         private WindowsSecurityCenterConfigurationModel()
             : base()
         {
-            configuration = Infrastructure.XmlUtils.Deserialize<WSCConfig>(this.Wsc.Configuration);
         }
 
+        private global::Interfaces.IWsc wsc;
+
         [Unity.Dependency]
-        public global::Interfaces.IWsc Wsc { get; set; }
+        public global::Interfaces.IWsc Wsc
+        {
+            get { return this.wsc; }
+            set
+            {
+                // Injected after the constructor, so the configuration is read once Wsc is here.
+                this.wsc = value;
+                ReadConfiguration();
+            }
+        }
 
         [Obfuscation(Exclude = false)]
         protected sealed override string GetConfiguration()
         {
-            // Requires Wsc to be injected and returns its configuration text unchanged.
-            return this.Wsc.Configuration;
+            // Returns null until Wsc is injected, else its configuration text unchanged.
+            return this.Wsc != null ? this.Wsc.Configuration : null;
         }
 
         [Obfuscation(Exclude = false)]

@@ -202,9 +202,14 @@ namespace Services.Controllers.Firewall.Hips
                     // would be reloaded straight away.
                     this.canRaiseConfigurationChangedEvent = false;
                     sbyte engineCode;
-                    // The cache already holds the new value here. If the engine refuses it, reads
-                    // keep returning it until a later notification reloads from the engine.
                     this.ControllerInstance.SetConfig_WithResult(this.configuration, out engineCode);
+                    // A refused write (code 0) raises no notification, so the flag is put back and
+                    // the cache reloaded from the engine.
+                    if (engineCode == 0)
+                    {
+                        this.canRaiseConfigurationChangedEvent = true;
+                        GetConfiguration();
+                    }
                 }
             }
         }

@@ -39,7 +39,7 @@ namespace TrayNotifications.Views.Firewall.IDSEvents
 
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            // The checkbox's TwoWay binding keeps the field current: checked gives StopBlocking,
+            // The checkbox's TwoWay binding keeps the field current: checked gives DisableRule,
             // unchecked gives Dismiss.
             DialogResult = (isRuleShouldBeDisabled) ? IDSDialogResultEnum.DisableRule : IDSDialogResultEnum.Dismiss; // default to Dismiss
             // Closing the hosting window ends the page, so DialogResult must already be set here.

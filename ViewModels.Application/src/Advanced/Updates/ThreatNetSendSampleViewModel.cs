@@ -106,7 +106,8 @@ namespace ViewModels.Application.Advanced.Updates
 		[Obfuscation(Exclude = false)]
 		private void CancelSubmitSampleCommandExecuted(object parameter)
 		{
-			// Cancel resets the displayed progress and status.
+			// Cancel stops the batch before its next file and resets the displayed progress and status.
+			cancellation.Cancel();
 			Reset();
 		}
 
@@ -125,13 +126,15 @@ namespace ViewModels.Application.Advanced.Updates
 		}
 
 		[Obfuscation(Exclude = false)]
-		private void SendSamples(string[] filesToSend)
+		private void SendSamples(string[] filesToSend, CancellationToken token)
 		{
 			// Progress is set before each file is sent. With 4 files it reads 0, 25, 50 and 75,
 			// then Reset returns it to 0. A failed file is logged and the loop goes on to the next
-			// one.
+			// one. A cancelled batch stops before its next file and leaves the state to Cancel.
 			for (int i = 0; i <= filesToSend.Length - 1; i++)
 			{
+				if (token.IsCancellationRequested)
+					return;
 				Progress = ((float) i/(float) filesToSend.Length)*100;
 				Status = ((int) Progress).ToString();
 				try
@@ -144,7 +147,8 @@ namespace ViewModels.Application.Advanced.Updates
 				}
 			}
 
-			Reset();
+			if (!token.IsCancellationRequested)
+				Reset();
 		}
 
 		[Obfuscation(Exclude = false)]
@@ -164,16 +168,20 @@ namespace ViewModels.Application.Advanced.Updates
 			{
 				// Set before the task starts, so Submit is disabled at once.
 				IsBusy = true;
+				cancellation = new CancellationTokenSource();
+				var token = cancellation.Token;
 
 				// LongRunning asks for a dedicated thread, since the transfers run in sequence and
 				// can take long.
-				Task.Factory.StartNew(() => { SendSamples(dlg.FileNames); },
-				                                          CancellationToken.None, TaskCreationOptions.LongRunning, TaskScheduler.Default);
+				Task.Factory.StartNew(() => { SendSamples(dlg.FileNames, token); },
+				                                          token, TaskCreationOptions.LongRunning, TaskScheduler.Default);
 			}
 		}
 
 		[Obfuscation(Exclude = false)]
 		private readonly RelayCommand cancelSubmitSampleCommand = new RelayCommand();
+		[Obfuscation(Exclude = false)]
+		private CancellationTokenSource cancellation;
 		[Obfuscation(Exclude = false)]
 		private bool isBusy;
 		[Obfuscation(Exclude = false)]
